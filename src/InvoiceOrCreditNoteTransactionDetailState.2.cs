@@ -1,0 +1,590 @@
+namespace VInvoiceOrCreditNoteTransaction
+{
+    using BaseWrapper;
+    using FrameworkWrapper;
+    using Nomledger;
+    using NomledgerComponents;
+    using NomledgerHelpers;
+    using NomledgerStringLists;
+    using NomledgerWrapper;
+    using PersonalAccWrapper;
+    using System;
+    using System.Collections.Generic;
+    using System.Windows.Forms;
+    using VarCom10;
+    using VNLAccountOpenItem;
+    using VPersonalAccStringLists;
+
+    public partial class InvoiceOrCreditNoteTransactionDetailState : BaseTransactionDetailState<InvoiceOrCreditNoteTransaction, SumTotals, InvoiceOrCreditNoteTransactionWithBatchTotals>, DataChangedListenerInterface<int>, IForeignAmountRateBaseAmountInvoiceOrCreditNoteDetailState
+    {
+        public override void RetrieveData()
+        {
+            if (this.mChanged)
+            {
+                // A recurring transaction whose account is still new is left untouched; nothing on
+                // the screen is copied into the record.
+                if ((this.mIsRecurring && ((PersonalAccountShort)this.mPersonalAccountShort).IsNew()))
+                {
+                    return;
+                }
+                // Works on a copy of the record's account entry; the copy is written back near the
+                // end and disposed in the outer finally.
+                PersonalAccountEntry VlocalPersonalAccountEntry = new PersonalAccountEntry(((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.GetPersonalAccountEntry());
+                try
+                {
+                    // Starts from an empty open item and copies the existing one into it only when
+                    // the entry has one, so a new entry still gets a full open item.
+                    PersonalAccountEntryOpenItem VlocalPersonalAccountEntryOpenItem = new PersonalAccountEntryOpenItem(new PersonalAccountEntryOpenItem());
+                    try
+                    {
+                        if (VlocalPersonalAccountEntry.HasPersonalAccountEntryOpenItem())
+                        {
+                            VlocalPersonalAccountEntryOpenItem.Assign((BWBoInterface)VlocalPersonalAccountEntry.GetPersonalAccountEntryOpenItem());
+                        }
+                        int tempCmpChoice2;
+                        // Indexes 0 and 2 of the transaction type list are marked as invoices and
+                        // every other index as not an invoice. Index 2 is also treated as a final
+                        // down-payment document further down.
+                        switch (tempCmpChoice2 = this.mFrame.TransactionTypeComboBox.SelectedIndex)
+                        {
+                            case 0:
+                            case 2:
+                                VlocalPersonalAccountEntryOpenItem.SetInvoice(true);
+                                break;
+                            default:
+                                VlocalPersonalAccountEntryOpenItem.SetInvoice(false);
+                                break;
+                        }
+                        VlocalPersonalAccountEntryOpenItem.SetAnalysisCodes(this.mFrame.AnalysisFilterPanel1.GetAnalysisCodesStringList());
+                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetPayment(!this.IsInvoiceReceivable());
+                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetTransactionDate(this.mFrame.VTransactionDateFinancialYearPanel1.GetDate());
+                        // The panel fills this value through the ref parameter; it is disposed in
+                        // the finally once the record has been given it.
+                        FinancialYear tempOut_VfinYear = default(FinancialYear);
+                        this.mFrame.VTransactionDateFinancialYearPanel1.GetFinancialYear(ref tempOut_VfinYear);
+                        try
+                        {
+                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetFinancialYear(tempOut_VfinYear);
+                        }
+                        finally
+                        {
+                            if (tempOut_VfinYear != null)
+                                ((IDisposable)tempOut_VfinYear).Dispose();
+                        }
+                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetDocumentDate(this.mFrame.DocumentDateDateField.GetVDate());
+                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetValueDate(this.mFrame.DocumentDateDateField.GetVDate());
+                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetTaxDate(this.mFrame.TaxDateField.GetVDate());
+                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetDeliveryDate(this.mFrame.DeliveryDateField.GetVDate());
+                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetDateOfReceipt(this.mFrame.DateOfReceiptDateField.GetVDate());
+                        // Each text field is wrapped in a temporary VString that is disposed as
+                        // soon as the setter returns.
+                        VString tempRefVar_VReferenceNumber = new VString(((TextBox)this.mFrame.ReferenceEdit).Text);
+                        try
+                        {
+                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetReferenceNumber(tempRefVar_VReferenceNumber);
+                        }
+                        finally
+                        {
+                            ((IDisposable)tempRefVar_VReferenceNumber).Dispose();
+                        }
+                        VString tempRefVar_VSequenceNumber = new VString(((TextBox)this.mFrame.SequenceNumberEdit).Text);
+                        try
+                        {
+                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetSequenceNumber(tempRefVar_VSequenceNumber);
+                        }
+                        finally
+                        {
+                            ((IDisposable)tempRefVar_VSequenceNumber).Dispose();
+                        }
+                        VString tempRefVar_VProcessId = new VString(((TextBox)this.mFrame.ProcessIdEdit).Text);
+                        try
+                        {
+                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetProcessId(tempRefVar_VProcessId);
+                        }
+                        finally
+                        {
+                            ((IDisposable)tempRefVar_VProcessId).Dispose();
+                        }
+                        // The note text is sent twice: once to the record here and again to the
+                        // open item further down.
+                        VString tempRefVar_VOpenItemNote = new VString(this.mFrame.NoteMemo.Text);
+                        try
+                        {
+                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetNote(tempRefVar_VOpenItemNote);
+                        }
+                        finally
+                        {
+                            ((IDisposable)tempRefVar_VOpenItemNote).Dispose();
+                        }
+                        VString tempRefVar_KsefNumber = new VString(((TextBox)this.mFrame.KsefNumberEdit).Text);
+                        try
+                        {
+                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetKsefNumber(tempRefVar_KsefNumber);
+                        }
+                        finally
+                        {
+                            ((IDisposable)tempRefVar_KsefNumber).Dispose();
+                        }
+                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetKsefNumberType(this.mKsefNumberTypeStringList.GetEnum(this.mFrame.KsefNumberTypeComboBox.SelectedIndex));
+                        VString tempRefVar_OpenItemNote = new VString(this.mFrame.NoteMemo.Text);
+                        try
+                        {
+                            VlocalPersonalAccountEntryOpenItem.SetOpenItemNote(tempRefVar_OpenItemNote);
+                        }
+                        finally
+                        {
+                            ((IDisposable)tempRefVar_OpenItemNote).Dispose();
+                        }
+                        VlocalPersonalAccountEntryOpenItem.SetDiscountType(this.mDiscountTypeStringList.GetEnum(this.mFrame.DiscountTypeComboBox.SelectedIndex));
+                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetNoNetBalance(((CheckBox)this.mFrame.NoNetBalanceVCheckBox).Checked);
+                        ForeignCurrencyRate Varea = this.GetForeignCurrencyRate();
+                        if (Varea == null)
+                        {
+                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.ClearForeignCurrencyRate();
+                        }
+                        else
+                        {
+                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetForeignCurrencyRate(Varea);
+                        }
+
+                        int tempCmpChoice11 = this.mFrame.TaxCodeComboBox.SelectedIndex;
+                        // Index 0 of the tax code list means no fixed tax code, so the record's
+                        // fixed tax code list is set to null; any higher index stores a one-item
+                        // list holding that code's id.
+                        if (tempCmpChoice11 > 0)
+                        {
+                            TaxCode tempOut_Vcode = null;
+                            ((ValidTaxCodeWithAccountStringList)this.mTaxCodeStringList).GetTaxCode(ref tempOut_Vcode, tempCmpChoice11);
+                            try
+                            {
+                                List<ObjectID> listFixTaxCodes = new List<ObjectID>();
+                                listFixTaxCodes.Add(new ObjectID(tempOut_Vcode.GetObjectID()));
+                                ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetOidFixTaxCodes(listFixTaxCodes);
+                                // The temporary list is released once the record has been given
+                                // it.
+                                NetHelpers.delVec(ref listFixTaxCodes);
+                            }
+                            finally
+                            {
+                                if (tempOut_Vcode != null)
+                                    ((IDisposable)tempOut_Vcode).Dispose();
+                            }
+                        }
+                        else
+                        {
+                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetOidFixTaxCodes(null);
+                        }
+
+                        VFixed tempOut_VTotal = default(VFixed);
+                        this.mFrame.VForeignAmountRateBaseAmountPanel1.GetAmount(ref tempOut_VTotal);
+                        try
+                        {
+                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetTotal(tempOut_VTotal);
+                        }
+                        finally
+                        {
+                            if (tempOut_VTotal != null)
+                                ((IDisposable)tempOut_VTotal).Dispose();
+                        }
+                        // The tax conversion rate is created once with a rate of 1 and then kept
+                        // and reused on later calls.
+                        if (this.mTaxConversionRate == null)
+                        {
+                            VFixed tempRefVar_TaxConvRate = new VFixed(1);
+                            try
+                            {
+                                this.mTaxConversionRate = new ConversionRate(tempRefVar_TaxConvRate, true);
+                            }
+                            finally
+                            {
+                                if (tempRefVar_TaxConvRate != null)
+                                    ((IDisposable)tempRefVar_TaxConvRate).Dispose();
+                            }
+                        }
+                        // Without a foreign currency rate the inverse flag is switched off first;
+                        // it is switched on again below only when the rate controls are enabled
+                        // and the box is ticked.
+                        if (Varea == null)
+                        {
+                            this.mTaxConversionRate.SetIsInverseRate(false);
+                        }
+                        // The rate is always read from the field, even when the rate controls are
+                        // disabled.
+                        this.mTaxConversionRate.SetRate(this.mFrame.TaxRateNumberField.GetFixed());
+                        if (this.mTaxConversionRateIsEnabled)
+                        {
+                            this.mTaxConversionRate.SetIsInverseRate(((CheckBox)this.mFrame.TaxRateIsInverseCheckBox).Checked);
+                        }
+                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetTaxConversionRate(this.mTaxConversionRate);
+
+                        VlocalPersonalAccountEntry.SetPersonalAccountShort(this.mPersonalAccountShort);
+                        VlocalPersonalAccountEntryOpenItem.SetInvoiceValueDate(this.mFrame.ValueDateDateField.GetVDate());
+                        VlocalPersonalAccountEntryOpenItem.SetDueDate(this.mFrame.DueDateDateField.GetVDate());
+                        // An instalment-by-amount term sets only the instalment term and leaves
+                        // the ordinary term as it was. Any other term sets the ordinary term and
+                        // clears the instalment term.
+                        if (this.IsTermOfPaymentSelected())
+                        {
+                            if (this.GetSelectedTermOfPayment().IsInstalmentByAmountPaymentCondition())
+                            {
+                                VlocalPersonalAccountEntryOpenItem.SetOidInstalmentTermOfPayment(this.GetSelectedTermOfPayment().GetObjectID());
+                            }
+                            else
+                            {
+                                VlocalPersonalAccountEntryOpenItem.SetOidTermOfPayment(this.GetSelectedTermOfPayment().GetObjectID());
+                                VlocalPersonalAccountEntryOpenItem.ClearOidInstalmentTermOfPayment();
+                            }
+                        }
+                        else
+                        {
+                            // With no term of payment both term ids are cleared and the discounts
+                            // on the first open item are removed.
+                            VlocalPersonalAccountEntryOpenItem.ClearOidTermOfPayment();
+                            VlocalPersonalAccountEntryOpenItem.ClearOidInstalmentTermOfPayment();
+                            // Czyszczenie Discounts w 'zwykłych' transakcjach
+                            OpenItemData openItemData = new OpenItemData(VlocalPersonalAccountEntryOpenItem.GetFirstOpenItem());
+                            openItemData.Discounts = null;
+                            VlocalPersonalAccountEntryOpenItem.SetFirstOpenItem(openItemData);
+                        }
+                        VlocalPersonalAccountEntryOpenItem.SetPaymentType(this.mImpl.GetPaymentType());
+
+                        // Only a one-off account keeps an address on the open item; for other
+                        // accounts any stored address is cleared.
+                        if (this.mPersonalAccountShort.IsOneOffAccount())
+                        {
+                            VlocalPersonalAccountEntryOpenItem.SetOneOffAddress(this.mFrame.VCustSuppAddressPanel1.GetPersonalAccountAddress());
+                        }
+                        else
+                        {
+                            VlocalPersonalAccountEntryOpenItem.ClearOneOffAddress();
+                        }
+
+                        ObjectID VoidServiceTypeAWV = new ObjectID(this.mFrame.ServiceTypeAWVField1.GetOidServiceTypeAWV());
+                        try
+                        {
+                            VlocalPersonalAccountEntryOpenItem.SetOidServiceTypeAWV(VoidServiceTypeAWV);
+                        }
+                        finally
+                        {
+                            if (VoidServiceTypeAWV != null)
+                                ((IDisposable)VoidServiceTypeAWV).Dispose();
+                        }
+
+                        //---- zapis transaction detail bo & open item bo
+                        VlocalPersonalAccountEntry.SetPersonalAccountEntryOpenItem(VlocalPersonalAccountEntryOpenItem);
+                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetPersonalAccountEntry(VlocalPersonalAccountEntry);
+
+                        // Customer or supplier specific data is read in every case except one: an
+                        // open item that is new while the record itself already exists and is not
+                        // recurring.
+                        if (!(VlocalPersonalAccountEntryOpenItem.IsNew() && !((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.IsNew() && !this.mIsRecurring))
+                        {
+                            if (this.IsInvoiceReceivable())
+                            {
+                                this.RetrieveCustomerSpecificData();
+                            }
+                            else
+                            {
+                                this.RetrieveSupplierSpecificData();
+                            }
+                        }
+
+                        // JPK VAT
+                        RetrieveJPKVAT();
+
+                        //-- nominal
+                        this.mSplitState.RetrieveData();
+                        // Down-payment entries produced by the split are removed before the lines
+                        // are stored in the record.
+                        List<NominalLedgerEntry> Ventries = this.mSplitState.GetEntries();
+                        // Czy ostatni wpis w Vee jest wpisem zaliczek na poczet dostawy??
+                        for (int i = Ventries.Count; i > 0; i--)
+                        {
+                            if (Ventries[i - 1].IsDownPayment())
+                            {
+                                // usuwanie ostatniego wpisu
+                                Ventries[i - 1].Dispose();
+                                Ventries.RemoveAt(i - 1);
+                            }
+                        }
+
+                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetNominalLedgerEntries(Ventries);
+                        Ventries = this.mSplitState.GetTaxEntries();
+                        // Same backward walk for the tax entries, so down-payment tax lines never
+                        // reach the record either.
+                        for (int i = Ventries.Count; i > 0; i--)
+                        {
+                            if (Ventries[i - 1].IsDownPayment())
+                            {
+                                // usuwanie ostatniego wpisu
+                                Ventries[i - 1].Dispose();
+                                Ventries.RemoveAt(i - 1);
+                            }
+                        }
+
+                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetNominalLedgerTaxEntries(Ventries);
+                        NominalTransactionBase tempRefVar_VNominalTransactionBase = new NominalTransactionBase(((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.GetNominalTransactionBase());
+                        try
+                        {
+                            // Tax type index 1 means output tax; every other index means input
+                            // tax.
+                            tempRefVar_VNominalTransactionBase.SetInputTax(this.mFrame.TaxTypeComboBox.SelectedIndex != 1);
+                            tempRefVar_VNominalTransactionBase.SetOidTaxRegister(this.mFrame.VTaxRegisterAndDocumentTypePanel1.GetOidTaxRegister());
+
+                            DocumentType tempOut_VdocType = default(DocumentType);
+                            this.mFrame.VTaxRegisterAndDocumentTypePanel1.GetDocumentType(ref tempOut_VdocType);
+                            try
+                            {
+                                // A document type that is still new counts as not chosen, so the
+                                // type is cleared rather than stored.
+                                if (!tempOut_VdocType.IsNew())
+                                {
+                                    tempRefVar_VNominalTransactionBase.SetDocumentType(tempOut_VdocType);
+                                }
+                                else
+                                {
+                                    tempRefVar_VNominalTransactionBase.ClearDocumentType();
+                                }
+                                tempRefVar_VNominalTransactionBase.SetCostingAlreadyPosted(((CheckBox)this.mFrame.CostingAlreadyPostedCheckBox).Checked);
+
+                                ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetNominalTransactionBase(tempRefVar_VNominalTransactionBase);
+
+                                // A correction document is linked only when the jurisdiction uses
+                                // correction documents and a corrected transaction id has been
+                                // set; otherwise any existing link is cleared.
+                                if (this.mStateHelper.GetJurisdiction().UsesCorrectionDocument && !string.IsNullOrEmpty(this.mOidCorrectionDocumentTransaction))
+                                {
+                                    PuraIvaTo VcorDoc = new PuraIvaTo();
+                                    try
+                                    {
+                                        // Starts from the record's existing correction document so
+                                        // its other fields are kept, then points it at the
+                                        // corrected transaction.
+                                        if (((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.HasCorrectionDocument())
+                                        {
+                                            VcorDoc.Assign((BWBoInterface)((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.GetCorrectionDocument());
+                                        }
+                                        VcorDoc.SetOidInvoiceOrCreditNote(this.mOidCorrectionDocumentTransaction);
+                                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetCorrectionDocument(VcorDoc);
+                                    }
+                                    finally
+                                    {
+                                        if (VcorDoc != null)
+                                            ((IDisposable)VcorDoc).Dispose();
+                                    }
+                                }
+                                else
+                                {
+                                    ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.ClearCorrectionDocument();
+                                }
+
+                                if (this.mStateHelper.GetJurisdiction().UsesCorrectionDocument)
+                                {
+                                    ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetIsCorrectionDocument(((CheckBox)this.mFrame.HasCorrectionDocumentVCheckBox).Checked);
+                                }
+                                else
+                                {
+                                    ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetIsCorrectionDocument(false);
+                                }
+
+                                // Transaction types 2 and 3 carry the down-payment data of a final
+                                // invoice; every other type clears it.
+                                switch (this.mFrame.TransactionTypeComboBox.SelectedIndex)
+                                {
+                                    case 2:
+                                    case 3:
+                                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetFinalDownPaymentInvoice(this.mDownPaymentDatas);
+                                        break;
+                                    default:
+                                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.ClearFinalDownPaymentInvoice();
+                                        break;
+                                }
+                                List<DownPaymentRequestData> DownPaymentRequestDatas = this.mDownPaymentRequestDataCallbackListState.GetSelectedBos();
+                                ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetDownPaymentRequestDatas(DownPaymentRequestDatas);
+                                NetHelpers.delVec(ref DownPaymentRequestDatas);
+
+                                RetrieveJurisdictionDependentData(((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo);
+                                // Instalments are rebuilt only for a term that pays in instalments
+                                // by amount.
+                                if (this.IsTermOfPaymentSelected() && this.GetSelectedTermOfPayment().IsInstalmentByAmountPaymentCondition())
+                                {
+                                    this.mInstalmentListState.SetInstalments();
+                                }
+
+                                ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetIsEinvoice(((CheckBox)this.mFrame.IsEInvoiceCheckBox).Checked);
+                                VString tempRefVar_EInvoiceFileName = new VString(((TextBox)this.mFrame.EInvoiceFileNameEdit).Text);
+                                try
+                                {
+                                    ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetEInvoiceFileName(tempRefVar_EInvoiceFileName);
+                                }
+                                finally
+                                {
+                                    ((IDisposable)tempRefVar_EInvoiceFileName).Dispose();
+                                }
+                            }
+                            finally
+                            {
+                                if (tempOut_VdocType != null)
+                                    ((IDisposable)tempOut_VdocType).Dispose();
+                            }
+                        }
+                        finally
+                        {
+                            ((IDisposable)tempRefVar_VNominalTransactionBase).Dispose();
+                        }
+                    }
+                    finally
+                    {
+                        if (VlocalPersonalAccountEntryOpenItem != null)
+                            ((IDisposable)VlocalPersonalAccountEntryOpenItem).Dispose();
+                    }
+                }
+                finally
+                {
+                    if (VlocalPersonalAccountEntry != null)
+                        ((IDisposable)VlocalPersonalAccountEntry).Dispose();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Checks the values before saving. On each failure it switches to the tab holding the bad
+        /// field and focuses that field before throwing, so the user lands on the field that has to
+        /// be fixed. The checks run in order and stop at the first failure.
+        /// </summary>
+        public override void CheckValues()
+        {
+            PostalAddress VpostalAddress = null;
+
+            // An account that is still new means no account has been chosen.
+            if (((PersonalAccountShort)this.mPersonalAccountShort).IsNew())
+            {
+                this.mFrame.PageControl1.ActivePage = this.mFrame.DetailTabSheet;
+                ((Control)this.mFrame.PersonalAccountEditPanel).Focus();
+                VExceptionMgr.ThrowException("InvoiceOrCreditNote", 10011);
+            }
+            // A one-off account needs a short address, a name and a town, checked in that order.
+            if (this.mPersonalAccountShort.IsOneOffAccount())
+            {
+                PersonalAccountAddress VAddress = new PersonalAccountAddress(this.mFrame.VCustSuppAddressPanel1.GetPersonalAccountAddress());
+                VpostalAddress = new PostalAddress(VAddress.PostalAddress);
+                if (string.IsNullOrEmpty(VAddress.ShortAddress))
+                {
+                    this.mFrame.PageControl1.ActivePage = this.mFrame.AddressTabSheet;
+                    ((Control)this.mFrame.VCustSuppAddressPanel1.ShortAddressEditPanel).Focus();
+                    VExceptionMgr.ThrowException("InvoiceOrCreditNote", 10012);
+                }
+
+                if (string.IsNullOrEmpty(VpostalAddress.Name))
+                {
+                    this.mFrame.PageControl1.ActivePage = this.mFrame.AddressTabSheet;
+                    ((Control)this.mFrame.VCustSuppAddressPanel1.VAddressPanel1.DataNameMemo).Focus();
+                    VExceptionMgr.ThrowException("InvoiceOrCreditNote", 10013);
+                }
+
+                if (string.IsNullOrEmpty(VpostalAddress.Town))
+                {
+                    this.mFrame.PageControl1.ActivePage = this.mFrame.AddressTabSheet;
+                    ((Control)this.mFrame.VCustSuppAddressPanel1.VAddressPanel1.DataTownEdit).Focus();
+                    VExceptionMgr.ThrowException("InvoiceOrCreditNote", 10014);
+                }
+            }
+            // The ledger lines are checked last and only when a split state exists.
+            if (this.mSplitState != null)
+            {
+                this.mSplitState.CheckValues();
+            }
+        }
+
+        public override string GetId()
+        {
+            // Purchase register invoices get their own id, which is the normal id with a prefix in
+            // front of it.
+            string tempReturn = this.mIsPurchaseRegisterInvoice ? "PurchaseRegister" + STATE_ID : STATE_ID;
+            return tempReturn;
+        }
+
+        /// <summary>
+        /// Reacts to changes reported by the ledger lines. It does nothing while the document
+        /// controller is updating or while another state is current, so changes made by code are
+        /// not handled as user edits.
+        /// </summary>
+        public virtual void DataChanged(int A_0)
+        {
+            if ((!this.mDocumentController.IsInUpdate() && this.IsCurrentState()))
+            {
+                this.EnableSave();
+                // The guard holds the controller in its update state while the totals are
+                // recalculated, so changes made here do not start this handler again.
+                Guard temp_Guard = new Guard(this.mDocumentController);
+                try
+                {
+                    int tempCmpChoice13;
+                    // UPDATE_ALL recalculates VAT and the totals.
+                    if ((tempCmpChoice13 = A_0) == NominalLedgerSplitState.UPDATE_ALL)
+                    {
+                        this.mImpl.UpdateVat();
+                        this.UpdateSums();
+                    }
+                    else
+                    if (tempCmpChoice13 == NominalLedgerSplitState.UPDATE_TAXAMOUNT_IN_BASECURRENCY)
+                    {
+                        // Copies the tax entry's rate into the rate field before the base-currency
+                        // VAT is worked out again, so the field and the calculation stay in step.
+                        this.mFrame.TaxRateNumberField.SetFixed(this.mSplitState.GetConversionRateForTaxEntry().GetRate());
+                        this.UpdateVatAmountInBaseCurrency();
+                        this.UpdateSums();
+                    }
+                    else
+                    if ((tempCmpChoice13 == NominalLedgerSplitState.DESCRIPTION_CHANGED && ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.IsNew()))
+                    {
+                        // A new description is copied into the note only while the record is new,
+                        // so the note of a saved record is never overwritten.
+                        this.mFrame.NoteMemo.Text = this.mSplitState.GetSecondDescription();
+                    }
+                }
+                finally
+                {
+                    ((IDisposable)temp_Guard).Dispose();
+                }
+            }
+        }
+
+        public override bool IsCompanySelectable()
+        {
+            // Recurring transactions, and screens opened without a navigator, never allow the
+            // company to be changed.
+            bool tempReturn = (!this.mIsRecurring && this.mNavigator != null) ? true : false;
+            return tempReturn;
+        }
+
+        public override bool IsCreateable()
+        {
+            bool tempReturn;
+            if ((this.mNavigator != null && !this.mIsRecurring))
+            {
+                // New records can be created only when there is a navigator that allows it, the
+                // transaction is not recurring and the view is not disabled.
+                tempReturn = (this.mNavigator.IsCreateable() && !this.mViewDisabled) ? true : false;
+            }
+            else
+            {
+                tempReturn = false;
+            }
+            return tempReturn;
+        }
+
+        public bool IsSearchActionEnabled()
+        {
+            bool tempReturn = (((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).GetState(StateNavigation.SEARCH_STATE) != null) ? true : false;
+            return tempReturn;
+        }
+
+        public bool IsSaveUnfinishedEnabled()
+        {
+            // Saving an unfinished document is offered only after something has changed.
+            bool tempReturn = this.mChanged;
+            return tempReturn;
+        }
+    }
+}
