@@ -18,6 +18,14 @@ namespace VInvoiceOrCreditNoteTransaction
         private bool mSelectAll;
         private List<DownPaymentRequestData> mDownPaymentRequestDatas;
 
+        public DownPaymentRequestDataCallbackListState(TVDownPaymentRequestDataCallbackListFrame frame, VDocumentController controller, InvoiceOrCreditNoteTransactionDetailState parent)
+            : base(controller, frame.Grid)
+        {
+            mFrame = frame;
+            mParent = parent;
+            mDownPaymentRequestDatas = new List<DownPaymentRequestData>();
+        }
+
         private void Cleanup()
         {
             mFrame.SetState(null);

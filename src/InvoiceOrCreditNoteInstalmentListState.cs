@@ -34,6 +34,14 @@ namespace VInvoiceOrCreditNoteTransaction
 
 		public static string STATE_ID = "InvoiceOrCreditNoteInstalmentListState";
 
+		public InvoiceOrCreditNoteInstalmentListState(TVInvoiceOrCreditNoteInstalmentListFrame frame, VDocumentController controller, InvoiceOrCreditNoteTransactionDetailState parent)
+			: base(controller, frame.Grid)
+		{
+			mFrame = frame;
+			mParent = parent;
+			mPaymentTypeStringList = new PaymentTypeStringList();
+		}
+
 		/// <summary>
 		/// Detaches the frame before the string lists are released, so the frame cannot call back
 		/// into a half-disposed state. The terms-of-payment list is not disposed here because the

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using BaseWrapper;
-using BasicCostingWrapper;
 using FrameworkWrapper;
 using NomledgerWrapper;
 using PersonalAccWrapper;
@@ -269,7 +268,7 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
   {
    // Settings are read per user ID under the section name that LoopSave writes to. Exactly one
    // stored setting is expected.
-   listsetting = Setting . GetSettings(Varial . Instance() . GetUserID() . ToString() , "INVOICE_OR_CREDITNOTE_TRANSACTION") ;
+   listsetting = Setting . GetSettings(Priravio . Instance() . GetUserID() . ToString() , "INVOICE_OR_CREDITNOTE_TRANSACTION") ;
    if ( listsetting. Count == 1 )
    {
     loop = new VFixed(listsetting[0] . GetValue());
@@ -357,7 +356,7 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
     }
 
     listsetting . Add(setting);
-    Setting . Save(listsetting , Varial . Instance() . GetUserID() . ToString() , "INVOICE_OR_CREDITNOTE_TRANSACTION");
+    Setting . Save(listsetting , Priravio . Instance() . GetUserID() . ToString() , "INVOICE_OR_CREDITNOTE_TRANSACTION");
 
    }
    finally{

@@ -1,21 +1,14 @@
 using System.Windows.Forms;
 using BaseWrapper;
-using FrameworkComponents;
 using FrameworkWrapper;
-using SelreRen.Windows.Forms.ActionListControls;
-using FrameworkDialogs.VJPKVAT;
 using Nomledger;
-using NomledgerDialogs.MainState;
-using NomledgerDialogs.StringProvider;
 using NomledgerComponents;
 using NomledgerHelpers;
 using NomledgerStringLists;
 using NomledgerWrapper;
 using PersonalAccComponents;
-using PersonalAccDialogs.ForeignCurrency;
 using PersonalAccWrapper;
 using SupplierSpecificData = PersonalAccWrapper.personalacc.SupplierSpecificData;
-using PersonalAccStringLists;
 using VarCom10;
 using VNLAccountOpenItem;
 

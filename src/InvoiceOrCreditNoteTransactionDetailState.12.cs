@@ -22,7 +22,6 @@ using PersonalAccWrapper;//TransactionCategoryEnum
 using VPersonalAccStringLists;//TypeOfPaymentStringList
 using PersonalAccComponents;//SumAmountPanel
 
-using VFrameworkStringLists;//DocumentHandlingEnumStringList
 using VNLAccountOpenItem;//BaseTransactionWithCheckSumPanel
 
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using VPersonalAccountDialogs;
-using VCostingBaseDialogs;
 using VarCom10;
 using BaseWrapper;
 using FrameworkStringLists;

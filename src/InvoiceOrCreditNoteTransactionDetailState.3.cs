@@ -5,14 +5,11 @@ using NomledgerWrapper;
 using NomledgerComponents;
 using NomledgerDialogs;
 using BaseWrapper;
-using FrameworkDialogs;
 using PersonalAccWrapper;
 using System.Collections.Generic;
 using System.Linq;
 using NomledgerHelpers;
-using PersonalAccountComponents;
 using VNLAccountOpenItem;
-using PersonalAccountDialogs;
 
 namespace VInvoiceOrCreditNoteTransaction
 {

@@ -1,7 +1,6 @@
 using System;
 namespace VInvoiceOrCreditNoteTransaction
 {
-    using ActionListProvider;
     using BaseWrapper;
     using FrameworkWrapper;
     using NomledgerComponents;

@@ -1,4 +1,3 @@
-using BasicCostingWrapper;
 using BaseWrapper;
 using FrameworkWrapper;
 using NomledgerWrapper;
@@ -66,6 +65,18 @@ namespace VInvoiceOrCreditNoteTransaction
             }
             // Runs after any bank reset so the payment type update sees the final bank selection.
             mState.UpdatePaymentType();
+        }
+
+        /// <summary>
+        /// The payment type chosen in the payment type box of the ledger side.
+        /// </summary>
+        internal PaymentTypeEnum GetPaymentType()
+        {
+            if (mState.IsInvoiceReceivable())
+            {
+                return mState.mPACustomerPaymentTypeStringList.GetEnum(mFrame.TypeOfPaymentComboBox.SelectedIndex);
+            }
+            return mState.mPASupplierPaymentTypeStringList.GetEnum(mFrame.TypeOfPayment1ComboBox.SelectedIndex);
         }
 
         internal void SetFinancialYear(FinancialYear financialYear)

@@ -3,10 +3,7 @@ using FrameworkWrapper;
 using BaseWrapper;
 using NomledgerWrapper;
 using PersonalAccWrapper;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using VarCom10;
-using VFrameworkDialogs;
-using ActionListProvider;
 using System.Collections.Generic;
 using System.Data;
 using System.Resources;
@@ -286,7 +283,7 @@ public partial class InvoiceOrCreditNoteTransactionListState : VNLAccountOpenIte
 	/// </summary>
 	public bool IsArchiveEnabled()
 	{
-	    if (Varial.Instance().IsRunningInSemiramis() && string.IsNullOrEmpty(Config.GetConfig().GetSemiramisBaseUrl()))
+	    if (Priravio.Instance().IsRunningInSemiramis() && string.IsNullOrEmpty(Config.GetConfig().GetSemiramisBaseUrl()))
 	    {
 	        return false;
 	    }

@@ -20,6 +20,14 @@ namespace VInvoiceOrCreditNoteTransaction
 		private bool mSelectAll;
 		private List<DownPaymentOpenItemData> mDownPaymentOpenItems;
 
+		public OpenItemCallbackListState(TVOpenItemCallbackListFrame frame, VDocumentController controller, InvoiceOrCreditNoteTransactionDetailState parent)
+			: base(controller, frame.Grid)
+		{
+			mFrame = frame;
+			mParent = parent;
+			mDownPaymentOpenItems = new List<DownPaymentOpenItemData>();
+		}
+
 		private void Cleanup()
 		{
 			mFrame.SetState(null);

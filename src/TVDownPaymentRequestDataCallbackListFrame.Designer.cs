@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ForwardSoftware.Windows.Forms;
 using VarCom10;
 using PersonalAccWrapper;
 using Burkovsky.Controls;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using VarCom10;
-using VNomledgerDialogs;
 
 namespace VInvoiceOrCreditNoteTransaction
 {

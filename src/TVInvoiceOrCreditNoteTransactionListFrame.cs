@@ -12,7 +12,6 @@ using System.Resources;
 using Burkovsky.Controls;
 using NomledgerWrapper;
 using VarCom10;
-using VNomledgerDialogs;
 using Nomledger;
 using FrameworkWrapper;
 namespace VInvoiceOrCreditNoteTransaction {
@@ -20,6 +19,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 	{
 		public VarCom10.TVPanel Panel_Aligner;
 		public VarCom10.VStateGrid Grid;
+		protected InvoiceOrCreditNoteTransactionListState mState = null;
 		public VarCom10.TVPanel Panel1;
 		public VarCom10.TVLabel InvoiceOrCreditNoteTransactionListLabel;
 		public VarCom10.TTntActionList ActionList1;

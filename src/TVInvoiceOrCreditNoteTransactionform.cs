@@ -4,7 +4,6 @@ using BaseWrapper;
 using FrameworkWrapper;
 using NomledgerWrapper;
 using VarCom10;
-using VFrameworkStringLists;
 using VNLAccountOpenItem;
 using VNomledgerHelpers;
 
@@ -12,6 +11,8 @@ namespace VInvoiceOrCreditNoteTransaction {
 	public partial class TVInvoiceOrCreditNoteTransactionForm: TVDocument {
 		protected InvoiceOrCreditNoteTransactionController mInvoiceOrCreditNoteTransactionController = null;
 		protected InvoiceOrCreditNoteBatchListState mBatchListState = null;
+		protected InvoiceOrCreditNoteTransactionListState mInvoiceOrCreditNoteTransactionListState = null;
+		protected InvoiceOrCreditNoteTransactionSearchListState mTransactionSearchListState = null;
 		protected InvoiceOrCreditNoteTransactionDetailState mInvoiceOrCreditNoteTransactionDetailState = null;
 		protected InvoiceOrCreditNoteTransactionDetailState mTransactionSearchInvoiceOrCreditNoteTransactionDetailState = null;
 		protected bool mIsReceivable = false;

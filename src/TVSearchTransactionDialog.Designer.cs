@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Runtime.ExceptionServices;
 using System.Security;
-using SelreRen.Windows.Forms;
 using VarCom10;
 
 namespace VInvoiceOrCreditNoteTransaction

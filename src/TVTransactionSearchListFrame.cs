@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Burkovsky.Controls;
-using ForwardSoftware.Windows.Forms;
 using Nomledger;
 using VarCom10;
 
@@ -16,6 +15,7 @@ namespace VInvoiceOrCreditNoteTransaction
 		public VarCom10.TVPanel Panel_Aligner;
 
 		public VStateGrid Grid;
+		protected InvoiceOrCreditNoteTransactionSearchListState mState = null;
 
 		public VarCom10.TVPanel VPanel1;
 

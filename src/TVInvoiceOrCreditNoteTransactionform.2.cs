@@ -1,0 +1,13 @@
+namespace VInvoiceOrCreditNoteTransaction {
+	public partial class TVInvoiceOrCreditNoteTransactionForm {
+		/// <summary>
+		/// Asks whether to open the batches when the current company has open batches of this
+		/// ledger; yes goes to the batch list, which shows them.
+		/// </summary>
+		protected void CheckForOpenBatches() {
+			if (mBatchListState.HasOpenBatches() && ShowOpenBatchDialog()) {
+				mInvoiceOrCreditNoteTransactionController.SetState(mBatchListState);
+			}
+		}
+	}
+}

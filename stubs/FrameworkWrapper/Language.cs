@@ -1,0 +1,9 @@
+using System;
+using System.Collections.Generic;
+using WinForms = System.Windows.Forms;
+using ComponentModel = System.ComponentModel;
+
+namespace FrameworkWrapper {
+	public partial class Language {
+	}
+}

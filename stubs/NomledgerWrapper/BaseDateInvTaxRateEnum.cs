@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using WinForms = System.Windows.Forms;
+using ComponentModel = System.ComponentModel;
+
+namespace NomledgerWrapper {
+	public enum BaseDateInvTaxRateEnum {
+		BaseDateInvTaxRateTransactionDate = 0,
+		Document = 1,
+		Tax = 2,
+	}
+}

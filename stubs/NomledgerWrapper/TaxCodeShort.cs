@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+using WinForms = System.Windows.Forms;
+using ComponentModel = System.ComponentModel;
+
+namespace NomledgerWrapper {
+	public partial class TaxCodeShort {
+		public NomledgerWrapper.BaseDateInvRateEnum GetBaseDateInvRate() { return default; }
+		public NomledgerWrapper.BaseDateInvTaxRateEnum GetBaseDateInvTaxRate() { return default; }
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+using WinForms = System.Windows.Forms;
+using ComponentModel = System.ComponentModel;
+
+namespace PersonalAccWrapper {
+	public partial class EInvoice {
+		public BaseWrapper.VString GetFileName() { return default; }
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+using WinForms = System.Windows.Forms;
+using ComponentModel = System.ComponentModel;
+
+namespace VarCom10 {
+	public partial class TVForm : System.Windows.Forms.Form {
+		public string ID { get; set; }
+	}
+}

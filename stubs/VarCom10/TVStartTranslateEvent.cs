@@ -1,0 +1,8 @@
+using System;
+using System.Collections.Generic;
+using WinForms = System.Windows.Forms;
+using ComponentModel = System.ComponentModel;
+
+namespace VarCom10 {
+	public delegate void TVStartTranslateEvent(object sender, string Module);
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+using WinForms = System.Windows.Forms;
+using ComponentModel = System.ComponentModel;
+
+namespace VarCom10 {
+	public partial class TVStringList : System.IDisposable {
+		public List<string> Strings { get; }
+		public void Dispose() { }
+	}
+}

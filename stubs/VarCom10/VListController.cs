@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using WinForms = System.Windows.Forms;
+using ComponentModel = System.ComponentModel;
+
+namespace VarCom10 {
+	public partial class VListController {
+		public void NextPage() { }
+		public void Delete() { }
+		public void Create() { }
+	}
+}
