@@ -416,10 +416,9 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
      {
       bool debit;
       debit = nominalentry . IsDebit();
-      // Without an open item, the debit side decides. Customer-specific data flips the sense, so a
-      // debit counts as an invoice only when HasCustomerSpecificData is false. paentryoi is
-      // freshly constructed on this path and has had nothing assigned to it.
-      invoice = paentryoi . HasCustomerSpecificData()?!debit:debit;
+      // Without an open item, the debit side decides: for a customer a debit is an invoice, for a
+      // supplier a credit is.
+      invoice = entry . GetPersonalAccountShort() . IsCustomer()?!debit:debit;
       if ( invoice )
       {
        ret = 1;

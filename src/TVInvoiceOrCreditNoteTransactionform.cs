@@ -260,11 +260,12 @@ namespace VInvoiceOrCreditNoteTransaction {
 			
 				// Copy Items from Context Menu(Popup) to PrintButton
 				do {
-					// Adding an item to PrintButton.DropDownItems removes it from PrintPopupMenu,
-					// because a ToolStripItem has one owner. The count therefore falls to 0 and
-					// the loop ends. Always taking index 0 relies on that removal.
+					// Each item is taken out of PrintPopupMenu before it is added to PrintButton, so
+					// the count falls to 0 and the loop ends.
 					if(PrintPopupMenu.Items.Count == 0) break;
-					PrintButton.DropDownItems.Add(PrintPopupMenu.Items[0]);
+					ToolStripItem lItem = PrintPopupMenu.Items[0];
+					PrintPopupMenu.Items.Remove(lItem);
+					PrintButton.DropDownItems.Add(lItem);
 				} while(true);
 			} finally {
 				(lObjectID as IDisposable)?.Dispose();

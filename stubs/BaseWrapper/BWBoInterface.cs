@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the BaseWrapper library for this module: the common interface of the business objects (used for Assign).
 namespace BaseWrapper {
 	public partial interface BWBoInterface {
 	}

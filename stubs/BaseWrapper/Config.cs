@@ -1,11 +1,9 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the BaseWrapper library for this module: the installation's configuration; this one has no Semiramis web server.
 namespace BaseWrapper {
 	public partial class Config {
-		public static BaseWrapper.Config GetConfig() { return default; }
-		public string GetSemiramisBaseUrl() { return default; }
+		private static readonly Config sInstance = new Config();
+
+		public static Config GetConfig() { return sInstance; }
+		public string GetSemiramisBaseUrl() { return ""; }
 	}
 }

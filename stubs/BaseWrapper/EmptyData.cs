@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the BaseWrapper library for this module: the "no filter data" type argument of the list states.
 namespace BaseWrapper {
 	public partial class EmptyData {
 	}

@@ -1,11 +1,9 @@
+// Replacement of the BaseWrapper library for this module: a program error (or the module's "Cancel" signal).
 using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
 
 namespace BaseWrapper {
-	public partial class InternalException : System.Exception {
-		public InternalException(string a0) { }
-		public InternalException() { }
+	public partial class InternalException : Exception {
+		public InternalException(string message) : base(message) { }
+		public InternalException() : base("Internal error") { }
 	}
 }

@@ -1,16 +1,22 @@
+// Replacement of the BaseWrapper library for this module: an object id, a string ("" = none).
 using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
 
 namespace BaseWrapper {
-	public partial class ObjectID : System.IDisposable {
-		public static implicit operator string(BaseWrapper.ObjectID o) { return default; }
-		public static implicit operator BaseWrapper.ObjectID(string s) { return default; }
-		public bool IsEmpty() { return default; }
-		public void op_Assign(BaseWrapper.ObjectID a0) { }
-		public ObjectID(string a0) { }
-		public void Assign(BaseWrapper.ObjectID a0) { }
+	public partial class ObjectID : IDisposable {
+		private string mValue;
+
+		public ObjectID() : this("") { }
+		public ObjectID(string id) { mValue = id ?? ""; }
+
+		public static implicit operator string(ObjectID o) { return o == null ? null : o.mValue; }
+		public static implicit operator ObjectID(string s) { return s == null ? null : new ObjectID(s); }
+
+		public bool IsEmpty() { return mValue.Length == 0; }
+		public void Assign(ObjectID other) { mValue = other == null ? "" : other.mValue; }
+		public void op_Assign(ObjectID other) { Assign(other); }
+		public override string ToString() { return mValue; }
+		public override bool Equals(object obj) { return obj is ObjectID o && o.mValue == mValue; }
+		public override int GetHashCode() { return mValue.GetHashCode(); }
 		public void Dispose() { }
 	}
 }

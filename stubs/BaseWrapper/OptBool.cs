@@ -1,14 +1,14 @@
+// Replacement of the BaseWrapper library for this module: an optional bool (unset reads as false).
 using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
 
 namespace BaseWrapper {
-	public partial class OptBool : System.IDisposable {
-		public static implicit operator bool(BaseWrapper.OptBool b) { return default; }
-		public bool op_Implicit() { return default; }
-		public bool IsSet() { return default; }
-		public void op_Assign(bool a0) { }
+	public partial class OptBool : IDisposable {
+		private bool? mValue;
+
+		public static implicit operator bool(OptBool b) { return b != null && b.op_Implicit(); }
+		public bool op_Implicit() { return mValue ?? false; }
+		public bool IsSet() { return mValue.HasValue; }
+		public void op_Assign(bool value) { mValue = value; }
 		public void Dispose() { }
 	}
 }

@@ -1,13 +1,18 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the BaseWrapper library for this module: an optional value.
 namespace BaseWrapper {
 	public partial class OptVariable<T> {
-		public void Clear() { }
-		public bool IsSet() { return default; }
-		public T op_Implicit() { return default; }
-		public void op_Assign(ref BaseWrapper.OptVariable<T> a0, T a1) { }
+		private T mValue;
+		private bool mIsSet;
+
+		public void Clear() { mValue = default; mIsSet = false; }
+		public bool IsSet() { return mIsSet; }
+		public T op_Implicit() { return mValue; }
+
+		/// <summary>Sets the value; result receives this object (the C++ assignment's return value).</summary>
+		public void op_Assign(ref OptVariable<T> result, T value) {
+			mValue = value;
+			mIsSet = true;
+			result = this;
+		}
 	}
 }

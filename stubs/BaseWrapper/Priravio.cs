@@ -1,13 +1,21 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+// Replacement of the BaseWrapper library for this module: the session (current user; not inside Semiramis, not writing translations).
+using System.Linq;
 
 namespace BaseWrapper {
 	public partial class Priravio {
-		public int GetUserID() { return default; }
-		public bool IsRunningInSemiramis() { return default; }
-		public bool IsWritingTranslation() { return default; }
-		public static BaseWrapper.Priravio Instance() { return default; }
+		private static readonly Priravio sInstance = new Priravio();
+		private int? mUserID;
+
+		public static Priravio Instance() { return sInstance; }
+
+		/// <summary>The user of the session: the one the start set, else the first of data/users.tsv.</summary>
+		public int GetUserID() {
+			if (!mUserID.HasValue) mUserID = Stubs.Store.Table("users").Select(r => r.GetInt("Id")).FirstOrDefault();
+			return mUserID.Value;
+		}
+
+		public void SetUserID(int userID) { mUserID = userID; }
+		public bool IsRunningInSemiramis() { return false; }
+		public bool IsWritingTranslation() { return false; }
 	}
 }

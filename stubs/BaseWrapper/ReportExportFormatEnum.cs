@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the BaseWrapper library for this module: where a printout goes (the preview or the archive).
 namespace BaseWrapper {
 	public enum ReportExportFormatEnum {
 		REF_PDF = 0,

@@ -1,14 +1,17 @@
+// Replacement of the BaseWrapper library for this module: the result of a VAT number check (the check itself needs a licence); CheckDate MinValue = not checked.
 using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
 
 namespace BaseWrapper {
 	public partial class VATCheck {
-		public BaseWrapper.VATCheckResultEnum VATCheckResult { get; set; }
-		public System.DateTime CheckDate { get; set; }
+		public VATCheckResultEnum VATCheckResult { get; set; }
+		public DateTime CheckDate { get; set; }
+		public string CheckReturnInfo { get; set; } = "";
+
 		public VATCheck() { }
-		public VATCheck(BaseWrapper.VATCheck a0) { }
-		public string CheckReturnInfo { get; set; }
+		public VATCheck(VATCheck other) {
+			VATCheckResult = other.VATCheckResult;
+			CheckDate = other.CheckDate;
+			CheckReturnInfo = other.CheckReturnInfo;
+		}
 	}
 }

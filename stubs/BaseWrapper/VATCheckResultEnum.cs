@@ -1,15 +1,12 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the BaseWrapper library for this module: the result of a VAT number check, under both spellings
+// the module uses (Valid = YES, NotVerifiable = CHECK_ERROR, Invalid = NO); the default, no check, is NO.
 namespace BaseWrapper {
 	public enum VATCheckResultEnum {
-		Valid = 0,
-		NotVerifiable = 1,
-		Invalid = 2,
-		YES = 3,
-		CHECK_ERROR = 4,
-		NO = 5,
+		Invalid = 0,
+		NO = 0,
+		Valid = 1,
+		YES = 1,
+		NotVerifiable = 2,
+		CHECK_ERROR = 2,
 	}
 }

@@ -1,32 +1,51 @@
+// Replacement of the BaseWrapper library for this module: a fixed-point number (a decimal that callers change in place).
 using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+using System.Globalization;
 
 namespace BaseWrapper {
-	public partial class VFixed : System.IDisposable {
-		public static BaseWrapper.VFixed operator +(BaseWrapper.VFixed a, BaseWrapper.VFixed b) { return default; }
-		public static BaseWrapper.VFixed operator -(BaseWrapper.VFixed a, BaseWrapper.VFixed b) { return default; }
-		public static BaseWrapper.VFixed operator *(BaseWrapper.VFixed a, BaseWrapper.VFixed b) { return default; }
-		public static BaseWrapper.VFixed operator /(BaseWrapper.VFixed a, BaseWrapper.VFixed b) { return default; }
-		public static BaseWrapper.VFixed operator *(BaseWrapper.VFixed a, int b) { return default; }
-		public static BaseWrapper.VFixed operator /(BaseWrapper.VFixed a, int b) { return default; }
-		public static BaseWrapper.VFixed operator -(BaseWrapper.VFixed a) { return default; }
-		public static bool operator <(BaseWrapper.VFixed a, BaseWrapper.VFixed b) { return default; }
-		public static bool operator >(BaseWrapper.VFixed a, BaseWrapper.VFixed b) { return default; }
-		public static bool operator <(BaseWrapper.VFixed a, int b) { return default; }
-		public static bool operator >(BaseWrapper.VFixed a, int b) { return default; }
-		public static bool operator !=(BaseWrapper.VFixed a, int b) { return default; }
-		public static bool operator ==(BaseWrapper.VFixed a, int b) { return default; }
-		public static decimal operator /(decimal a, BaseWrapper.VFixed b) { return default; }
-		public VFixed(BaseWrapper.VFixed a0) { }
-		public VFixed(decimal a0) { }
-		public VFixed(int a0) { }
+	public partial class VFixed : IDisposable {
+		private decimal mValue;
+
 		public VFixed() { }
-		public decimal ToDecimal() { return default; }
-		public void op_Assign(BaseWrapper.VFixed a0) { }
-		public BaseWrapper.VFixed op_Subscript(int a0) { return default; }
-		public int whole() { return default; }
+		public VFixed(VFixed other) { mValue = other.mValue; }
+		public VFixed(decimal value) { mValue = value; }
+		public VFixed(int value) { mValue = value; }
+
+		public decimal ToDecimal() { return mValue; }
+		public void op_Assign(VFixed other) { mValue = other.mValue; }
+		/// <summary>The value rounded to the given number of decimal places (half away from zero).</summary>
+		public VFixed op_Subscript(int places) { return new VFixed(Math.Round(mValue, places, MidpointRounding.AwayFromZero)); }
+		/// <summary>The whole part (truncated towards zero).</summary>
+		public int whole() { return (int)decimal.Truncate(mValue); }
 		public void Dispose() { }
+
+		public static VFixed operator +(VFixed a, VFixed b) { return new VFixed(a.mValue + b.mValue); }
+		public static VFixed operator -(VFixed a, VFixed b) { return new VFixed(a.mValue - b.mValue); }
+		public static VFixed operator *(VFixed a, VFixed b) { return new VFixed(a.mValue * b.mValue); }
+		public static VFixed operator /(VFixed a, VFixed b) { return new VFixed(a.mValue / b.mValue); }
+		public static VFixed operator *(VFixed a, int b) { return new VFixed(a.mValue * b); }
+		public static VFixed operator /(VFixed a, int b) { return new VFixed(a.mValue / b); }
+		public static decimal operator /(decimal a, VFixed b) { return a / b.mValue; }
+		public static VFixed operator -(VFixed a) { return new VFixed(-a.mValue); }
+
+		public static bool operator ==(VFixed a, VFixed b) { return ReferenceEquals(a, b) || (!ReferenceEquals(a, null) && !ReferenceEquals(b, null) && a.mValue == b.mValue); }
+		public static bool operator !=(VFixed a, VFixed b) { return !(a == b); }
+		public static bool operator <(VFixed a, VFixed b) { return a.mValue < b.mValue; }
+		public static bool operator >(VFixed a, VFixed b) { return a.mValue > b.mValue; }
+		public static bool operator <=(VFixed a, VFixed b) { return a.mValue <= b.mValue; }
+		public static bool operator >=(VFixed a, VFixed b) { return a.mValue >= b.mValue; }
+		public static bool operator ==(VFixed a, int b) { return a.mValue == b; }
+		public static bool operator !=(VFixed a, int b) { return a.mValue != b; }
+		public static bool operator <(VFixed a, int b) { return a.mValue < b; }
+		public static bool operator >(VFixed a, int b) { return a.mValue > b; }
+		public static bool operator ==(VFixed a, decimal b) { return a.mValue == b; }
+		public static bool operator !=(VFixed a, decimal b) { return a.mValue != b; }
+		public static bool operator <(VFixed a, decimal b) { return a.mValue < b; }
+		public static bool operator >(VFixed a, decimal b) { return a.mValue > b; }
+
+		public override bool Equals(object obj) { return obj is VFixed f && f.mValue == mValue; }
+		public override int GetHashCode() { return mValue.GetHashCode(); }
+		/// <summary>Invariant form ("2", "-12.5"), as the settings store it.</summary>
+		public override string ToString() { return mValue.ToString(CultureInfo.InvariantCulture); }
 	}
 }

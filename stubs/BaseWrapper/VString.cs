@@ -1,14 +1,16 @@
+// Replacement of the BaseWrapper library for this module: the framework's string value.
 using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
 
 namespace BaseWrapper {
-	public partial class VString : System.IDisposable {
-		public static implicit operator string(BaseWrapper.VString s) { return default; }
-		public string op_Implicit() { return default; }
-		public VString(string a0) { }
-		public bool IsEqual(BaseWrapper.VString a0) { return default; }
+	public partial class VString : IDisposable {
+		private readonly string mValue;
+
+		public VString(string value) { mValue = value ?? ""; }
+
+		public static implicit operator string(VString s) { return s == null ? null : s.mValue; }
+		public string op_Implicit() { return mValue; }
+		public bool IsEqual(VString other) { return other != null && other.mValue == mValue; }
+		public override string ToString() { return mValue; }
 		public void Dispose() { }
 	}
 }

@@ -1,14 +1,25 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+// Replacement of the FrameworkStringLists library for this module: the countries (data/countries.tsv) by name;
+// GetIndex(string) of the base class finds a country by its name.
+using FrameworkWrapper;
 
 namespace FrameworkStringLists {
 	public partial class CountryShortStringList : VarCom10.TVStringList {
-		public int GetIndexByIsoCode(string a0) { return default; }
-		public FrameworkWrapper.CountryShort GetObject(ref int a0) { return default; }
-		public int GetIndexWithAddItem(FrameworkWrapper.CountryShort a0) { return default; }
-		public int GetIndex(FrameworkWrapper.CountryShort countryShort) { return default; }
-		public int GetIndex(string isoCode) { return default; }
+		protected override void Fill() {
+			foreach (CountryShort country in CountryShort.GetCountries()) Add(country.Name, country);
+		}
+
+		public CountryShort GetObject(ref int index) { return new CountryShort(((CountryShort)GetObjectAt(index)).ISOCode); }
+		public int GetIndexByIsoCode(string isoCode) { return FindIndex(o => ((CountryShort)o).IsEqual(isoCode)); }
+		public int GetIndex(CountryShort country) { return GetIndexByIsoCode(country.ISOCode); }
+
+		/// <summary>The index of the country, adding it to the end of the list when it is missing.</summary>
+		public int GetIndexWithAddItem(CountryShort country) {
+			try {
+				return GetIndex(country);
+			} catch (BaseWrapper.InternalException) {
+				Add(country.ToString(), new CountryShort(country.ISOCode));
+				return Strings.Count - 1;
+			}
+		}
 	}
 }

@@ -1,11 +1,14 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+// Replacement of the FrameworkStringLists library for this module: the languages (data/languages.tsv) by name.
+using FrameworkWrapper;
 
 namespace FrameworkStringLists {
 	public partial class LanguageStringList : VarCom10.TVStringList {
-		public FrameworkWrapper.Language GetObject(ref int a0) { return default; }
-		public int GetIndex(FrameworkWrapper.Language a0) { return default; }
+		protected override void Fill() {
+			foreach (Language language in Language.GetLanguages()) Add(language.Name, language);
+		}
+
+		/// <summary>The language at index; no selection (index &lt; 0) is no language (null).</summary>
+		public Language GetObject(ref int index) { return index < 0 ? null : (Language)GetObjectAt(index); }
+		public int GetIndex(Language language) { return FindIndex(o => o.Equals(language)); }
 	}
 }

@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the FrameworkWrapper library for this module: analysis code categories.
 namespace FrameworkWrapper {
 	public enum AnalysisCodeCategoryEnum {
 		CUSTOMER_ACCOUNT = 0,

@@ -1,9 +1,7 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the FrameworkWrapper library for this module: a preset value of an analysis code for an account.
 namespace FrameworkWrapper {
 	public partial class AnalysisCodePreset {
+		public string Code { get; set; } = "";
+		public string Value { get; set; } = "";
 	}
 }

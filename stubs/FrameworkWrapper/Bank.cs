@@ -1,20 +1,28 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the FrameworkWrapper library for this module: the bank of a bank address.
 namespace FrameworkWrapper {
 	public partial class Bank {
-		public FrameworkWrapper.PostalAddress PostalAddress { get; set; }
-		public FrameworkWrapper.CountryShort Country { get; set; }
-		public string SortingCode { get; set; }
-		public string Name { get; set; }
-		public string Branch { get; set; }
-		public string OtherReference { get; set; }
-		public string Swift { get; set; }
-		public FrameworkWrapper.Language Language { get; set; }
+		public string Name { get; set; } = "";
+		public string Branch { get; set; } = "";
+		/// <summary>The bank code (clearing number, sort code).</summary>
+		public string SortingCode { get; set; } = "";
+		/// <summary>The IBAN.</summary>
+		public string OtherReference { get; set; } = "";
+		public string Swift { get; set; } = "";
+		public CountryShort Country { get; set; } = new CountryShort();
+		public PostalAddress PostalAddress { get; set; } = new PostalAddress();
+		public Language Language { get; set; }
+		public bool HasLanguage { get { return Language != null; } }
+
 		public Bank() { }
-		public Bank(FrameworkWrapper.Bank a0) { }
-		public bool HasLanguage { get; set; }
+		public Bank(Bank other) {
+			Name = other.Name;
+			Branch = other.Branch;
+			SortingCode = other.SortingCode;
+			OtherReference = other.OtherReference;
+			Swift = other.Swift;
+			Country = other.Country == null ? null : new CountryShort(other.Country.ISOCode);
+			PostalAddress = other.PostalAddress == null ? null : new PostalAddress(other.PostalAddress);
+			Language = other.Language;
+		}
 	}
 }

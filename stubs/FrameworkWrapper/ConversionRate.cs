@@ -1,14 +1,24 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+// Replacement of the FrameworkWrapper library for this module: a conversion rate (base = foreign * rate, or foreign / rate when inverse).
+using BaseWrapper;
 
 namespace FrameworkWrapper {
 	public partial class ConversionRate {
-		public void SetRate(BaseWrapper.VFixed a0) { }
-		public void SetIsInverseRate(bool a0) { }
-		public BaseWrapper.VFixed GetRate() { return default; }
-		public bool IsInverseRate() { return default; }
-		public ConversionRate(BaseWrapper.VFixed a0, bool a1) { }
+		private VFixed mRate;
+		private bool mIsInverse;
+
+		public ConversionRate(VFixed rate, bool isInverse) {
+			mRate = new VFixed(rate);
+			mIsInverse = isInverse;
+		}
+
+		public void SetRate(VFixed rate) { mRate = new VFixed(rate); }
+		public void SetIsInverseRate(bool isInverse) { mIsInverse = isInverse; }
+		public VFixed GetRate() { return new VFixed(mRate); }
+		public bool IsInverseRate() { return mIsInverse; }
+
+		/// <summary>A foreign amount in the base currency (unrounded).</summary>
+		public decimal ToBase(decimal foreignAmount) {
+			return mIsInverse ? foreignAmount / mRate.ToDecimal() : foreignAmount * mRate.ToDecimal();
+		}
 	}
 }

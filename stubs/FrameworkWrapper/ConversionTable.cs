@@ -1,11 +1,14 @@
+// Replacement of the FrameworkWrapper library for this module: names a table of conversion rates (column Table of data/conversionrates.tsv).
 using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
 
 namespace FrameworkWrapper {
-	public partial class ConversionTable : System.IDisposable {
-		public void Assign(FrameworkWrapper.ConversionTable other) { }
+	public partial class ConversionTable : IDisposable {
+		public string Code { get; set; } = "";
+
+		public ConversionTable() { }
+		public ConversionTable(string code) { Code = code ?? ""; }
+
+		public void Assign(ConversionTable other) { Code = other == null ? "" : other.Code; }
 		public void Dispose() { }
 	}
 }

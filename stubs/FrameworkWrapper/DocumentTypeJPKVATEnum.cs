@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the FrameworkWrapper library for this module: JPK VAT document types.
 namespace FrameworkWrapper {
 	public enum DocumentTypeJPKVATEnum {
 		DocumentTypeJPKVATEnum_WEW = 0,

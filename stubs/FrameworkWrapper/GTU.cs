@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the FrameworkWrapper library for this module: the Polish JPK VAT goods and services groups (GTU 01-13) of a document.
 namespace FrameworkWrapper {
 	public partial class GTU {
 		public bool IsGtu01 { get; set; }

@@ -1,13 +1,9 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the FrameworkWrapper library for this module: the Polish JPK VAT data of a document.
 namespace FrameworkWrapper {
 	public partial class JPKVAT {
 		public FrameworkWrapper.DocumentTypeJPKVATEnum DocumentTypeJPKVAT { get; set; }
-		public FrameworkWrapper.GTU GTU { get; set; }
+		public FrameworkWrapper.GTU GTU { get; set; } = new GTU();
 		public bool IsTaxCorrection { get; set; }
-		public FrameworkWrapper.IndicatorsJPKVAT IndicatorsJPKVAT { get; set; }
+		public FrameworkWrapper.IndicatorsJPKVAT IndicatorsJPKVAT { get; set; } = new IndicatorsJPKVAT();
 	}
 }

@@ -1,14 +1,19 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the FrameworkWrapper library for this module: a postal address.
 namespace FrameworkWrapper {
 	public partial class PostalAddress {
-		public FrameworkWrapper.CountryShort Country { get; set; }
-		public string Name { get; set; }
-		public PostalAddress(FrameworkWrapper.PostalAddress a0) { }
+		public string Name { get; set; } = "";
+		public string Street { get; set; } = "";
+		public string ZipCode { get; set; } = "";
+		public string Town { get; set; } = "";
+		public CountryShort Country { get; set; } = new CountryShort();
+
 		public PostalAddress() { }
-		public string Town { get; set; }
+		public PostalAddress(PostalAddress other) {
+			Name = other.Name;
+			Street = other.Street;
+			ZipCode = other.ZipCode;
+			Town = other.Town;
+			Country = other.Country == null ? null : new CountryShort(other.Country.ISOCode);
+		}
 	}
 }

@@ -1,11 +1,10 @@
-using System;
+// Replacement of the FrameworkWrapper library for this module: a plain list of texts.
 using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
 
 namespace FrameworkWrapper {
 	public partial class TTntStringList {
-		public void Add(string a0) { }
-		public List<string> Strings { get; }
+		public List<string> Strings { get; } = new List<string>();
+
+		public void Add(string text) { Strings.Add(text); }
 	}
 }

@@ -1,9 +1,7 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the Nomledger library for this module: the frame of a transaction list state.
 namespace Nomledger {
+	/// <summary>A frame that shows a transaction list: the state fills its grid.</summary>
 	public partial interface ICallbackFrame {
+		VarCom10.VStateGrid GetGrid();
 	}
 }

@@ -1,9 +1,6 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the Nomledger library for this module: the input-loop choices of a transaction controller.
 namespace Nomledger {
+	/// <summary>The controller of a transaction entry form; Loop names the field the cursor loops back to.</summary>
 	public partial interface TransactionBaseControllerInterface {
 		public enum Loop {
 			LOOP_DOCUMENT_TYPE = 0,

@@ -1,11 +1,8 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the Nomledger library for this module: what the controller asks of a transaction state.
 namespace Nomledger {
+	/// <summary>A state that holds a transaction which can be saved as unfinished and cancelled.</summary>
 	public partial interface TransactionInterface {
-		void SetUnfinished(bool a0);
+		void SetUnfinished(bool unfinished);
 		void Cancel();
 		bool IsCancellable();
 	}

@@ -1,14 +1,13 @@
+// Replacement of the NomledgerComponents library for this module: the debit, credit and out-of-balance sums of a split, in its currency.
 using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+using BaseWrapper;
 
 namespace NomledgerComponents {
-	public partial class SumTotals : System.IDisposable {
+	public partial class SumTotals : IDisposable {
 		public FrameworkWrapper.VCurrency mCurrency { get; set; }
-		public BaseWrapper.VFixed mCreditSum;
-		public BaseWrapper.VFixed mDebitSum;
-		public BaseWrapper.VFixed mOutOfBalanceSum;
+		public VFixed mCreditSum = new VFixed(0);
+		public VFixed mDebitSum = new VFixed(0);
+		public VFixed mOutOfBalanceSum = new VFixed(0);
 		public void Dispose() { }
 	}
 }

@@ -1,9 +1,8 @@
+// Replacement of the NomledgerHelpers library for this module: the accounting state asked for without a company or financial year.
 using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
 
 namespace NomledgerHelpers {
-	public partial class VAccountingStateHelperException : System.Exception {
+	public partial class VAccountingStateHelperException : Exception {
+		public VAccountingStateHelperException(string message) : base(message) { }
 	}
 }

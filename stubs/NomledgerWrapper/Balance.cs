@@ -1,11 +1,10 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+// Replacement of the NomledgerWrapper library for this module: a balance (of a personal account in a year and currency).
+using BaseWrapper;
 
 namespace NomledgerWrapper {
 	public partial class Balance {
-		public Balance(NomledgerWrapper.Balance a0) { }
-		public BaseWrapper.VFixed BalanceValue { get; set; }
+		public Balance() { BalanceValue = new VFixed(0); }
+		public Balance(Balance other) { BalanceValue = new VFixed(other == null || other.BalanceValue == null ? new VFixed(0) : other.BalanceValue); }
+		public VFixed BalanceValue { get; set; }
 	}
 }

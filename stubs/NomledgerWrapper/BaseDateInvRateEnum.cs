@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the NomledgerWrapper library for this module: which date the invoice rate of a tax code is taken from.
 namespace NomledgerWrapper {
 	public enum BaseDateInvRateEnum {
 		BaseDateInvRateTransactionDate = 0,

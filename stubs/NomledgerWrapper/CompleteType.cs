@@ -1,10 +1,7 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the NomledgerWrapper library for this module: whether a number series gives the numbers itself.
 namespace NomledgerWrapper {
 	public enum CompleteType {
 		NotComplete = 0,
+		Complete = 1,
 	}
 }

@@ -1,9 +1,11 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+// Replacement of the NomledgerWrapper library for this module: the short form of a company's finance setup (its ids and rate tables).
+using Stubs;
 
 namespace NomledgerWrapper {
-	public partial class FinanceSetupShort {
+	public partial class FinanceSetupShort : StoreObject {
+		public FinanceSetupShort() { }
+		public FinanceSetupShort(Record row) : base(row) { }
+		public string GetCompanyId() { return Data.Get("CompanyId"); }
+		public string GetOidLedger() { return Data.Get("LedgerId"); }
 	}
 }

@@ -1,9 +1,6 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the NomledgerWrapper library for this module: the filter of the payables' invoice batches.
 namespace NomledgerWrapper {
-	public partial class InvoicePayableBatchFilter : NomledgerWrapper.BatchFilter {
+	public partial class InvoicePayableBatchFilter : BatchFilter {
+		public InvoicePayableBatchFilter() { IsReceivable = false; }
 	}
 }

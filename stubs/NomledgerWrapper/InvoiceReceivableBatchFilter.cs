@@ -1,9 +1,6 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the NomledgerWrapper library for this module: the filter of the receivables' invoice batches.
 namespace NomledgerWrapper {
-	public partial class InvoiceReceivableBatchFilter : NomledgerWrapper.BatchFilter {
+	public partial class InvoiceReceivableBatchFilter : BatchFilter {
+		public InvoiceReceivableBatchFilter() { IsReceivable = true; }
 	}
 }

@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the NomledgerWrapper library for this module: the JPK document types the module names.
 namespace NomledgerWrapper {
 	public enum JPKDocTypeEnum {
 		DOCTYPE_VAT_RR = 0,

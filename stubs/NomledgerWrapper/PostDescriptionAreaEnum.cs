@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the NomledgerWrapper library for this module: which part of a transaction a posting description comes from.
 namespace NomledgerWrapper {
 	public enum PostDescriptionAreaEnum {
 		PostDescriptionAreaEnum_Invoice = 0,

@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the NomledgerWrapper library for this module: what a transaction print produces (internal document, batch list, postings).
 namespace NomledgerWrapper {
 	public enum PrintDocumentTypeEnum {
 		PDT_INTERN = 0,

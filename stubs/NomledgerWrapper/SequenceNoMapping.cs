@@ -1,11 +1,59 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+// Replacement of the NomledgerWrapper library for this module: the number series of a document type per financial year (table numberseries).
+using System.Linq;
+using BaseWrapper;
+using PersonalAccWrapper;
+using Stubs;
 
 namespace NomledgerWrapper {
 	public partial class SequenceNoMapping {
-		public static NomledgerWrapper.CompleteType IsNumberComplete(BaseWrapper.ObjectID a0, NomledgerWrapper.DocumentType a1, PersonalAccWrapper.TransactionCategoryEnum a2) { return default; }
-		public static BaseWrapper.NativeString GetNextSequenceNumber(NomledgerWrapper.FinancialYear financialYear, NomledgerWrapper.DocumentType documentType, PersonalAccWrapper.TransactionCategoryEnum category, BaseWrapper.VDate date) { return default; }
+		/// <summary>Complete when the series of the year, type and category numbers the documents itself (the number cannot be typed).</summary>
+		public static CompleteType IsNumberComplete(ObjectID oidFinancialYear, DocumentType documentType, TransactionCategoryEnum category) {
+			Record series = FindSeries(oidFinancialYear, documentType, category);
+			return series != null && series.GetBool("Complete") ? CompleteType.Complete : CompleteType.NotComplete;
+		}
+
+		/// <summary>The number the series would give next ("" when there is no series); the series is not advanced.</summary>
+		public static NativeString GetNextSequenceNumber(FinancialYear financialYear, DocumentType documentType, TransactionCategoryEnum category, VDate date) {
+			Record series = FindSeries(financialYear == null ? null : financialYear.GetObjectID(), documentType, category);
+			return new NativeString(series == null ? "" : Format(series, NextFree(series)));
+		}
+
+		/// <summary>Gives the next number of the series and advances it ("" when there is no series).</summary>
+		public static string TakeNextSequenceNumber(FinancialYear financialYear, DocumentType documentType, TransactionCategoryEnum category, VDate date) {
+			Record series = FindSeries(financialYear == null ? null : financialYear.GetObjectID(), documentType, category);
+			if (series == null) return "";
+			int next = NextFree(series);
+			series.Set("NextNumber", next + 1);
+			return Format(series, next);
+		}
+
+		/// <summary>The category as the Category column names it (by value, as the enum has several spellings).</summary>
+		public static string CategoryName(TransactionCategoryEnum category) {
+			return new[] { "AR_INVOICE", "AR_CREDITNOTE", "AP_INVOICE", "AP_CREDITNOTE" }[(int)category];
+		}
+
+		private static string Format(Record series, int number) {
+			return series.Get("Prefix") + number.ToString().PadLeft(series.GetInt("Digits"), '0');
+		}
+
+		/// <summary>The series' next number that no stored transaction of its year and document type carries (a typed number may have used it).</summary>
+		private static int NextFree(Record series) {
+			int next = series.GetInt("NextNumber");
+			while (IsUsed(series, Format(series, next))) next++;
+			return next;
+		}
+
+		private static bool IsUsed(Record series, string number) {
+			return Store.Where("transactions", r => r.Get("SequenceNumber") == number && r.Get("DocumentTypeId") == series.Get("DocumentTypeId")
+				&& r.Get("FinancialYearId") == series.Get("FinancialYearId")).Any();
+		}
+
+		/// <summary>The stored series row (changes to it change the store); one for the category wins over one for all categories.</summary>
+		private static Record FindSeries(ObjectID oidFinancialYear, DocumentType documentType, TransactionCategoryEnum category) {
+			if (oidFinancialYear == null || oidFinancialYear.IsEmpty() || documentType == null || documentType.IsNew()) return null;
+			return Store.Where("numberseries", r => r.Get("FinancialYearId") == (string)oidFinancialYear && r.Get("DocumentTypeId") == documentType.Id
+					&& (r.Get("Category") == CategoryName(category) || r.Get("Category") == ""))
+				.OrderBy(r => r.Get("Category") == "" ? 1 : 0).FirstOrDefault();
+		}
 	}
 }

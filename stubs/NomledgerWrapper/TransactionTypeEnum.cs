@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the NomledgerWrapper library for this module: the transaction kinds a reference number is checked for.
 namespace NomledgerWrapper {
 	public enum TransactionTypeEnum {
 		TRANSTYPE_AREDINVNO = 0,

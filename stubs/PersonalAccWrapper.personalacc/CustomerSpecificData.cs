@@ -1,14 +1,17 @@
+// Replacement of the PersonalAccWrapper library for this module: the customer-only data of an open item (dunning address, reminders withheld until a date).
 using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
 
 namespace PersonalAccWrapper.personalacc {
 	public partial class CustomerSpecificData {
-		public bool HasDunningAddress { get; set; }
-		public PersonalAccWrapper.PersonalAccountAddress DunningAddress { get; set; }
+		public PersonalAccountAddress DunningAddress { get; set; }
+		public bool HasDunningAddress { get { return DunningAddress != null; } set { if (!value) DunningAddress = null; } }
+		public DateTime WithholdReminderToDate { get; set; }
+
 		public CustomerSpecificData() { }
-		public CustomerSpecificData(PersonalAccWrapper.personalacc.CustomerSpecificData a0) { }
-		public System.DateTime WithholdReminderToDate { get; set; }
+		public CustomerSpecificData(CustomerSpecificData other) {
+			if (other == null) return;
+			DunningAddress = other.DunningAddress == null ? null : new PersonalAccountAddress(other.DunningAddress);
+			WithholdReminderToDate = other.WithholdReminderToDate;
+		}
 	}
 }

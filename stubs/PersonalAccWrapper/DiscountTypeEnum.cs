@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the PersonalAccWrapper library for this module: how a cash discount is taken.
 namespace PersonalAccWrapper {
 	public enum DiscountTypeEnum {
 		DISCOUNT_TOTAL_AMOUNT = 0,

@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the PersonalAccWrapper library for this module: the kind of an archived e-invoice.
 namespace PersonalAccWrapper {
 	public enum DocumentCategoryArchivEnum {
 		INVOICE = 0,

@@ -1,22 +1,18 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the PersonalAccWrapper library for this module: the column positions of the down-payment open-item grid (TVOpenItemCallbackListFrame; 10 is the tax amount).
 namespace PersonalAccWrapper {
 	public enum DownPaymentOpenItemDataDSRow {
-		PayFlag = 0,
-		DocDate = 1,
+		ProcessId = 0,
+		DocTypeCode = 1,
 		RefNumber = 2,
-		ProcessId = 3,
-		DocTypeCode = 4,
-		CurrCode = 5,
-		Diary = 6,
-		CostUnit = 7,
-		TaxcodeCode = 8,
-		OpenAmount = 9,
-		PayAmount = 11,
-		DiscAmount = 12,
-		SetAmount = 13,
+		DocDate = 3,
+		CurrCode = 4,
+		PayAmount = 5,
+		DiscAmount = 6,
+		OpenAmount = 7,
+		SetAmount = 8,
+		TaxcodeCode = 9,
+		CostUnit = 11,
+		Diary = 12,
+		PayFlag = 13,
 	}
 }

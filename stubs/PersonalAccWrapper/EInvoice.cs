@@ -1,10 +1,10 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+// Replacement of the PersonalAccWrapper library for this module: an archived e-invoice file (reached only behind a licence the stand-in refuses).
+using BaseWrapper;
 
 namespace PersonalAccWrapper {
 	public partial class EInvoice {
-		public BaseWrapper.VString GetFileName() { return default; }
+		private readonly string mFileName;
+		public EInvoice(string fileName) { mFileName = fileName ?? ""; }
+		public VString GetFileName() { return new VString(mFileName); }
 	}
 }

@@ -1,9 +1,11 @@
+// Replacement of the PersonalAccWrapper library for this module: the transactions of a batch, handed over in chunks.
 using System;
 using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+using Stubs;
 
 namespace PersonalAccWrapper {
-	public partial class InvoiceOrCreditNoteTransactionWithBatchTotalsCallback {
+	public partial class InvoiceOrCreditNoteTransactionWithBatchTotalsCallback : RecordCallback<InvoiceOrCreditNoteTransactionWithBatchTotals> {
+		public InvoiceOrCreditNoteTransactionWithBatchTotalsCallback() { }
+		internal InvoiceOrCreditNoteTransactionWithBatchTotalsCallback(IEnumerable<Record> records, Func<Record, InvoiceOrCreditNoteTransactionWithBatchTotals> make) : base(records, make) { }
 	}
 }

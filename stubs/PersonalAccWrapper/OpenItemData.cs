@@ -1,21 +1,30 @@
+// Replacement of the PersonalAccWrapper library for this module: one open item (instalment) of a personal account entry: amount, due date, term, discounts, payment type, bank.
 using System;
 using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+using System.Linq;
+using BaseWrapper;
 
 namespace PersonalAccWrapper {
 	public partial class OpenItemData {
 		public decimal Amount { get; set; }
-		public bool HasOidTermOfPayment { get; set; }
-		public BaseWrapper.ObjectID OidTermOfPayment { get; set; }
-		public List<PersonalAccWrapper.OpenItemDiscount> Discounts { get; set; }
-		public PersonalAccWrapper.PaymentTypeEnum PaymentType { get; set; }
-		public bool HasBankAddress { get; set; }
-		public PersonalAccWrapper.BankAddress BankAddress { get; set; }
-		public string Details { get; set; }
-		public string OpenItemNote { get; set; }
-		public OpenItemData(PersonalAccWrapper.OpenItemData a0) { }
+		public DateTime DueDate { get; set; }
+		public ObjectID OidTermOfPayment { get; set; }
+		public bool HasOidTermOfPayment { get { return OidTermOfPayment != null && !OidTermOfPayment.IsEmpty(); } set { if (!value) OidTermOfPayment = null; } }
+		public List<OpenItemDiscount> Discounts { get; set; }
+		public PaymentTypeEnum PaymentType { get; set; }
+		public BankAddress BankAddress { get; set; }
+		public bool HasBankAddress { get { return BankAddress != null; } set { if (!value) BankAddress = null; } }
+		public string Details { get; set; } = "";
+		public string OpenItemNote { get; set; } = "";
+
 		public OpenItemData() { }
-		public System.DateTime DueDate { get; set; }
+		public OpenItemData(OpenItemData other) {
+			if (other == null) return;
+			Amount = other.Amount; DueDate = other.DueDate; PaymentType = other.PaymentType;
+			OidTermOfPayment = other.OidTermOfPayment == null ? null : new ObjectID((string)other.OidTermOfPayment);
+			Discounts = other.Discounts?.Select(d => new OpenItemDiscount(d)).ToList();
+			BankAddress = other.BankAddress == null ? null : new BankAddress(other.BankAddress);
+			Details = other.Details; OpenItemNote = other.OpenItemNote;
+		}
 	}
 }

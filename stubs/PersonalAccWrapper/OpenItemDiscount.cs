@@ -1,12 +1,13 @@
+// Replacement of the PersonalAccWrapper library for this module: one cash discount of an open item: percent until a date (due days after the base date).
 using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
 
 namespace PersonalAccWrapper {
 	public partial class OpenItemDiscount {
 		public int DueDays { get; set; }
 		public decimal Percent { get; set; }
-		public System.DateTime Date { get; set; }
+		public DateTime Date { get; set; }
+
+		public OpenItemDiscount() { }
+		public OpenItemDiscount(OpenItemDiscount other) { DueDays = other.DueDays; Percent = other.Percent; Date = other.Date; }
 	}
 }

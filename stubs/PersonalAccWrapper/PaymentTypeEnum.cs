@@ -1,23 +1,13 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the PersonalAccWrapper library for this module: payment types; each spelling the module uses has the same value.
 namespace PersonalAccWrapper {
 	public enum PaymentTypeEnum {
-		NOTSET = 0,
-		PERCentCASH = 1,
-		PERCentPAYPAL = 2,
-		PERCentDIFFERENCE = 3,
-		PAYMENT_TYPE_NOT_SPECIFIED = 4,
-		PAYMENT_TYPE_CASH = 5,
-		PAYMENT_TYPE_INTERNETSERVICE = 6,
-		PAYMENT_TYPE_BANK = 7,
-		None = 8,
-		Cash = 9,
-		Cheque = 10,
-		NONE = 11,
-		DIRECTDEBIT = 12,
-		ESR = 13,
+		NONE = 0, None = 0, NOTSET = 0, PAYMENT_TYPE_NOT_SPECIFIED = 0,
+		BANK = 1, PAYMENT_TYPE_BANK = 1,
+		DIRECTDEBIT = 2,
+		ESR = 3,
+		Cheque = 4,
+		Cash = 5, CASH = 5, PAYMENT_TYPE_CASH = 5, PERCentCASH = 5,
+		PAYPAL = 6, PERCentPAYPAL = 6, PAYMENT_TYPE_INTERNETSERVICE = 6,
+		DIFFERENCE = 7, PERCentDIFFERENCE = 7,
 	}
 }

@@ -1,9 +1,10 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the PersonalAccWrapper library for this module: the voucher types a transaction search can ask for (ALL = any).
 namespace PersonalAccWrapper {
 	public enum VoucherTypeEnum {
+		ALL = 0,
+		INVOICE = 1,
+		CREDITNOTE = 2,
+		FINAL_INVOICE = 3,
+		FINAL_CREDITNOTE = 4,
 	}
 }

@@ -1,63 +1,180 @@
-using System;
+// Replacement of the VNLAccountOpenItem library for this module: the detail state of one transaction (mBo): it shows the
+// selection of its navigator (a transaction list), creates new transactions in the navigator's batch, saves through the business
+// object, deletes, reloads and cancels (reverses) it.
 using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+using System.Windows.Forms;
+using BaseWrapper;
+using FrameworkWrapper;
+using Nomledger;
+using NomledgerDialogs;
+using NomledgerWrapper;
+using VarCom10;
 
 namespace VNLAccountOpenItem {
-	public partial class BaseTransactionDetailState<TBo, TSumTotals, TBoWithBatchTotals> : VarCom10.VDetailState<TBo, TSumTotals> {
-		public BaseTransactionDetailState(VarCom10.VDocumentController controller) : base(controller) { }
-		public virtual void DisableView() { }
-		public virtual void EnableSave() { }
-		public virtual void ReloadImpl() { }
-		public virtual void Reload() { }
-		public virtual bool IsReloadable() { return default; }
-		public virtual VarCom10.TVTranslator GetTranslator() { return default; }
-		public virtual void NotifyState(int @event) { }
-		public virtual void EnableView(bool enable) { }
-		public virtual void StartLocaleUpdate() { }
-		public virtual void EndLocaleUpdate() { }
-		public virtual BaseWrapper.VPrintCallback GetPrintCallback() { return default; }
-		public virtual bool IsPrintable() { return default; }
-		public virtual void PerformOnExit() { }
-		public virtual void RetrieveData() { }
-		public virtual void CheckValues() { }
-		public virtual string GetId() { return default; }
-		public virtual bool IsCompanySelectable() { return default; }
-		public virtual bool IsCreateable() { return default; }
-		public virtual void Save() { }
-		public virtual void NextState(int state_id) { }
-		public virtual void UpdateActions() { }
-		public virtual void TranslationStarted() { }
-		public virtual void CompanySelectionChanged(int index) { }
-		public virtual bool CanCompanySelectionChange(int index) { return default; }
-		public virtual bool IsAutoCreate() { return default; }
-		public void SetPageIndex(int a0) { }
-		public void SetOnlyForDisplay(bool a0) { }
-		public bool IsCurrentState() { return default; }
-		public FrameworkWrapper.CountryShort GetCountryShort() { return default; }
-		public void InputSwissQRCodeActionExecute() { }
-		public void ReleaseResources() { }
-		public void SetAndUpdatePersonalAccount(PersonalAccWrapper.PersonalAccount a0) { }
-		public void SearchPersonalAccount(bool a0, bool a1) { }
-		public void CalculateAndSetDueDate() { }
-		public void UpdateVatPercent() { }
-		public void SetPaymentType(PersonalAccWrapper.PaymentTypeEnum a0, bool a1) { }
-		public PersonalAccWrapper.TransactionCategoryEnum GetCategory() { return default; }
+	public partial class BaseTransactionDetailState<TBo, TSumTotals, TBoWithBatchTotals> : VDetailState<TBo, TSumTotals>, TransactionInterface
+		where TBo : class, ITransactionBo<TBo>, new() where TBoWithBatchTotals : TBo {
+		/// <summary>The navigator's selected transaction (GetSelectedData: the row with its batch totals).</summary>
+		public VDataSource<TBo> mDataSource;
+		public List<object> mNLAllocations;
 		public bool mPreconditionsFailed { get; set; }
 		public bool mChanged { get; set; }
-		public void GeneralExceptionHandler(BaseWrapper.VException a0) { }
-		public void UpdateEcData() { }
-		public bool IsOpenNLAllocationEnabled() { return default; }
-		public void OpenNLAllocation() { }
 		public bool mAutoCreate { get; set; }
-		public void Create() { }
-		public void SetChanged(bool a0) { }
-		public void Initialize() { }
-		public bool ShouldSave() { return default; }
-		public TBo GetBo() { return default; }
-		public VarCom10.VDataSource<TBoWithBatchTotals> mDataSource;
-		public VarCom10.VNavigator mNavigator;
-		public VarCom10.VPrintHelper mPrintHelper;
-		public List<object> mNLAllocations;
+		private bool mKeepBo;
+
+		public BaseTransactionDetailState(VDocumentController controller) : base(controller) {
+			mDataSource = new VDataSource<TBo>(this);
+			mPrintHelper = new VPrintHelper(this, controller);
+		}
+
+		public TBo GetBo() { return mBo; }
+
+		/// <summary>Shows the navigator's selection; without one (or after a company change) a new transaction.</summary>
+		public override void Initialize() {
+			mPreconditionsFailed = false;
+			try {
+				TBo selected = mDataSource.GetSelected();
+				if (mKeepBo && mBo != null) mKeepBo = false;
+				else if (selected != null) mBo = selected;
+				else if (mBo == null || !mBo.IsNew() || mBo.GetCompanyId() != CompanyId()) {
+					Create();
+					return;
+				}
+				FillData();
+				mChanged = false;
+				UpdateActions();
+			} catch (NomledgerHelpers.VAccountingStateHelperException) {
+				mPreconditionsFailed = true;
+				DisableView();
+			}
+		}
+
+		private string CompanyId() {
+			CompanyShort company = mDocumentController.GetCurrentCompany();
+			return company == null ? "" : (string)company.ObjectID;
+		}
+
+		private Batch GetBatch() { return (GetNavigatorState() as IBatchNavigator)?.GetBatch(); }
+
+		/// <summary>A new transaction of the current company in the navigator's batch.</summary>
+		public override void Create() {
+			if (!CanExit()) return;
+			TBo bo = new TBo();
+			bo.SetCompany(CompanyId());
+			Batch batch = GetBatch();
+			if (batch != null) bo.SetOidBatch(batch.Id);
+			mBo = bo;
+			FillData();
+			mChanged = false;
+			UpdateActions();
+			mDocumentController.UpdateActions();
+		}
+
+		public virtual bool IsAutoCreate() { return mAutoCreate; }
+		public override bool IsCreateable() { return mNavigator != null && mNavigator.IsCreateable(); }
+		public override bool IsSaveable() { return mChanged && mBo != null && !mBo.IsCancelled() && !mBo.IsJournalized() && !mPreconditionsFailed; }
+		public override bool IsDeleteable() { return mBo != null && !mBo.IsNew() && !mBo.IsCancelled() && !mBo.IsJournalized(); }
+		public override bool IsReloadable() { return mBo != null && !mBo.IsNew(); }
+
+		public virtual void EnableSave() { SetChanged(true); }
+		public void SetChanged(bool changed) {
+			mChanged = changed;
+			mDocumentController.UpdateActions();
+		}
+
+		/// <summary>Takes the fields, checks them and stores the transaction (a new one in its batch, which is stored first when new).</summary>
+		public override void Save() {
+			RetrieveData();
+			CheckValues();
+			if (mBo.GetOidBatch() == "") {
+				Batch batch = GetBatch();
+				if (batch != null && batch.IsNew()) batch.Save();
+				if (batch != null) mBo.SetOidBatch(batch.Id);
+			}
+			mBo.Save();
+			mChanged = false;
+			NLOpenItem.AddOpenItems(mBo);
+			mNavigator?.ItemSaved(mBo);
+			mDocumentController.UpdateActions();
+		}
+
+		/// <summary>Asks whether to save changes before the transaction is left; No drops them, Cancel stays.</summary>
+		public override bool CanExit() {
+			if (!mChanged || !IsSaveable()) return true;
+			switch (TVMessageDialog.MessageDlg("Save the changes?", MessageBoxIcon.Question, MessageBoxButtons.YesNoCancel, 0)) {
+				case DialogResult.Yes:
+					Save();
+					return true;
+				case DialogResult.No:
+					mChanged = false;
+					if (!mBo.IsNew()) mBo.Reload();
+					return true;
+				default:
+					return false;
+			}
+		}
+		public override bool OnClose() { return CanExit(); }
+
+		public override void Delete() {
+			if (!IsDeleteable()) return;
+			TBo deleted = mBo;
+			deleted.Delete();
+			mChanged = false;
+			mNavigator?.ItemDeleted(deleted);
+			mBo = null;
+			Initialize();
+		}
+
+		public virtual void ReloadImpl() { mBo.Reload(); }
+		public override void Reload() {
+			if (!IsReloadable()) return;
+			ReloadImpl();
+			FillData();
+			mChanged = false;
+			UpdateActions();
+		}
+
+		/// <summary>Locks the fields (a display-only or failed transaction).</summary>
+		public virtual void DisableView() { EnableView(false); }
+
+		/// <summary>The company changed: a transaction of another company is dropped.</summary>
+		public override void NotifyState(int @event) {
+			if (@event != (int)StateEvents.CHECKCOMPANY_EVENT || mBo == null || mBo.GetCompanyId() == CompanyId()) return;
+			mBo = null;
+			mChanged = false;
+		}
+
+		// ---- TransactionInterface
+		/// <summary>Marks the transaction unfinished (saved without number and open items) or finished for the next save.</summary>
+		public void SetUnfinished(bool unfinished) { mBo?.SetUnfinished(unfinished); }
+		public bool IsCancellable() { return mBo != null && !mBo.IsNew() && !mBo.IsCancelled() && !mChanged; }
+
+		/// <summary>Reverses the transaction at the date and financial year the user picks.</summary>
+		public void Cancel() {
+			if (!IsCancellable()) return;
+			mDocumentController.Run(() => {
+				using (TVSelectCancelDateForm dialog = new TVSelectCancelDateForm()) {
+					dialog.SetCompanyShort(mDocumentController.GetCurrentCompany());
+					if (dialog.ShowDialog() != DialogResult.OK) return;
+					VDate date = null;
+					FinancialYear year = null;
+					dialog.GetDate(ref date);
+					dialog.GetFinancialYear(ref year);
+					mBo.Repost(new CancelData(date, year.GetObjectID()), false);
+				}
+				mNavigator?.ItemSaved(mBo);
+				mBo = mDataSource.GetSelected() ?? mBo;
+				FillData();
+				mChanged = false;
+			});
+		}
+
+		// ---- nominal ledger allocation
+		/// <summary>Whether the transaction books on an account with open nominal ledger items to allocate.</summary>
+		public bool IsOpenNLAllocationEnabled() { return VNomledgerHelpers.NLAllocationFormHelper.IsOpenNLAllocationEnabled(this, mBo); }
+		/// <summary>Shows the allocation of the account's open items; coming back shows this state's transaction again.</summary>
+		public void OpenNLAllocation() {
+			mKeepBo = true;
+			VNomledgerHelpers.NLAllocationFormHelper.OpenNLAllocation(this, mBo);
+		}
 	}
 }

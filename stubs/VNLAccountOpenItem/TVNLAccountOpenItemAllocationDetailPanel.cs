@@ -1,9 +1,5 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the VNLAccountOpenItem library for this module: the page of an allocation of nominal account open items.
 namespace VNLAccountOpenItem {
-	public partial class TVNLAccountOpenItemAllocationDetailPanel : VarCom10.ImageListUserControl {
+	public partial class TVNLAccountOpenItemAllocationDetailPanel : NLTextPanel {
 	}
 }

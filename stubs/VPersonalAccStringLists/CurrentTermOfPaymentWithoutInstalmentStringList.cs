@@ -1,10 +1,6 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the VPersonalAccStringLists library for this module: the terms of payment of the current company that are not paid in instalments.
 namespace VPersonalAccStringLists {
-	public partial class CurrentTermOfPaymentWithoutInstalmentStringList : VPersonalAccStringLists.TermOfPaymentStringListBase {
-		public CurrentTermOfPaymentWithoutInstalmentStringList(bool a0) { }
+	public partial class CurrentTermOfPaymentWithoutInstalmentStringList : TermOfPaymentStringListBase {
+		public CurrentTermOfPaymentWithoutInstalmentStringList(bool withEmpty) : base(withEmpty, false) { }
 	}
 }

@@ -1,23 +1,57 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+// Replacement of the VPersonalAccStringLists library for this module: the tax codes an invoice or credit note may use.
+using BaseWrapper;
+using NomledgerWrapper;
 
 namespace VPersonalAccStringLists {
+	/// <summary>The valid tax codes of the input or output side; normal codes always, EC sale, EC purchase, manual and
+	/// use-tax codes (TaxCode.GetKind) only while the list is set to offer them.</summary>
 	public partial class InvoiceTaxCodeWithAccountStringList : NomledgerStringLists.ValidTaxCodeWithAccountStringList {
-		public void GetTaxCode(ref NomledgerWrapper.TaxCode a0, int a1) { }
-		public void SetWithECSale(bool a0) { }
-		public int IndexOf(string a0) { return default; }
-		public string GetString(ref int a0) { return default; }
-		public InvoiceTaxCodeWithAccountStringList(VPersonalAccStringLists.InvoiceTaxCodeWithAccountStringList a0) { }
-		public InvoiceTaxCodeWithAccountStringList(bool a0, bool a1, BaseWrapper.VDate a2, BaseWrapper.ObjectID a3, BaseWrapper.ObjectID a4, bool a5) { }
-		public bool IsInputTax() { return default; }
-		public void SetTaxDate(BaseWrapper.VDate a0) { }
-		public void SetWithECPurchase(bool a0) { }
-		public void SetWithManual(bool a0) { }
-		public void SetWithUseTax(bool a0) { }
-		public int GetIndex(string a0) { return default; }
-		public int GetIndexOf(NomledgerWrapper.TaxCode a0) { return default; }
-		public void GetTaxCodeByOid(ref NomledgerWrapper.TaxCode a0, BaseWrapper.ObjectID a1) { }
+		private bool mWithECSale, mWithECPurchase, mWithManual, mWithUseTax;
+
+		/// <summary>inputTax: the purchase side (tax type 0). The receivable flag and the ledger don't narrow the choice here:
+		/// the store keeps tax codes per company; entry 0 is always the empty code.</summary>
+		public InvoiceTaxCodeWithAccountStringList(bool inputTax, bool receivable, VDate taxDate, ObjectID oidCompany, ObjectID oidLedger, bool withEmpty)
+			: base(oidCompany, inputTax, taxDate) { }
+
+		public InvoiceTaxCodeWithAccountStringList(InvoiceTaxCodeWithAccountStringList other) : base(other.mOidCompany, other.mInputTax, other.mTaxDate) {
+			mWithECSale = other.mWithECSale; mWithECPurchase = other.mWithECPurchase; mWithManual = other.mWithManual; mWithUseTax = other.mWithUseTax;
+			Reload();
+			foreach (object code in other.mObjects) if (code != null) AddTaxCode((TaxCode)code);
+		}
+
+		protected override bool Accept(TaxCode code) {
+			if (!base.Accept(code)) return false;
+			switch (code.GetKind()) {
+				case "ECSALE": return mWithECSale;
+				case "ECPURCHASE": return mWithECPurchase;
+				case "MANUAL": return mWithManual;
+				case "USETAX": return mWithUseTax;
+				default: return true;
+			}
+		}
+
+		private void Set(ref bool flag, bool value) {
+			if (flag == value) return;
+			flag = value;
+			Reload();
+		}
+
+		public void SetWithECSale(bool with) { Set(ref mWithECSale, with); }
+		public void SetWithECPurchase(bool with) { Set(ref mWithECPurchase, with); }
+		public void SetWithManual(bool with) { Set(ref mWithManual, with); }
+		public void SetWithUseTax(bool with) { Set(ref mWithUseTax, with); }
+
+		/// <summary>The index of the code shown as text; an unlisted one throws VException.</summary>
+		public new int GetIndex(string text) {
+			int i = IndexOf(text);
+			if (i < 0) throw new VException("StringList", 3, "The tax code " + text + " is not allowed here.");
+			return i;
+		}
+
+		/// <summary>The listed code with the object id; an unlisted one throws InternalException.</summary>
+		public void GetTaxCodeByOid(ref TaxCode code, ObjectID oid) {
+			string id = oid;
+			GetTaxCode(ref code, FindIndex(o => ((TaxCode)o).Id == id));
+		}
 	}
 }

@@ -1,10 +1,9 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+// Replacement of the VPersonalAccStringLists library for this module: the kinds of a KSeF number (index 0: none).
+using PersonalAccWrapper;
 
 namespace VPersonalAccStringLists {
-	public partial class KsefNumberTypeStringList : VarCom10.TVStringList {
-		public PersonalAccWrapper.KsefNumberTypeEnum GetEnum(int index) { return default; }
+	public partial class KsefNumberTypeStringList : EnumStringList<KsefNumberTypeEnum> {
+		public KsefNumberTypeStringList() : base(new[] { "", "KSeF number", "Offline number" },
+			new[] { KsefNumberTypeEnum.NONE, KsefNumberTypeEnum.KSEF, KsefNumberTypeEnum.OFFLINE }) { }
 	}
 }

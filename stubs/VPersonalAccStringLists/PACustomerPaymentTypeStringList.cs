@@ -1,11 +1,10 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+// Replacement of the VPersonalAccStringLists library for this module: the payment types a customer can use.
+using PersonalAccWrapper;
 
 namespace VPersonalAccStringLists {
-	public partial class PACustomerPaymentTypeStringList : VarCom10.TVStringList {
-		public int GetIndex(PersonalAccWrapper.PaymentTypeEnum a0) { return default; }
-		public PersonalAccWrapper.PaymentTypeEnum GetEnum(int index) { return default; }
+	public partial class PACustomerPaymentTypeStringList : EnumStringList<PaymentTypeEnum> {
+		public PACustomerPaymentTypeStringList() : base(
+			new[] { "None", "Bank transfer", "Direct debit", "Cash", "PayPal" },
+			new[] { PaymentTypeEnum.NONE, PaymentTypeEnum.PAYMENT_TYPE_BANK, PaymentTypeEnum.DIRECTDEBIT, PaymentTypeEnum.PERCentCASH, PaymentTypeEnum.PERCentPAYPAL }) { }
 	}
 }

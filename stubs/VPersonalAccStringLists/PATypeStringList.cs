@@ -1,11 +1,9 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+// Replacement of the VPersonalAccStringLists library for this module: the two kinds of personal account.
+using PersonalAccWrapper;
 
 namespace VPersonalAccStringLists {
-	public partial class PATypeStringList : VarCom10.TVStringList {
-		public string GetString(PersonalAccWrapper.PersonalAccountTypeEnum type) { return default; }
-		public int GetIndex(PersonalAccWrapper.PersonalAccountTypeEnum a0) { return default; }
+	public partial class PATypeStringList : EnumStringList<PersonalAccountTypeEnum> {
+		public PATypeStringList() : base(new[] { "Customer", "Supplier" },
+			new[] { PersonalAccountTypeEnum.CUSTOMER, PersonalAccountTypeEnum.SUPPLIER }) { }
 	}
 }

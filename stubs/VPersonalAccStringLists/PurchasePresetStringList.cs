@@ -1,11 +1,6 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the VPersonalAccStringLists library for this module: the presets of purchase entries.
 namespace VPersonalAccStringLists {
-	public partial class PurchasePresetStringList : VarCom10.TVStringList {
-		public int Count { get; set; }
-		public PurchasePresetStringList(FrameworkWrapper.CompanyShort a0, bool a1) { }
+	public partial class PurchasePresetStringList : PresetStringList {
+		public PurchasePresetStringList(FrameworkWrapper.CompanyShort company, bool withEmpty) : base(company, withEmpty, "PURCHASE") { }
 	}
 }

@@ -1,11 +1,6 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the VPersonalAccStringLists library for this module: the presets of sales entries.
 namespace VPersonalAccStringLists {
-	public partial class SalesPresetStringList : VarCom10.TVStringList {
-		public int Count { get; set; }
-		public SalesPresetStringList(FrameworkWrapper.CompanyShort a0, bool a1) { }
+	public partial class SalesPresetStringList : PresetStringList {
+		public SalesPresetStringList(FrameworkWrapper.CompanyShort company, bool withEmpty) : base(company, withEmpty, "SALES") { }
 	}
 }

@@ -1,10 +1,10 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the VPersonalAccStringLists library for this module: whether a searched transaction has cost-centre lines (index 0: any).
 namespace VPersonalAccStringLists {
-	public partial class TransactionCostcenterEnumStringList : VarCom10.TVStringList {
-		public object GetEnum(int a0) { return default; }
+	/// <summary>The search (InvoiceOrCreditNoteTransactionFilter) reads it by name.</summary>
+	public enum TransactionCostcenterEnum { ALL, WITH_COSTCENTER, WITHOUT_COSTCENTER }
+
+	public partial class TransactionCostcenterEnumStringList : EnumStringList<TransactionCostcenterEnum> {
+		public TransactionCostcenterEnumStringList() : base(new[] { "All", "With cost centre", "Without cost centre" },
+			new[] { TransactionCostcenterEnum.ALL, TransactionCostcenterEnum.WITH_COSTCENTER, TransactionCostcenterEnum.WITHOUT_COSTCENTER }) { }
 	}
 }

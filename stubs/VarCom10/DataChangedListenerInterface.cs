@@ -1,9 +1,6 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the VarCom10 library for this module: a listener that a component tells when its data changed.
 namespace VarCom10 {
 	public partial interface DataChangedListenerInterface<T> {
+		void DataChanged(T value);
 	}
 }

@@ -1,11 +1,9 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the VarCom10 library for this module: marks the controller as updating (IsInUpdate) while it lives,
+// so change handlers ignore the changes a fill makes.
 namespace VarCom10 {
 	public partial class Guard : System.IDisposable {
-		public Guard(VarCom10.VDocumentController a0) { }
-		public void Dispose() { }
+		private VDocumentController mController;
+		public Guard(VarCom10.VDocumentController controller) { mController = controller; mController?.BeginUpdate(); }
+		public void Dispose() { mController?.EndUpdate(); mController = null; }
 	}
 }

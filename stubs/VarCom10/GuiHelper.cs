@@ -1,10 +1,7 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the VarCom10 library for this module: GUI helpers.
 namespace VarCom10 {
 	public partial class GuiHelper {
-		public static void TranslateComponent(WinForms.Control control) { }
+		/// <summary>Translation stand-in: the texts of the control stay as designed.</summary>
+		public static void TranslateComponent(System.Windows.Forms.Control control) { }
 	}
 }

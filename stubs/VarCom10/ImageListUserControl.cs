@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the VarCom10 library for this module: the base of the module's frames (a user control).
 namespace VarCom10 {
 	public partial class ImageListUserControl : System.Windows.Forms.UserControl {
 	}

@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the VarCom10 library for this module: messages an object details link sends to the window it opened.
 namespace VarCom10 {
 	public enum ObjectDetailsMsg {
 		ODMSG_USER = 0,

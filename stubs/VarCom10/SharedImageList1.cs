@@ -1,11 +1,13 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+// Replacement of the VarCom10 library for this module: the component through which forms reach the shared image lists.
+using System.ComponentModel;
 
 namespace VarCom10 {
-	public partial class SharedImageList1 : VarCom10.SharedImageLists {
-		public SharedImageList1(ComponentModel.IContainer a0) { }
-		public VarCom10.SharedImageLists GetSharedImageLists() { return default; }
+	public partial class SharedImageList1 : SharedImageLists {
+		private static SharedImageList1 sShared;
+
+		public SharedImageList1(IContainer container) { container?.Add(this); }
+
+		/// <summary>The one instance all forms share.</summary>
+		public SharedImageLists GetSharedImageLists() { return sShared ?? (sShared = new SharedImageList1(null)); }
 	}
 }

@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the VarCom10 library for this module: the events a document or state sends to a state (VState.NotifyState).
 namespace VarCom10 {
 	public enum StateEvents {
 		VK_ADD_KEY_PRESSED_EVENT = 0,

@@ -1,12 +1,8 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the VarCom10 library for this module: the ids of the links between states.
 namespace VarCom10 {
 	public partial class StateNavigation {
-		public static int NEXT_STATE { get; set; }
-		public static int SEARCH_STATE { get; set; }
-		public static int PREVIOUS_STATE { get; set; }
+		public static int NEXT_STATE { get; } = 1;
+		public static int PREVIOUS_STATE { get; } = 2;
+		public static int SEARCH_STATE { get; } = 3;
 	}
 }

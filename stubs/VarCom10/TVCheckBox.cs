@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the VarCom10 library for this module: a check box (the standard one).
 namespace VarCom10 {
 	public partial class TVCheckBox : System.Windows.Forms.CheckBox {
 	}

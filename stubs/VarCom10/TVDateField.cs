@@ -1,16 +1,43 @@
+// Replacement of the VarCom10 library for this module: a date field (dd.MM.yyyy, also d.M.yy, yyyy-MM-dd, ddMMyyyy or d.M).
 using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using BaseWrapper;
 
 namespace VarCom10 {
-	public partial class TVDateField : System.Windows.Forms.UserControl {
-		public bool Required { get; set; }
-		public System.Drawing.Color RequiredColor { get; set; }
-		public BaseWrapper.VDate GetVDate() { return default; }
-		public void SetDate(BaseWrapper.VDate date) { }
-		public void SetDate(System.DateTime date) { }
-		public bool IsChanged() { return default; }
-		public System.DateTime GetDate() { return default; }
+	public partial class TVDateField : UserControl {
+		private readonly TextBox mBox = new TextBox { Dock = DockStyle.Fill };
+		private DateTime? mFilled;
+		private bool mRequired;
+		private Color mRequiredColor;
+
+		public TVDateField() {
+			Size = new Size(80, 21);
+			Controls.Add(mBox);
+			mBox.TextChanged += (s, e) => OnTextChanged(e);
+		}
+
+		public bool Required { get { return mRequired; } set { mRequired = value; TVEdit.ApplyRequired(mBox, mRequired, mRequiredColor); } }
+		public Color RequiredColor { get { return mRequiredColor; } set { mRequiredColor = value; TVEdit.ApplyRequired(mBox, mRequired, mRequiredColor); } }
+		/// <summary>The text as the user sees it; text set by code counts as the filled date.</summary>
+		public override string Text { get { return mBox.Text; } set { mBox.Text = value; mFilled = VCellFormatter.ParseDate(value); } }
+
+		public void SetDate(VDate date) { Fill(date == null || date.IsEmpty() ? (DateTime?)null : date.ToDateTime()); }
+		public void SetDate(DateTime date) { Fill(date == DateTime.MinValue ? (DateTime?)null : date); }
+		/// <summary>The entered date; empty or unreadable text gives an empty date.</summary>
+		public VDate GetVDate() { return new VDate(VCellFormatter.ParseDate(mBox.Text)); }
+		/// <summary>The entered date; DateTime.MinValue when empty.</summary>
+		public DateTime GetDate() { return VCellFormatter.ParseDate(mBox.Text) ?? DateTime.MinValue; }
+		/// <summary>Whether the date differs from the one last set by code.</summary>
+		public bool IsChanged() { return VCellFormatter.ParseDate(mBox.Text) != mFilled; }
+
+		private void Fill(DateTime? date) { Text = date == null ? "" : VCellFormatter.FormatDate(date.Value); }
+
+		/// <summary>A readable entry is shown in the standard form on leaving.</summary>
+		protected override void OnLeave(EventArgs e) {
+			DateTime? d = VCellFormatter.ParseDate(mBox.Text);
+			if (d != null) mBox.Text = VCellFormatter.FormatDate(d.Value);
+			base.OnLeave(e);
+		}
 	}
 }

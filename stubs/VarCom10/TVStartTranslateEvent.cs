@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
-
+// Replacement of the VarCom10 library for this module: the event a translator raises when a translation starts.
 namespace VarCom10 {
 	public delegate void TVStartTranslateEvent(object sender, string Module);
 }

@@ -1,13 +1,38 @@
+// Replacement of the VarCom10 library for this module: prints a state's object. Report engine stand-in (the
+// VPrintCallback): what would be printed goes to a text file in the folder the setting "PrintFolder" names.
 using System;
-using System.Collections.Generic;
+using System.Linq;
 using WinForms = System.Windows.Forms;
-using ComponentModel = System.ComponentModel;
 
 namespace VarCom10 {
 	public partial class VPrintHelper {
-		public VPrintHelper(VarCom10.VState a0, VarCom10.VDocumentController a1) { }
-		public object GetReportExportFormat() { return default; }
-		public object GetShow() { return default; }
-		public void ChangeReportExportFormat(BaseWrapper.ReportExportFormatEnum a0, object a1) { }
+		private readonly VState mState;
+		private BaseWrapper.ReportExportFormatEnum mFormat = BaseWrapper.ReportExportFormatEnum.REF_PDF;
+		private object mShow = true;
+
+		public VPrintHelper(VarCom10.VState state, VarCom10.VDocumentController controller) { mState = state; }
+		public object GetReportExportFormat() { return mFormat; }
+		/// <summary>Whether the output is shown after printing.</summary>
+		public object GetShow() { return mShow; }
+		public void ChangeReportExportFormat(BaseWrapper.ReportExportFormatEnum format, object show) { mFormat = format; mShow = show; }
+
+		/// <summary>Prints the state's print callback; returns the file written, null when there was nothing to print.</summary>
+		public string Print() {
+			BaseWrapper.VPrintCallback callback = mState.GetPrintCallback();
+			if (callback == null) return null;
+			string file = callback.Print(mFormat);
+			Announce("Printed to " + file);
+			return file;
+		}
+
+		/// <summary>Says a result in the active document's status bar and on the console.</summary>
+		public static void Announce(string text) {
+			Console.WriteLine(text);
+			foreach (WinForms.Form form in WinForms.Application.OpenForms) {
+				if (!(form is TVDocument)) continue;
+				WinForms.StatusStrip bar = form.Controls.OfType<WinForms.StatusStrip>().FirstOrDefault();
+				if (bar != null && bar.Items.Count > 0) bar.Items[0].Text = text;
+			}
+		}
 	}
 }

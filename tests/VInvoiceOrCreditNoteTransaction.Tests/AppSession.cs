@@ -1,0 +1,112 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace VInvoiceOrCreditNoteTransaction.Tests
+{
+	/// <summary>
+	/// Runs the program as its start does (main window, then the form of the ledger) on a UI
+	/// thread of its own, with a fresh store, and lets a test act on it as a user would.
+	/// </summary>
+	public sealed class AppSession : IDisposable
+	{
+		private readonly Thread mThread;
+		private readonly System.Windows.Forms.Timer mDialogTimer;
+		private Exception mError;
+		private DialogResult mAnswer = DialogResult.No;
+
+		public TVMainForm Main { get; private set; }
+		public TVInvoiceOrCreditNoteTransactionForm Form => Main.Document;
+
+		/// <summary>The texts of the message boxes answered so far.</summary>
+		public readonly System.Collections.Generic.List<string> Questions = new System.Collections.Generic.List<string>();
+
+		public AppSession(params string[] args)
+		{
+			Stubs.Store.Reset();
+			ManualResetEvent ready = new ManualResetEvent(false);
+			mThread = new Thread(() =>
+			{
+				try
+				{
+					Main = new TVMainForm(args);
+					Main.Shown += (s, e) => ready.Set();
+					Application.ThreadException += (s, e) => mError = e.Exception;
+					Application.Run(Main);
+				}
+				catch (Exception e)
+				{
+					mError = e;
+					ready.Set();
+				}
+			});
+			mThread.SetApartmentState(ApartmentState.STA);
+			mThread.IsBackground = true;
+			mThread.Start();
+			if (!ready.WaitOne(60000) || mError != null)
+				throw new InvalidOperationException("The program did not start", mError);
+			Run(() =>
+			{
+				System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+				timer.Tick += (s, e) => AnswerDialogs();
+				timer.Start();
+			});
+			Idle();
+		}
+
+		/// <summary>How the next message boxes are answered (No unless a test says otherwise).</summary>
+		public void AnswerWith(DialogResult answer)
+		{
+			mAnswer = answer;
+		}
+
+		private void AnswerDialogs()
+		{
+			foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != Main && !(f is TVInvoiceOrCreditNoteTransactionForm)).ToList())
+			{
+				Questions.Add(string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)));
+				dialog.DialogResult = mAnswer;
+			}
+		}
+
+		public void Run(Action action)
+		{
+			Main.Invoke(action);
+			if (mError != null)
+				throw new InvalidOperationException("The program failed", mError);
+		}
+
+		public T Get<T>(Func<T> func)
+		{
+			T result = (T)Main.Invoke(func);
+			if (mError != null)
+				throw new InvalidOperationException("The program failed", mError);
+			return result;
+		}
+
+		/// <summary>Lets the program handle what it has queued (BeginInvoke, timers of list fetches).</summary>
+		public void Idle(int milliseconds = 300)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+			while (DateTime.Now < end)
+			{
+				Run(() => Application.DoEvents());
+				Thread.Sleep(20);
+			}
+		}
+
+		public void Dispose()
+		{
+			try
+			{
+				AnswerWith(DialogResult.No);
+				Main.BeginInvoke(new Action(() => Main.Close()));
+				mThread.Join(10000);
+			}
+			catch (InvalidOperationException)
+			{
+			}
+		}
+	}
+}
