@@ -40,6 +40,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			mFrame = frame;
 			mParent = parent;
 			mPaymentTypeStringList = new PaymentTypeStringList();
+			mBos = new List<OpenItemData>();
 		}
 
 		/// <summary>

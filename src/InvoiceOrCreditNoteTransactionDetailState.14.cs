@@ -132,16 +132,18 @@ namespace VInvoiceOrCreditNoteTransaction
                             }
                         }
                     }
-                    mFrame.VTransactionDateFinancialYearPanel1.SetDate(mBo.GetTransactionDate());
-                    mDocumentDate.op_Assign(mBo.GetDocumentDate());
-                    mFrame.DocumentDateDateField.SetDate(mBo.GetDocumentDate());
-                    mFrame.DocDateField.SetDate(mBo.GetDocumentDate());
-                    mFrame.TaxDateField.SetDate(mBo.GetTaxDate());
-                    mFrame.DeliveryDateField.SetDate(mBo.GetDeliveryDate());
-                    mFrame.DateOfReceiptDateField.SetDate(mBo.GetDateOfReceipt());
-                    mFrame.ValueDateDateField.SetDate(openItem.GetInvoiceValueDate());
-                    mFrame.ValueDateField.SetDate(openItem.GetInvoiceValueDate());
-                    UpdateDueDate(openItem.GetDueDate());
+                    // A new entry's dates start at the helper's date (today).
+                    Func<VDate, VDate> orToday = date => mBo.IsNew() && date.IsEmpty() ? mStateHelper.GetDate() : date;
+                    mFrame.VTransactionDateFinancialYearPanel1.SetDate(orToday(mBo.GetTransactionDate()));
+                    mDocumentDate.op_Assign(orToday(mBo.GetDocumentDate()));
+                    mFrame.DocumentDateDateField.SetDate(mDocumentDate);
+                    mFrame.DocDateField.SetDate(mDocumentDate);
+                    mFrame.TaxDateField.SetDate(orToday(mBo.GetTaxDate()));
+                    mFrame.DeliveryDateField.SetDate(orToday(mBo.GetDeliveryDate()));
+                    mFrame.DateOfReceiptDateField.SetDate(orToday(mBo.GetDateOfReceipt()));
+                    mFrame.ValueDateDateField.SetDate(orToday(openItem.GetInvoiceValueDate()));
+                    mFrame.ValueDateField.SetDate(mFrame.ValueDateDateField.GetVDate());
+                    UpdateDueDate(orToday(openItem.GetDueDate()));
                     mFrame.ReferenceEdit.Text = mBo.GetReferenceNumber().op_Implicit();
                     mFrame.ReferenceNumberEdit.Text = mFrame.ReferenceEdit.Text;
                     mFrame.SequenceNumberEdit.Text = mBo.GetSequenceNumber().op_Implicit();

@@ -31,7 +31,7 @@ namespace Nomledger {
 		private NominalLedgerItemMedium mSecondAccount;
 		private string mSecondDescription = "", mDefaultCostcenter = "";
 		private string mFixTaxCode;
-		private NomledgerStringLists.ValidTaxCodeWithAccountStringList mTaxCodes;
+		private VPersonalAccStringLists.InvoiceTaxCodeWithAccountStringList mTaxCodes;
 		private FinancialYear mFinancialYear;
 		private VCurrency mCurrency;
 		private ConversionRate mRate, mTaxRate;
@@ -97,7 +97,7 @@ namespace Nomledger {
 
 		public override void Reload() {
 			mTaxCodes?.Reload();
-			SetValidTaxCodeWithAccountStringList(mTaxCodes as VPersonalAccStringLists.InvoiceTaxCodeWithAccountStringList);
+			SetValidTaxCodeWithAccountStringList(mTaxCodes);
 			Fill();
 		}
 
@@ -291,6 +291,9 @@ namespace Nomledger {
 			TaxCode code = line.GetTaxCode();
 			decimal tax = code == null ? 0m : code.GetTaxRate(TaxDate()).GetTaxFromGross(new VFixed(Math.Abs(gross))).ToDecimal() * Math.Sign(gross);
 			SetSigned(line, gross - tax);
+			RecalculateTax();
+			if (OutOfBalance() == 0m) return;
+			SetSigned(line, Signed(line, "") - OutOfBalance());
 			RecalculateTax();
 		}
 

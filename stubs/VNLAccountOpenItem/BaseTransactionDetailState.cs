@@ -112,7 +112,15 @@ namespace VNLAccountOpenItem {
 					return false;
 			}
 		}
-		public override bool OnClose() { return CanExit(); }
+		/// <summary>The document may close when the changes are saved or dropped (a failed save keeps it open).</summary>
+		public override bool OnClose() {
+			try {
+				return CanExit();
+			} catch (VException e) {
+				mDocumentController.ShowException(e);
+				return false;
+			}
+		}
 
 		public override void Delete() {
 			if (!IsDeleteable()) return;

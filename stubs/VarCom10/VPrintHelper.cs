@@ -25,13 +25,15 @@ namespace VarCom10 {
 			return file;
 		}
 
-		/// <summary>Says a result in the active document's status bar and on the console.</summary>
+		/// <summary>Says a result on the console and in a label at the end of each document's status bar.</summary>
 		public static void Announce(string text) {
 			Console.WriteLine(text);
 			foreach (WinForms.Form form in WinForms.Application.OpenForms) {
-				if (!(form is TVDocument)) continue;
-				WinForms.StatusStrip bar = form.Controls.OfType<WinForms.StatusStrip>().FirstOrDefault();
-				if (bar != null && bar.Items.Count > 0) bar.Items[0].Text = text;
+				WinForms.StatusStrip bar = form is TVDocument ? form.Controls.OfType<WinForms.StatusStrip>().FirstOrDefault() : null;
+				if (bar == null) continue;
+				WinForms.ToolStripItem label = bar.Items["PrintInfoLabel"];
+				if (label == null) bar.Items.Add(label = new WinForms.ToolStripStatusLabel { Name = "PrintInfoLabel" });
+				label.Text = text;
 			}
 		}
 	}

@@ -12,7 +12,6 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 	public sealed class AppSession : IDisposable
 	{
 		private readonly Thread mThread;
-		private readonly System.Windows.Forms.Timer mDialogTimer;
 		private Exception mError;
 		private DialogResult mAnswer = DialogResult.No;
 
@@ -94,6 +93,47 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Run(() => Application.DoEvents());
 				Thread.Sleep(20);
 			}
+		}
+
+		/// <summary>Types text into a field as a user does (replacing its content), then leaves it.</summary>
+		public void Type(Control field, string text)
+		{
+			Run(() =>
+			{
+				TextBoxBase box = field as TextBoxBase ?? Find<TextBoxBase>(field);
+				box.SelectAll();
+				box.SelectedText = text;
+				Leave(field);
+			});
+		}
+
+		/// <summary>Leaves a field as a user does by moving the focus on.</summary>
+		public static void Leave(Control field)
+		{
+			typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(field, new object[] { EventArgs.Empty });
+		}
+
+		public static T Find<T>(Control parent) where T : Control
+		{
+			foreach (Control child in parent.Controls)
+			{
+				T found = child as T ?? Find<T>(child);
+				if (found != null)
+					return found;
+			}
+			return null;
+		}
+
+		/// <summary>Runs one of the main window's actions, as its toolbar button does.</summary>
+		public void Execute(string actionName)
+		{
+			Run(() => VarCom10.NetHelpers.FindActionByName(Main, actionName).DoExecute());
+			Idle();
+		}
+
+		public bool IsEnabled(string actionName)
+		{
+			return Get(() => VarCom10.NetHelpers.FindActionByName(Main, actionName).Enabled);
 		}
 
 		public void Dispose()
