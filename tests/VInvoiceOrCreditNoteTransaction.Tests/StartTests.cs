@@ -24,5 +24,20 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.Same(main.ActionList1, Assert.Single(lists));
 			}
 		}
+
+		[Theory]
+		[InlineData("receivable", "Invoice receivable", typeof(TVInvoiceOrCreditNoteTransactionReceivableForm))]
+		[InlineData("payable", "Invoice payable", typeof(TVInvoiceOrCreditNoteTransactionForm))]
+		public void StartOpensTheFormOfTheLedgerOnANewEntry(string ledger, string caption, System.Type formType)
+		{
+			using (AppSession session = new AppSession(ledger))
+			{
+				Assert.Equal(formType, session.Get(() => session.Form.GetType()));
+				Assert.Equal(caption, session.Get(() => session.Form.Text));
+				Assert.Same(session.Main, session.Get(() => session.Form.MdiParent));
+				InvoiceOrCreditNoteTransactionDetailState detail = Assert.IsType<InvoiceOrCreditNoteTransactionDetailState>(session.Get(() => session.Form.GetDocumentController().GetCurrentState()));
+				Assert.True(session.Get(() => detail.GetBo().IsNew()));
+			}
+		}
 	}
 }
