@@ -72,6 +72,10 @@ namespace VInvoiceOrCreditNoteTransaction
 		{
 			mFrame.SetState(this);
 			mGrid.SetState(this);
+			// The drop-down columns: terms of payment (2) and payment type (13); the banks (14)
+			// follow the account in SetPersonalAccountDefaults.
+			mGrid.SetColumnItems(2, GetTermsOfPaymentStringList().Strings);
+			mGrid.SetColumnItems(13, mPaymentTypeStringList.Strings);
 			Load();
 			// With no valid row, mPos is set to -1 so that no row is treated as selected.
 			if (!IsValid())
@@ -474,6 +478,7 @@ namespace VInvoiceOrCreditNoteTransaction
 				((IDisposable)bankAddressStringList).Dispose();
 			}
 			mBankAddressStringList = new BankAddressStringList(mParent.mPersonalAccount, true);
+			mGrid.SetColumnItems(14, mBankAddressStringList.Strings);
 			try
 			{
 				if (mParent.mImpl.GetPaymentType() != default(PaymentTypeEnum))

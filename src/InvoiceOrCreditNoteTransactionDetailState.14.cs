@@ -110,7 +110,13 @@ namespace VInvoiceOrCreditNoteTransaction
             {
                 mFrame.TransactionTypeComboBox.SelectedIndex = InvoiceOrCreditNoteTransactionController.GetTransactionTypeIndex(mBo);
                 mIsCreditNote = IsCreditNote();
-                mFrame.TaxTypeComboBox.SelectedIndex = mBo.GetNominalTransactionBase().IsInputTax() ? 0 : 1;
+                // A new entry takes the tax of its ledger: output tax for receivables, input tax for payables.
+                bool inputTax = mBo.IsNew() ? !IsInvoiceReceivable() : mBo.GetNominalTransactionBase().IsInputTax();
+                mFrame.TaxTypeComboBox.SelectedIndex = inputTax ? 0 : 1;
+                // The account's bank choice (DoVelvitraBankAccountChange) reads the entered currency: on the
+                // page's first fill (a payable found by the search) it starts as the base currency.
+                if (mFrame.VForeignAmountRateBaseAmountPanel1.GetEnteredCurrency() == null)
+                    mFrame.VForeignAmountRateBaseAmountPanel1.SetBaseCurrency(mStateHelper.GetBaseCurrency());
                 using (PersonalAccountEntry entry = new PersonalAccountEntry(mBo.GetPersonalAccountEntry()))
                 using (PersonalAccountEntryOpenItem openItem = new PersonalAccountEntryOpenItem())
                 {
@@ -199,6 +205,8 @@ namespace VInvoiceOrCreditNoteTransaction
                 mDocumentDateChanged = false;
                 mTaxDateChanged = false;
                 UpdateTransactionDate();
+                // The VAT fields show the tax of the lines just set (empty without a tax code).
+                mImpl.UpdateVat();
                 UpdateSums();
                 CheckSequenceNumber();
             }
@@ -214,6 +222,28 @@ namespace VInvoiceOrCreditNoteTransaction
             }
             mInstalmentListState.Initialize();
             mChanged = false;
+        }
+
+        /// <summary>
+        /// The field of the input loop the user chose (the form's checked loop action): the numpad +
+        /// key puts the cursor there.
+        /// </summary>
+        public override Control GetLoopControl()
+        {
+            TVInvoiceOrCreditNoteTransactionForm form = mDocumentController.GetDocument() as TVInvoiceOrCreditNoteTransactionForm;
+            if (form == null)
+                return null;
+            if (form.InvoiceLoopPAAction.Checked)
+                return mFrame.PersonalAccountEditPanel;
+            if (form.InvoiceLoopTransactionDateAction.Checked)
+                return mFrame.VTransactionDateFinancialYearPanel1.TransactionDateField;
+            if (form.InvoiceLoopDocumentDateAction.Checked)
+                return mFrame.DocumentDateDateField;
+            if (form.InvoiceLoopReferenceNumberAction.Checked)
+                return mFrame.ReferenceEdit;
+            if (form.InvoiceLoopTransactionTypeAction.Checked)
+                return mFrame.TransactionTypeComboBox;
+            return mFrame.VTaxRegisterAndDocumentTypePanel1.DocumentTypeComboBox;
         }
 
         /// <summary>
@@ -344,6 +374,9 @@ namespace VInvoiceOrCreditNoteTransaction
         private void SetAndUpdatePersonalAccount(PersonalAccount account)
         {
             SetPersonalAccount(account);
+            PresetJPKData(account);
+            // The account's balance, and with it the overdraft and notes buttons.
+            UpdatePersonalAccountBalance(mStateHelper.GetBaseCurrency());
             UpdateSums();
             mDocumentController.UpdateActions();
         }

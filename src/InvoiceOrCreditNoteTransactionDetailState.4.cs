@@ -656,7 +656,7 @@ namespace VInvoiceOrCreditNoteTransaction
                         }
 
                         // With no account chosen yet, the user number on the slip is used to offer
-                        // matching accounts to pick from.
+                        // matching suppliers to pick from (slips are entered only for payables).
                         if (mPersonalAccount == null || mPersonalAccount.IsNew())
                         {
                             CompanyShort csh = mDocumentController.GetCurrentCompany();
@@ -667,7 +667,7 @@ namespace VInvoiceOrCreditNoteTransaction
                                 {
                                     filter.SetMemberNumber(memberNumber);
                                 }
-                                filter.SetPersonalAccountType(PersonalAccountTypeEnum.CUSTOMER);
+                                filter.SetPersonalAccountType(PersonalAccountTypeEnum.SUPPLIER);
                                 filter.SetCompany(mStateHelper.GetCompanyShort());
                                 filter.SetFillMemberNumber(true);
                                 if (GetSelectPersonalAccountForm().ShowForm(filter, false, false) == DialogResult.OK)

@@ -42,6 +42,10 @@ namespace VInvoiceOrCreditNoteTransaction
 			mStringList.Add("");
 			mStringList.Add("Account");
 			mStringList.Add("Diverse");
+			// The filter page's user, status, voucher type and cost-centre combo boxes show their lists
+			// from the start (TranslationStarted refills the last three).
+			mFrame.UserComboBox.VItems = mUserStringList;
+			TranslationStarted();
 		}
 	}
 }

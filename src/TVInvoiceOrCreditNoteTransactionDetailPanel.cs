@@ -25,6 +25,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 		/// </summary>
 		public void SetState(InvoiceOrCreditNoteTransactionDetailState state) {
 			mState = state;
+			VForeignAmountRateBaseAmountPanel1.SetState(state);
 		}
 
 		protected override void Dispose(bool disposing) {
@@ -380,6 +381,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			Row(InstalmentHeaderPanel, null, "Open amount", CurrencyEdit, X3, R(0), 40);
 			Put(InstalmentHeaderPanel, AmountNumberField, X3 + FieldX + 44, R(0), FieldW - 44);
 			Row(InstalmentHeaderPanel, null, "Instalments", NumberOfRatesNumberField, X3, R(1), 50);
+			NumberOfRatesNumberField.IntegerOnly = true;
 			AccountEdit.ReadOnly = ShortNameEdit.ReadOnly = ReferenceNumberEdit.ReadOnly = CurrencyEdit.ReadOnly = AmountNumberField.ReadOnly = true;
 			DocDateField.Enabled = ValueDateField.Enabled = false;
 			InstalmentListFrame.Dock = DockStyle.Fill;

@@ -228,7 +228,12 @@ namespace VInvoiceOrCreditNoteTransaction {
 				// opened for one known transaction. FromTransactionSearch is queued with
 				// BeginInvoke so it runs after Initialize has returned and the form is set up.
 				lObjectID = new ObjectID(TransactionSearchObjectDetails.ObjectID);
-				if (!lObjectID.IsEmpty()) {
+				// With "show" the search list loads the one transaction and shows it on the display-only
+				// search detail.
+				if (!lObjectID.IsEmpty() && GetParameter() == "show") {
+					mTransactionSearchListState.SetOidInvoice(lObjectID);
+					BeginInvoke(new System.Action(() => mInvoiceOrCreditNoteTransactionController.SetState(mTransactionSearchListState)));
+				} else if (!lObjectID.IsEmpty()) {
 					mInvoiceOrCreditNoteTransactionListState.SetOidTransaction(lObjectID);
 					BeginInvoke(new System.Action(FromTransactionSearch));
 				}

@@ -32,6 +32,9 @@ namespace VInvoiceOrCreditNoteTransaction
 		    this.mDocumentController = A_0;
 		    this.mTransactionSearchListState = null;
 		    InitializeComponent();
+		    // The state exists before the first ShowDialog, so what the caller sets (PuraIva, ledger,
+		    // reference number, account) reaches it.
+		    FormCreate(this, EventArgs.Empty);
 		}
 
 		public TVSearchTransactionDialog()
@@ -271,7 +274,8 @@ namespace VInvoiceOrCreditNoteTransaction
 
 		private void FormShow(System.Object Sender, System.EventArgs e)
 		{
-			FormCreate(Sender, e);
+			if (this.mTransactionSearchListState == null)
+				FormCreate(Sender, e);
 			
 			if(this.mTransactionSearchListState != null)
 				this.mTransactionSearchListState.Initialize(); 

@@ -128,6 +128,14 @@ namespace Nomledger {
 		/// <summary>Whether the company has batches of this ledger that are not closed.</summary>
 		public bool HasOpenBatches() { return GetBos().Exists(b => !b.IsClosed); }
 
+		/// <summary>Puts the cursor on the first stored batch of the list that is not closed (none: the selection stays).</summary>
+		public void SelectOpenBatch() {
+			if (mBos == null) Load();
+			int index = mBos.FindIndex(b => !b.IsNew() && !b.IsClosed);
+			if (index >= 0) SelectPos(index);
+			mDocumentController.UpdateActions();
+		}
+
 		public void SetCloseWithoutCloseBatch(bool closeWithoutCloseBatch) { mCloseWithoutCloseBatch = closeWithoutCloseBatch; }
 
 		/// <summary>Notes the batch to close with the document: the selected stored open one, unless closing without closing it.</summary>

@@ -88,6 +88,8 @@ namespace NomledgerComponents {
 		private bool IsForeign() { return mEnteredCurrency != null && mBaseCurrency != null && !mEnteredCurrency.IsEqual(mBaseCurrency); }
 
 		private void UpdateRate() {
+			// Until the state sets a base currency, the state's company gives it.
+			if (mBaseCurrency == null && mState != null && mState.GetBaseCurrency() != null) { mBaseCurrency = new VCurrency(mState.GetBaseCurrency()); BaseCurrencyText.Text = mBaseCurrency.Code; }
 			ConversionRate rate = IsForeign() && mState != null ? mState.GetRateStruct(mEnteredCurrency, mBaseCurrency) : null;
 			mRate = rate == null ? 1m : rate.GetRate().ToDecimal();
 			mInverse = rate != null && rate.IsInverseRate();

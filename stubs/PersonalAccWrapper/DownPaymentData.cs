@@ -38,7 +38,7 @@ namespace PersonalAccWrapper {
 		private static NominalLedgerEntry Line(ConversionRate rate, DownPaymentOpenItemData item, NominalLedgerItemMedium account, decimal amount, bool debit) {
 			NominalLedgerEntry e = new NominalLedgerEntry();
 			e.SetAccount(account);
-			decimal baseAmount = rate == null ? amount : rate.ToBase(amount);
+			decimal baseAmount = Math.Round(rate == null ? amount : rate.ToBase(amount), 2, MidpointRounding.AwayFromZero);
 			e.Data.Set(debit ? "Debit" : "Credit", amount);
 			e.Data.Set(debit ? "BaseDebit" : "BaseCredit", baseAmount);
 			e.SetDescription(item.ReferenceNumber + " " + item.ProcessId);

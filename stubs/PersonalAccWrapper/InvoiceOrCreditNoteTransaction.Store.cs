@@ -16,6 +16,10 @@ namespace PersonalAccWrapper {
 			if (batch == null) throw PaData.Error("Batch", 1);
 			if (batch.GetBool("Closed")) throw PaData.Error("Batch", 2);
 			if (IsCancelled()) throw PaData.Error("Transaction", 417);
+			// The transaction date must lie in the transaction's financial year, and that year be open.
+			FinancialYear year = FinancialYear.GetFinancialYear(GetOidFinancialYear());
+			VDate date = GetTransactionDate();
+			if (year == null || date == null || !year.Contains(date) || year.IsClosed()) throw PaData.Error("Transaction", 402);
 			if (IsNew()) {
 				R.Id = Store.NewId("transactions");
 				R.Set("CreatorId", Priravio.Instance().GetUserID());
@@ -38,6 +42,7 @@ namespace PersonalAccWrapper {
 			(oi.OneOffAddress ?? new PersonalAccountAddress()).ToRecord(R, "OneOff");
 			R.Set("EsrNumber", oi.Supplier?.EsrPayment?.ESRNumber);
 			R.Set("EsrUserNumber", oi.Supplier?.EsrPayment?.UserNumber);
+			R.Set("OcrB", oi.OcrB);
 			R.Set("Currency", Rate == null ? "" : Rate.GetCurrency().Code);
 			R.Set("Rate", Rate == null ? 1m : Rate.GetConversionRate().GetRate().ToDecimal());
 			R.Set("RateInverse", Rate != null && Rate.GetConversionRate().IsInverseRate());
@@ -45,27 +50,38 @@ namespace PersonalAccWrapper {
 			R.Set("FixTaxCode", FixTaxCodes == null || FixTaxCodes.Count == 0 ? "" : FixTaxCodes[0]);
 			R.Set("FinalDownPayment", FinalDownPayments != null);
 			R.Set("CorrectionDocumentId", Correction?.OidInvoiceOrCreditNote);
+			R.Set("JpkVat", JpkText(Jpk));
 			List<string> accounts = Entries.Where(e => e.GetPAEntry() == 0).Select(e => e.GetAccount().GetCode()).Where(c => c.Length > 0).Distinct().ToList();
 			R.Set("ContraAccount", accounts.Count == 0 ? "" : accounts.Count == 1 ? accounts[0] : "DIVERSE");
 			Entry.Line = ControlLine();
 			R = new Record(Store.Save("transactions", R));
 
-			Store.Table("transactionentries").RemoveAll(e => e.Get("TransactionId") == R.Id);
+			// A final invoice's down-payment lines (kept apart by the split) are stored with it as Kind D; saved again
+			// without new ones, it keeps those it has.
+			List<NominalLedgerEntry> downPayments = (FinalDownPayments ?? new List<DownPaymentData>())
+				.SelectMany(f => new[] { f.GetPAEntry() }.Concat(f.GetNominalLedgerEntries()).Concat(f.GetNominalLedgerTaxEntries())).ToList();
+			bool keepDownPayments = FinalDownPayments != null && downPayments.Count == 0;
+			Store.Table("transactionentries").RemoveAll(e => e.Get("TransactionId") == R.Id && !(keepDownPayments && e.Get("Kind") == "D"));
 			int pos = 0;
-			foreach (NominalLedgerEntry e in Entries.Concat(TaxEntries)) {
-				Record row = new Record(e.Data);
+			foreach (Tuple<NominalLedgerEntry, string> line in Entries.Where(e => !e.IsDownPayment()).Select(e => Tuple.Create(e, "E"))
+				.Concat(TaxEntries.Where(e => !e.IsDownPayment()).Select(e => Tuple.Create(e, "T"))).Concat(downPayments.Select(e => Tuple.Create(e, "D")))) {
+				Record row = new Record(line.Item1.Data);
 				row.Id = "";
 				row.Set("TransactionId", R.Id);
-				row.Set("Kind", pos < Entries.Count ? "E" : "T");
+				row.Set("Kind", line.Item2);
 				row.Set("Pos", pos++);
 				Store.Save("transactionentries", row);
 			}
-			WriteOpenItems(oi);
+			// Its lines are now those it has when loaded again: the down-payment lines too.
+			Entries = Entries.Where(e => !e.IsDownPayment()).Concat(Store.Where("transactionentries", e => e.Get("TransactionId") == R.Id && e.Get("Kind") == "D")
+				.OrderBy(e => e.GetInt("Pos")).Select(e => new NominalLedgerEntry(e))).ToList();
+			// Settled first: what the down payments paid already comes off the final invoice's open items.
 			if (!IsUnfinished() && !R.GetBool("Settled")) {
 				SettleDownPayments();
 				R.Set("Settled", true);
 				R = new Record(Store.Save("transactions", R));
 			}
+			WriteOpenItems(oi);
 			if (Entry.OpenItem != null) Entry.OpenItem.Id = OpenItems().Select(o => o.Id).FirstOrDefault() ?? R.Id;
 			sKept[R.Id] = new InvoiceOrCreditNoteTransaction(this);
 		}
@@ -83,12 +99,19 @@ namespace PersonalAccWrapper {
 			decimal total = R.GetDecimal("Total"), baseTotal = R.GetDecimal("BaseTotal");
 			List<OpenItemData> items = oi.Items.Count > 1 ? oi.Items : new List<OpenItemData> { new OpenItemData { Amount = total, DueDate = oi.DueDate ?? DateTime.MinValue } };
 			int sign = oi.Invoice ? 1 : -1;
+			// An instalment without a due date of its own falls due the instalment term's days after the one before.
+			Record instalmentTerm = Store.Get("termsofpayment", oi.OidInstalmentTermOfPayment);
+			int step = instalmentTerm == null ? 0 : instalmentTerm.GetInt("InstalmentDays");
+			// The down payments this final invoice settled were paid already: their amount is not owed again (first items first).
+			decimal settled = Store.Where("openitems", o => R.Id.Length > 0 && o.Get("SettledBy") == R.Id).Sum(o => Math.Abs(o.GetDecimal("Amount") - o.GetDecimal("OpenAmount")));
 			foreach (OpenItemData item in items) {
 				Record o = new Record();
-				decimal amount = sign * item.Amount, baseAmount = total == 0m ? 0m : Math.Round(amount * baseTotal / total, 2);
+				decimal paid = Math.Min(settled, Math.Abs(item.Amount));
+				settled -= paid;
+				decimal amount = sign * (item.Amount - Math.Sign(item.Amount) * paid), baseAmount = total == 0m ? 0m : Math.Round(amount * baseTotal / total, 2);
 				o.Set("CompanyId", R.Get("CompanyId")); o.Set("AccountId", R.Get("AccountId")); o.Set("TransactionId", R.Id);
 				o.Set("ReferenceNumber", R.Get("ReferenceNumber")); o.Set("DocumentDate", R.GetDate("DocumentDate"));
-				o.Set("DueDate", PaData.D(item.DueDate) ?? oi.DueDate); o.Set("Currency", R.Get("Currency").Length > 0 ? R.Get("Currency") : PaData.BaseCurrency(R.Get("CompanyId")));
+				o.Set("DueDate", PaData.D(item.DueDate) ?? oi.DueDate?.AddDays(step * items.IndexOf(item))); o.Set("Currency", R.Get("Currency").Length > 0 ? R.Get("Currency") : PaData.BaseCurrency(R.Get("CompanyId")));
 				o.Set("Amount", amount); o.Set("OpenAmount", amount); o.Set("BaseAmount", baseAmount); o.Set("BaseOpenAmount", baseAmount);
 				o.Set("ProcessId", R.Get("ProcessId")); o.Set("DownPayment", false);
 				Store.Save("openitems", o);

@@ -14,7 +14,7 @@ namespace PersonalAccWrapper {
 	/// Currency (empty = base), Rate, RateInverse, Total (entered currency), BaseTotal, Unfinished, Journalized, JournalNumber, Cancelled,
 	/// CancelDate, CreatorId, ContraAccount, DocumentTypeId, InputTax, TaxRegisterId, CostingAlreadyPosted, FixTaxCode, Invoice, DueDate,
 	/// TermOfPaymentId, InstalmentTermOfPaymentId, PaymentType, DiscountType, FinalDownPayment, IsEInvoice, EInvoiceFileName,
-	/// IsCorrectionDocument, CorrectionDocumentId, BankAddressId, EsrNumber, EsrUserNumber.</summary>
+	/// IsCorrectionDocument, CorrectionDocumentId, BankAddressId, EsrNumber, EsrUserNumber, OcrB (a slip's coding line), JpkVat (JPK VAT markers).</summary>
 	public partial class InvoiceOrCreditNoteTransaction : IDisposable {
 		internal Record R = new Record();
 		internal PersonalAccountEntry Entry = new PersonalAccountEntry();
@@ -71,6 +71,7 @@ namespace PersonalAccWrapper {
 			R = new Record(r);
 			foreach (Record e in Store.Where("transactionentries", e => e.Get("TransactionId") == r.Id).OrderBy(e => e.GetInt("Pos")))
 				(e.Get("Kind") == "T" ? TaxEntries : Entries).Add(new NominalLedgerEntry(e));
+			Jpk = JpkOf(r.Get("JpkVat"));
 			string currency = r.Get("Currency");
 			if (currency.Length > 0 && currency != PaData.BaseCurrency(r.Get("CompanyId"))) {
 				Rate = new ForeignCurrencyRate();
@@ -105,6 +106,7 @@ namespace PersonalAccWrapper {
 			else {
 				oi.Supplier = new personalacc.SupplierSpecificData();
 				if (r.Get("EsrNumber").Length > 0) oi.Supplier.EsrPayment = new EsrPayment { ESRNumber = r.Get("EsrNumber"), UserNumber = r.Get("EsrUserNumber") };
+				oi.OcrB = r.Get("OcrB");
 			}
 			Entry.OpenItem = oi;
 			Entry.Line = ControlLine();

@@ -10,7 +10,7 @@ namespace PersonalAccWrapper {
 		public DateTime DueDate { get; set; }
 		public ObjectID OidTermOfPayment { get; set; }
 		public bool HasOidTermOfPayment { get { return OidTermOfPayment != null && !OidTermOfPayment.IsEmpty(); } set { if (!value) OidTermOfPayment = null; } }
-		public List<OpenItemDiscount> Discounts { get; set; }
+		public List<OpenItemDiscount> Discounts { get; set; } = new List<OpenItemDiscount>();
 		public PaymentTypeEnum PaymentType { get; set; }
 		public BankAddress BankAddress { get; set; }
 		public bool HasBankAddress { get { return BankAddress != null; } set { if (!value) BankAddress = null; } }
@@ -22,7 +22,7 @@ namespace PersonalAccWrapper {
 			if (other == null) return;
 			Amount = other.Amount; DueDate = other.DueDate; PaymentType = other.PaymentType;
 			OidTermOfPayment = other.OidTermOfPayment == null ? null : new ObjectID((string)other.OidTermOfPayment);
-			Discounts = other.Discounts?.Select(d => new OpenItemDiscount(d)).ToList();
+			Discounts = other.Discounts?.Select(d => new OpenItemDiscount(d)).ToList() ?? new List<OpenItemDiscount>();
 			BankAddress = other.BankAddress == null ? null : new BankAddress(other.BankAddress);
 			Details = other.Details; OpenItemNote = other.OpenItemNote;
 		}

@@ -92,10 +92,11 @@ namespace PersonalAccWrapper {
 			OpenItemData copy = new OpenItemData(item ?? new OpenItemData());
 			if (Items.Count == 0) Items.Add(copy); else Items[0] = copy;
 		}
-		public List<OpenItemData> GetOpenItemDatas() { return Items.Select(i => new OpenItemData(i)).ToList(); }
-		/// <summary>Sets the instalments; null goes back to the single first open item.</summary>
+		/// <summary>The further instalments after the first open item.</summary>
+		public List<OpenItemData> GetOpenItemDatas() { return Items.Skip(1).Select(i => new OpenItemData(i)).ToList(); }
+		/// <summary>Sets the further instalments after the first open item; null keeps the single first open item.</summary>
 		public void SetOpenItemDatas(List<OpenItemData> items) {
-			Items = items == null ? Items.Take(1).ToList() : items.Select(i => new OpenItemData(i)).ToList();
+			Items = Items.Take(1).Concat((items ?? new List<OpenItemData>()).Select(i => new OpenItemData(i))).ToList();
 		}
 		public void ClearBankAddress() { foreach (OpenItemData i in Items) i.BankAddress = null; }
 	}

@@ -44,11 +44,11 @@ namespace PersonalAccWrapper {
 		private static string Plain(string s) { return (s ?? "").Replace(" ", "").ToUpperInvariant(); }
 		private static string Digits(string s) { return new string((s ?? "").Where(char.IsDigit).ToArray()); }
 
-		/// <summary>Company and type must match (a member number names one account of either type); the code is a prefix, case-insensitive.</summary>
+		/// <summary>Company, type and each criterion set must match; the code and short address are prefixes, case-insensitive.</summary>
 		public bool Matches(Record r) {
 			if (CompanyId.Length > 0 && r.Get("CompanyId") != CompanyId) return false;
-			if (FillMemberNumber && MemberNumber.Length > 0) return Participant(r.Get("MemberNumber")) == Participant(MemberNumber);
 			if (Type.HasValue && PersonalAccount.IsCustomer(r) != (Type.Value == PersonalAccountTypeEnum.CUSTOMER)) return false;
+			if (FillMemberNumber && MemberNumber.Length > 0 && Participant(r.Get("MemberNumber")) != Participant(MemberNumber)) return false;
 			if (FillUStID && UStID.Length > 0 && Digits(r.Get("EcTaxNumber")) != Digits(UStID)) return false;
 			if (Iban.Length > 0 && !Store.Where("bankaddresses", b => b.Get("AccountId") == r.Id && Plain(b.Get("AccountNumber")) == Plain(Iban)).Any()) return false;
 			if (ShortAddress.Length > 0 && !r.Get("ShortAddress").StartsWith(ShortAddress, StringComparison.OrdinalIgnoreCase)) return false;

@@ -144,8 +144,12 @@ namespace VNLAccountOpenItem {
 		/// <summary>Locks the fields (a display-only or failed transaction).</summary>
 		public virtual void DisableView() { EnableView(false); }
 
-		/// <summary>The company changed: a transaction of another company is dropped.</summary>
+		/// <summary>The field the numpad + key puts the cursor in: where the user's input loop starts (null: none).</summary>
+		public virtual Control GetLoopControl() { return null; }
+
+		/// <summary>The numpad + key: the cursor goes to the field of the input loop. The company changed: a transaction of another company is dropped.</summary>
 		public override void NotifyState(int @event) {
+			if (@event == (int)StateEvents.VK_ADD_KEY_PRESSED_EVENT) GetLoopControl()?.Focus();
 			if (@event != (int)StateEvents.CHECKCOMPANY_EVENT || mBo == null || mBo.GetCompanyId() == CompanyId()) return;
 			mBo = null;
 			mChanged = false;

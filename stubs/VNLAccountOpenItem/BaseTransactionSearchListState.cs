@@ -6,7 +6,7 @@ using VarCom10;
 
 namespace VNLAccountOpenItem {
 	public partial class BaseTransactionSearchListState<TBo, TBoWithBatchTotals, TCallback, TFrame>
-		: TransactionListStateBase<TBo, TBo, TCallback, TFrame, SumTotals>
+		: TransactionListStateBase<TBo, TBo, TCallback, TFrame, SumTotals>, IBatchNavigator
 		where TBo : class, ITransactionBo<TBo>, new() where TFrame : Nomledger.ICallbackFrame {
 		public static string STATE_ID { get; set; }
 
@@ -29,6 +29,15 @@ namespace VNLAccountOpenItem {
 		public virtual bool CheckCompany() { return CompanyChanged(); }
 
 		public override void CompanySelectionChanged(int index) { Initialize(); }
+
+		/// <summary>The batch of the selected result: a new transaction (New) is entered into it on the detail page.</summary>
+		public NomledgerWrapper.Batch GetBatch() { return IsValid() ? NomledgerWrapper.Batch.GetBatch(GetSelected().GetOidBatch()) : null; }
+		public override bool IsCreateable() { return GetState(StateNavigation.NEXT_STATE) != null && !IsStopActionEnabled() && GetBatch() != null && !GetBatch().IsClosed; }
+		public override void Create() {
+			VState detail = GetState(StateNavigation.NEXT_STATE);
+			mDocumentController.SetState(detail);
+			if (mDocumentController.GetCurrentState() == detail) detail.Create();
+		}
 
 		/// <summary>Saves the selected transaction.</summary>
 		public override void Save() {

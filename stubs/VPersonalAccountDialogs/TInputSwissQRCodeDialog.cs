@@ -15,7 +15,7 @@ namespace VPersonalAccountDialogs {
 		private string[] mLines = new string[0];
 
 		public TInputSwissQRCodeDialog() {
-			OkButton = DialogLayout.Init(this, "Input Swiss QR code", 420, 290, true);
+			OkButton = DialogLayout.Init(this, "Input Swiss QR code", 420, 320, true); // the message row (252) above the button bar (34)
 			AcceptButton = null; // Enter makes a new line in the text
 			DialogLayout.Add(this, new Label { Text = "Text of the QR code:" }, 10, 8, 200);
 			DialogLayout.Add(this, QRCodeMemo, 10, 32, 400);

@@ -78,7 +78,11 @@ namespace VarCom10 {
 			object v = GetCellValue(col, row);
 			return v is bool b ? b : v is string s && (s == "X" || s == "1" || s.Equals("true", StringComparison.OrdinalIgnoreCase));
 		}
-		public VFixed GetCellValueAsFixed(int col, int row) { return new VFixed(ToDecimal(GetCellValue(col, row))); }
+		/// <summary>A number reads as the cell shows it (rounded to the formatter's places), as a typed one is stored.</summary>
+		public VFixed GetCellValueAsFixed(int col, int row) {
+			object v = GetCellValue(col, row);
+			return new VFixed(v is decimal && GetFormatter(col, row) is VFixedCellFormatter f ? VCellFormatter.ParseDecimal(f.Format(v)) : ToDecimal(v));
+		}
 		public int GetCellValueAsInt(int col, int row) { return (int)ToDecimal(GetCellValue(col, row)); }
 		public VDate GetCellValueAsVDate(int col, int row) {
 			object v = GetCellValue(col, row);

@@ -3,6 +3,9 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
+// Every session runs the one program with its one store: the tests run one after the other.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace VInvoiceOrCreditNoteTransaction.Tests
 {
 	/// <summary>
@@ -64,7 +67,9 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 		{
 			foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != Main && !(f is TVInvoiceOrCreditNoteTransactionForm)).ToList())
 			{
-				Questions.Add(string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)));
+				// Mono's message box draws its text itself and keeps it in a field.
+				System.Reflection.FieldInfo text = dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+				Questions.Add(text != null ? (string)text.GetValue(dialog) : string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)));
 				dialog.DialogResult = mAnswer;
 			}
 		}

@@ -1,0 +1,181 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using VarCom10;
+using Xunit;
+
+namespace VInvoiceOrCreditNoteTransaction.Tests
+{
+	/// <summary>
+	/// The amounts and terms of an entry (jobs D7-D11): tax code and VAT, foreign currency, terms of
+	/// payment with discount, payment type and bank, the split lines and the instalments, entered
+	/// as a user does on the detail page the start opens.
+	/// </summary>
+	public class AmountsAndTermsTests
+	{
+		/// <summary>Opens the ledger's form on a new entry and enters the account and the amount.</summary>
+		private static AppSession Enter(string ledger, string account, string amount, out TVInvoiceOrCreditNoteTransactionDetailPanel p)
+		{
+			AppSession s = new AppSession(ledger);
+			p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
+			s.Type(p.PersonalAccountEditPanel, account);
+			s.Type(p.VForeignAmountRateBaseAmountPanel1.AmountEdit, amount);
+			s.Idle();
+			return s;
+		}
+
+		/// <summary>Picks the entry that starts with prefix, as a user's choice in the list does.</summary>
+		private static void Pick(AppSession s, ComboBox box, string prefix)
+		{
+			s.Run(() =>
+			{
+				box.SelectedIndex = box.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith(prefix));
+				typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+			});
+			s.Idle();
+		}
+
+		/// <summary>Types text into a grid cell and leaves it.</summary>
+		private static void EditCell(AppSession s, VStateGrid grid, int col, int row, string text)
+		{
+			s.Run(() =>
+			{
+				grid.CurrentCell = grid.Rows[row].Cells[col];
+				grid.BeginEdit(true);
+				grid.EditingControl.Text = text;
+				grid.EndEdit();
+			});
+			s.Idle();
+		}
+
+		private static string Cell(AppSession s, VStateGrid grid, int col, int row)
+		{
+			return s.Get(() => grid.GetCellValueAsString(col, row));
+		}
+
+		private static Stubs.Record Saved(AppSession s, string reference)
+		{
+			s.AnswerWith(DialogResult.OK);
+			s.Execute("SaveAction");
+			return Stubs.Store.Table("transactions").Single(t => t.Get("ReferenceNumber") == reference);
+		}
+
+		[Fact]
+		public void TaxCodeComputesTheVatFromItsRateAndShowsItsDescription()
+		{
+			TVInvoiceOrCreditNoteTransactionDetailPanel p;
+			using (AppSession s = Enter("receivable", "K1000", "1081", out p))
+			{
+				VStateGrid split = p.NominalAccountSplitPanel1.Grid;
+				Assert.Equal("Output tax", s.Get(() => p.TaxTypeComboBox.Text));
+				Pick(s, p.TaxCodeComboBox, "V0 ");
+				Assert.Equal("0.00", s.Get(() => p.VatNumberField.Text));
+				Assert.Equal("1081.00", Cell(s, split, 3, 1));
+				Pick(s, p.TaxCodeComboBox, "V81 ");
+				Assert.Equal("81.00", s.Get(() => p.VatNumberField.Text));
+				Assert.Equal("Normalsatz (8.1 %)", s.Get(() => p.TaxCodeDescriptionPanel.Text));
+				Assert.Equal("8.1 %", s.Get(() => p.VatPercentPanel.Text));
+				Assert.Equal(new[] { "3200", "1000.00", "V81", "81.00" }, new[] { Cell(s, split, 0, 1), Cell(s, split, 3, 1), Cell(s, split, 4, 1), Cell(s, split, 5, 1) });
+				VStateGrid tax = p.NominalAccountSplitPanel1.TaxGrid;
+				Assert.Equal(new[] { "V81", "1000.00", "81.00", "2200" }, new[] { Cell(s, tax, 0, 0), Cell(s, tax, 2, 0), Cell(s, tax, 3, 0), Cell(s, tax, 4, 0) });
+			}
+		}
+
+		[Fact]
+		public void ForeignCurrencyGivesRateBaseAmountAndVatInBaseCurrency()
+		{
+			TVInvoiceOrCreditNoteTransactionDetailPanel p;
+			using (AppSession s = Enter("payable", "L2000", "1081", out p))
+			{
+				var amounts = p.VForeignAmountRateBaseAmountPanel1;
+				Assert.Equal("CHF", s.Get(() => amounts.BaseCurrencyText.Text));
+				Pick(s, amounts.CurrencyComboBox, "EUR");
+				Assert.Equal("0.931000", s.Get(() => amounts.RateEdit.Text));
+				Assert.Equal("1006.41", s.Get(() => amounts.BaseAmountEdit.Text));
+				Assert.Equal("81.00", s.Get(() => p.VatNumberField.Text));
+				Assert.Equal("75.41 CHF", s.Get(() => p.VatCurrencyAmountPanel.CaptionLabel.Text));
+				Assert.Equal("1006.41", Cell(s, p.NominalAccountSplitPanel1.Grid, 6, 0));
+				Assert.Equal("0.00 EUR", s.Get(() => p.VTransactionSumPanel1.OutOfBalanceEdit.Text));
+				s.Type(p.ReferenceEdit, "EUR-7");
+				Stubs.Record saved = Saved(s, "EUR-7");
+				Assert.Equal(new object[] { "EUR", 0.931m, 1006.41m, 1081m }, new object[] { saved.Get("Currency"), saved.GetDecimal("Rate"), saved.GetDecimal("BaseTotal"), saved.GetDecimal("Total") });
+			}
+		}
+
+		[Fact]
+		public void TermOfPaymentGivesDueDateAndDiscountAndPaymentTypeTheBank()
+		{
+			TVInvoiceOrCreditNoteTransactionDetailPanel p;
+			using (AppSession s = Enter("payable", "L2000", "1081", out p))
+			{
+				s.Type(p.ValueDateDateField, "01.12.2026");
+				Pick(s, p.TermOfPaymentField1.TermOfPaymentComboBox, "10-2");
+				Assert.Equal("31.12.2026", s.Get(() => p.DueDateDateField.Text));
+				Assert.Equal("2.00 %", s.Get(() => p.TermsOfPaymentPercentPanel.Caption));
+				Assert.True(s.Get(() => p.DiscountTypeComboBox.Enabled));
+				Assert.Equal("PostFinance AG CH4431999123000889012", s.Get(() => p.Bank1ComboBox.Text));
+				Assert.Equal("CH4431999123000889012", s.Get(() => p.IbanVEdit.Text));
+				// Cash needs no bank: the bank goes back to none and its fields are emptied.
+				Pick(s, p.TypeOfPayment1ComboBox, "Cash");
+				Assert.Equal(0, s.Get(() => p.Bank1ComboBox.SelectedIndex));
+				Assert.Equal(new[] { "", "" }, new[] { s.Get(() => p.IbanVEdit.Text), s.Get(() => p.BanknameEdit.Text) });
+				Pick(s, p.Bank1ComboBox, "PostFinance");
+				Assert.Equal("POFICHBEXXX", s.Get(() => p.SwiftVEdit.Text));
+			}
+		}
+
+		[Fact]
+		public void SplitLinesKeepVatAndSumsInBalance()
+		{
+			TVInvoiceOrCreditNoteTransactionDetailPanel p;
+			using (AppSession s = Enter("receivable", "K1000", "1081", out p))
+			{
+				VStateGrid split = p.NominalAccountSplitPanel1.Grid;
+				var sums = p.VTransactionSumPanel1;
+				EditCell(s, split, 3, 1, "600");
+				Assert.Equal("48.60", s.Get(() => p.VatNumberField.Text));
+				Assert.Equal("432.40 CHF", s.Get(() => sums.OutOfBalanceEdit.Text));
+				EditCell(s, split, 0, 2, "3400");
+				EditCell(s, split, 3, 2, "400");
+				Assert.Equal(new[] { "3400", "V81", "32.40" }, new[] { Cell(s, split, 0, 2), Cell(s, split, 4, 2), Cell(s, split, 5, 2) });
+				Assert.Equal("81.00", s.Get(() => p.VatNumberField.Text));
+				Assert.Equal(new[] { "1,081.00 CHF", "1,081.00 CHF", "0.00 CHF" }, s.Get(() => new[] { sums.DebitSumEdit.Text, sums.CreditSumEdit.Text, sums.OutOfBalanceEdit.Text }));
+			}
+		}
+
+		[Fact]
+		public void InstalmentTermMakesTheRatesAsOpenItemsWithAmountsAndDueDates()
+		{
+			TVInvoiceOrCreditNoteTransactionDetailPanel p;
+			using (AppSession s = Enter("receivable", "K1003", "1000", out p))
+			{
+				// K1003 pays in three instalments ("3R"): the instalment page replaces the due date.
+				Func<bool> shown = () => s.Get(() => p.PageControl1.TabPages.Contains(p.InstalmentTabSheet));
+				Assert.True(shown());
+				Pick(s, p.TermOfPaymentField1.TermOfPaymentComboBox, "30 ");
+				Assert.False(shown());
+				Pick(s, p.TermOfPaymentField1.TermOfPaymentComboBox, "3R");
+				Assert.True(shown());
+				s.Type(p.ReferenceEdit, "INST-3");
+				s.Run(() => p.PageControl1.SelectedTab = p.InstalmentTabSheet);
+				s.Type(p.NumberOfRatesNumberField, "3");
+				VStateGrid grid = p.InstalmentListFrame.Grid;
+				Assert.Equal(3, s.Get(() => grid.GetRowCount()));
+				Assert.Equal(new[] { "333.33", "333.33", "333.34" }, Enumerable.Range(0, 3).Select(r => Cell(s, grid, 1, r)));
+				Assert.Equal("0.00", s.Get(() => p.AmountNumberField.Text));
+				Assert.Equal(new[] { "Bank transfer", "Raiffeisen Schweiz CH8080808001234567890" }, new[] { Cell(s, grid, 13, 0), Cell(s, grid, 14, 0) });
+				// The drop-down columns list the terms without instalments, the payment types and the banks.
+				Assert.Equal(new[] { "", "10-2", "30" }, s.Get(() => ((VDataGridEditColumn)grid.Columns[2]).Items.Select(t => t.Trim()).ToArray()));
+				Assert.Contains("Cash", s.Get(() => ((VDataGridEditColumn)grid.Columns[13]).Items));
+				Assert.Contains("Raiffeisen Schweiz CH8080808001234567890", s.Get(() => ((VDataGridEditColumn)grid.Columns[14]).Items));
+				s.Run(() => grid.Pick(2, 0, 1));
+				Assert.Equal(new[] { "12.01.2027", "2.000", "23.12.2026" }, new[] { Cell(s, grid, 12, 0), Cell(s, grid, 4, 0), Cell(s, grid, 5, 0) });
+				EditCell(s, grid, 12, 2, "15.03.2027");
+				Stubs.Record saved = Saved(s, "INST-3");
+				var items = Stubs.Store.Table("openitems").Where(o => o.Get("TransactionId") == saved.Id).Select(o => o.Get("Amount") + " " + o.Get("DueDate"));
+				Assert.Equal(new[] { "333.33 2027-01-12", "333.33 2027-02-11", "333.34 2027-03-15" }, items);
+			}
+		}
+	}
+}

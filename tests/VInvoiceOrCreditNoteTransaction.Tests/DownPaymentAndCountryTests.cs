@@ -1,0 +1,209 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Record = Stubs.Record;
+using Store = Stubs.Store;
+using Xunit;
+
+namespace VInvoiceOrCreditNoteTransaction.Tests
+{
+	/// <summary>
+	/// Final invoices with down payments and their allocation, the Polish JPK VAT and KSeF data, the overdraft and notes of
+	/// an account, and the jumps to the chart of accounts and the customer.
+	/// </summary>
+	public class DownPaymentAndCountryTests
+	{
+		/// <summary>A left click on a grid cell, as a user ticks a row.</summary>
+		private static void ClickCell(VarCom10.VStateGrid grid, int col, int row)
+		{
+			typeof(DataGridView).GetMethod("OnCellMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+				.Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(col, row, 2, 2, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0)) });
+		}
+
+		private static string[] Column(AppSession s, VarCom10.VStateGrid grid, int col)
+		{
+			return s.Get(() => Enumerable.Range(0, grid.GetRowCount()).Select(r => grid.GetCellValueAsString(col, r)).ToArray());
+		}
+
+		private static TabPage SplitPage(AppSession s, string text)
+		{
+			return s.Get(() => s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0.NominalAccountSplitPanel1.PageControl1.TabPages.Cast<TabPage>().FirstOrDefault(t => t.Text == text));
+		}
+
+		/// <summary>The open modeless window of type T (a stand-in's plain Form when T is Form and the title starts with title).</summary>
+		private static Form Window<T>(AppSession s, string title = "") where T : Form
+		{
+			return s.Get(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Text.StartsWith(title)));
+		}
+
+		/// <summary>
+		/// D12 as a user enters it: Lumière SA (K1003), 12000 EUR, type final invoice, order A-2026-17; on the Down Payments
+		/// tab Reload lists the order's two received down payments, both are ticked; on the request tab the second request is
+		/// ticked; Accept makes the split lines. Returns the split's account column after Accept.
+		/// </summary>
+		private static string[] EnterFinalInvoiceWithDownPayments(AppSession s)
+		{
+			var p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
+			Assert.Null(SplitPage(s, "Down Payments"));
+			s.Type(p.PersonalAccountEditPanel, "K1003");
+			s.Type(p.VForeignAmountRateBaseAmountPanel1.AmountEdit, "12000");
+			s.Run(() => { p.TransactionTypeComboBox.Focus(); p.TransactionTypeComboBox.SelectedIndex = 2; AppSession.Leave(p.TransactionTypeComboBox); });
+			s.Type(p.ProcessIdEdit, "A-2026-17");
+			s.Idle();
+			TabPage itemsPage = SplitPage(s, "Down Payments"), requestsPage = SplitPage(s, "Down Payment Request Data");
+			Assert.NotNull(itemsPage);
+			Assert.NotNull(requestsPage);
+			TVOpenItemCallbackListFrame items = s.Get(() => AppSession.Find<TVOpenItemCallbackListFrame>(itemsPage));
+			TVDownPaymentRequestDataCallbackListFrame requests = s.Get(() => AppSession.Find<TVDownPaymentRequestDataCallbackListFrame>(requestsPage));
+			Assert.Equal("A-2026-17", s.Get(() => items.OrderNumberEdit.Text));
+
+			s.Run(() => p.NominalAccountSplitPanel1.PageControl1.SelectedTab = itemsPage);
+			s.Run(() => items.ReloadBitBtn.PerformClick());
+			s.Idle();
+			Assert.Equal(new[] { "AZ26-0011", "AZ26-0014" }, Column(s, items.Grid, 2));
+			s.Run(() => { ClickCell(items.Grid, 13, 0); ClickCell(items.Grid, 13, 1); });
+
+			s.Run(() => p.NominalAccountSplitPanel1.PageControl1.SelectedTab = requestsPage);
+			s.Run(() => requests.ReloadBitBtn.PerformClick());
+			s.Idle();
+			Assert.Equal(new[] { "AF26-0031", "AF26-0035" }, Column(s, requests.Grid, 1));
+			s.Run(() => ClickCell(requests.Grid, 12, 1));
+
+			s.Run(() => p.NominalAccountSplitPanel1.PageControl1.SelectedTab = itemsPage);
+			s.Run(() => items.AcceptButton.PerformClick());
+			s.Idle();
+			return Column(s, p.NominalAccountSplitPanel1.Grid, 0);
+		}
+
+		[Fact]
+		public void FinalInvoiceSettlesTheTickedDownPaymentsOfItsOrder()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				string[] accounts = EnterFinalInvoiceWithDownPayments(s);
+				// Per down payment: the customer's line for the gross amount and the intermediate account for the net.
+				Assert.Equal(new[] { "1100", "1190", "1100", "1190" }, accounts.Skip(2).Take(4));
+
+				s.Execute("SaveAction");
+				Record saved = Store.Table("transactions").Last();
+				Assert.Equal("PA4", saved.Get("AccountId"));
+				Assert.True(saved.GetBool("FinalDownPayment"));
+				Assert.Equal(6, Store.Where("transactionentries", e => e.Get("TransactionId") == saved.Id && e.Get("Kind") == "D").Count());
+				foreach (string item in new[] { "OI521", "OI522" })
+				{
+					Assert.Equal(0m, Store.Get("openitems", item).GetDecimal("OpenAmount"));
+					Assert.Equal(saved.Id, Store.Get("openitems", item).Get("SettledBy"));
+				}
+				Assert.Equal(saved.Id, Store.Get("downpaymentrequests", "DPR2").Get("FinalInvoiceId"));
+				Assert.Equal("", Store.Get("downpaymentrequests", "DPR1").Get("FinalInvoiceId"));
+				// What the customer still owes: the invoice less the 7000 paid in advance.
+				Assert.Equal(5000m, Store.Where("openitems", o => o.Get("TransactionId") == saved.Id).Single().GetDecimal("OpenAmount"));
+			}
+		}
+
+		[Fact]
+		public void SavedFinalInvoiceOpensTheAllocationOfItsDownPaymentsOnTheIntermediateAccount()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				EnterFinalInvoiceWithDownPayments(s);
+				s.Execute("SaveAction");
+				var list = s.Form.NLAccountOpenItemAllocationListPanel1;
+				// The received down payments credited 1190; the final invoice debits it again.
+				Assert.Equal(new[] { "-4625.35", "-1850.14", "4625.35", "1850.14" }, Column(s, list.Grid, 6));
+				Assert.False(s.Get(() => s.Form.OpenNLAllocationAction.Enabled));
+				s.Run(() => { for (int row = 0; row < 4; row++) ClickCell(list.Grid, 0, row); });
+				s.Run(() => list.AllocateButton.PerformClick());
+				s.Idle();
+
+				Record allocation = Assert.Single(Store.Table("nlallocations"));
+				Assert.Equal(0m, allocation.GetDecimal("Adjustment"));
+				Assert.All(Store.Table("nlopenitems"), i => Assert.Equal(0m, i.GetDecimal("OpenAmount")));
+				Assert.Contains("Adjustment: 0.00", s.Get(() => s.Form.NLAccountOpenItemAllocationDetailPanel1.Memo.Text));
+
+				s.Run(() => s.Form.NLAccountOpenItemAllocationDetailPanel1.BackButton.PerformClick());
+				s.Run(() => s.Form.LoadOpenItemsToolButton.PerformClick());
+				s.Idle();
+				Assert.All(Column(s, list.Grid, 6), open => Assert.Equal("", open));
+			}
+		}
+
+		[Fact]
+		public void PolishInvoiceKeepsItsJpkMarkersAndKsefNumber()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				s.Run(() => s.Form.FirmaComboBox.SelectedIndex = s.Form.FirmaComboBox.Items.IndexOf("Wisla Handel Sp. z o.o."));
+				s.Idle();
+				var p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
+				s.Type(p.PersonalAccountEditPanel, "K1000");
+				s.Type(p.VForeignAmountRateBaseAmountPanel1.AmountEdit, "1230");
+				// Kowalski's account presets the TP indicator.
+				Assert.True(s.Get(() => p.TPCheckBox.Checked));
+
+				Assert.False(s.Get(() => p.KsefNumberTypeComboBox.Enabled));
+				s.Type(p.KsefNumberEdit, "5213017228-20261213-0A1B2C3D4E5F-01");
+				Assert.True(s.Get(() => p.KsefNumberTypeComboBox.Enabled));
+				Assert.Equal("KSeF number", s.Get(() => p.KsefNumberTypeComboBox.Text));
+
+				s.Run(() => p.PageControl1.SelectedTab = p.JpkVatTabSheet);
+				s.Run(() => { p.FPCheckBox.Checked = true; p.ROCheckBox.Checked = true; p.GTU05CheckBox.Checked = true; p.MPPCheckBox.Checked = true; });
+				// The document types exclude one another.
+				Assert.False(s.Get(() => p.FPCheckBox.Checked));
+				s.Execute("SaveAction");
+
+				Record saved = Store.Table("transactions").Last();
+				Assert.Equal("C2", saved.Get("CompanyId"));
+				Assert.Equal("5213017228-20261213-0A1B2C3D4E5F-01", saved.Get("KsefNumber"));
+				Assert.Equal("KSEF", saved.Get("KsefNumberType"));
+				Assert.Equal(new[] { "Gtu05", "MPP", "RO", "TP" }, saved.Get("JpkVat").Split(' ').OrderBy(m => m, StringComparer.Ordinal));
+
+				// The next invoice, with no document type ticked, is of none of the five types (not the first, WEW).
+				s.Type(p.PersonalAccountEditPanel, "K1000");
+				s.Type(p.VForeignAmountRateBaseAmountPanel1.AmountEdit, "100");
+				s.Execute("SaveAction");
+				Assert.Equal("NONE TP", Store.Table("transactions").Last().Get("JpkVat"));
+			}
+		}
+
+		[Fact]
+		public void OverdrawnCustomerShowsItsBalanceAgainstTheLimitAndItsNotes()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				var p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
+				s.Type(p.PersonalAccountEditPanel, "K1001");
+				Assert.True(s.Get(() => p.AmountOverdrawnButton.Visible && p.NotesButton.Visible));
+				s.Run(() => p.AmountOverdrawnButton.PerformClick());
+				s.Run(() => p.NotesButton.PerformClick());
+				s.Idle();
+				var overdraft = (VPersonalAccountDialogs.TVOverdraftCreditLimitForm)Window<VPersonalAccountDialogs.TVOverdraftCreditLimitForm>(s);
+				Assert.Equal(new[] { 5999.55m.ToString("N2"), 5000m.ToString("N2"), 999.55m.ToString("N2") },
+					s.Get(() => new[] { overdraft.BalanceLabel.Text, overdraft.CreditLimitLabel.Text, overdraft.OverdraftLabel.Text }));
+				var notes = (VPersonalAccountDialogs.TVPersonalAccountNotesForm)Window<VPersonalAccountDialogs.TVPersonalAccountNotesForm>(s);
+				Assert.Equal("Credit limit reached: deliver only against prepayment.", s.Get(() => notes.NotesMemo.Text));
+
+				// Lumière SA is far below its limit and has no notes.
+				s.Type(p.PersonalAccountEditPanel, "K1003");
+				Assert.False(s.Get(() => p.AmountOverdrawnButton.Visible || p.NotesButton.Visible));
+			}
+		}
+
+		[Fact]
+		public void ChartOfAccountsAndCustomerOpenTheObjectsTheyName()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				s.Type(s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0.PersonalAccountEditPanel, "K1001");
+				s.Run(() => s.Form.ChartOfAccountsToolButton.PerformClick());
+				s.Run(() => s.Form.OpenCustomerToolButton.PerformClick());
+				s.Idle();
+				// C1's ledger (chart of accounts KP-CH) and the customer Berger Sport (PA2).
+				Form chart = Window<Form>(s, "ledgers LED1");
+				Form customer = Window<Form>(s, "TVCustomerInfoForm PA2");
+				Assert.Contains("Code: KP-CH", s.Get(() => chart.Controls[0].Text));
+				Assert.Contains("Name: Berger Sport GmbH", s.Get(() => customer.Controls[0].Text));
+			}
+		}
+	}
+}

@@ -1,0 +1,372 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using VarCom10;
+using Xunit;
+
+namespace VInvoiceOrCreditNoteTransaction.Tests
+{
+	/// <summary>
+	/// The whole form (jobs A1-A9), the batch list (B1-B2) and the transaction list (C1-C3),
+	/// tried as a user does through the start's main window.
+	/// </summary>
+	public class FormAndListTests
+	{
+		private static int Page(AppSession app) { return app.Get(() => app.Form.VPageControlWithoutTabs1.ActivePageIndex); }
+		private static VStateGrid List(AppSession app) { return app.Get(() => app.Form.VInvoiceOrCreditNoteTransactionListFrame1.Grid); }
+		private static VStateGrid Batches(AppSession app) { return app.Get(() => app.Form.BatchListPanel1.Grid); }
+		private static TVInvoiceOrCreditNoteTransactionDetailPanel Detail(AppSession app) { return app.Get(() => app.Form.InvoiceOrCreditNoteTransactionDetailFrame_0); }
+		private static string Cell(AppSession app, VStateGrid grid, int col, int row) { return app.Get(() => grid.GetCellValueAsString(col, row)); }
+		private static int Rows(AppSession app, VStateGrid grid) { return app.Get(() => grid.GetRowCount()); }
+		private static int Selected(AppSession app, VStateGrid grid) { return app.Get(() => grid.GetSelectedRow()); }
+		private static string Transaction(string id, string column) { return Stubs.Store.Get("transactions", id).Get(column); }
+
+		/// <summary>From the new entry at the start: Back to the batch list, picks a row there (a click), Detail.</summary>
+		private static void OpenBatch(AppSession app, int batchRow)
+		{
+			app.Execute("BackAction");
+			app.Execute("BackAction");
+			Click(app, Batches(app), batchRow);
+			app.Execute("DetailAction");
+			app.Idle(500);
+		}
+
+		/// <summary>A click on a row of a grid (the cursor moves there and the list follows).</summary>
+		private static void Click(AppSession app, VStateGrid grid, int row)
+		{
+			app.Run(() => grid.CurrentCell = grid.Rows[row].Cells[0]);
+			app.Idle();
+		}
+
+		/// <summary>Types into a field the user went into first (only input in the focused field counts as an edit).</summary>
+		private static void TypeIn(AppSession app, Control field, string text)
+		{
+			app.Run(() => field.Focus());
+			app.Type(field, text);
+		}
+
+		/// <summary>A key pressed while the form has the focus (key down, then the character if it has one).</summary>
+		private static void Press(AppSession app, Keys key, char? character = null)
+		{
+			app.Run(() =>
+			{
+				MethodInfo down = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+				down.Invoke(app.Form, new object[] { new KeyEventArgs(key) });
+				if (character != null)
+					typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Form, new object[] { new KeyPressEventArgs(character.Value) });
+			});
+			app.Idle();
+		}
+
+		/// <summary>The file the status bar says was printed, read.</summary>
+		private static string Printed(AppSession app)
+		{
+			string said = app.Get(() => app.Form.BoStatusBar.Items["PrintInfoLabel"]?.Text ?? "");
+			string file = said.Substring(said.IndexOf(" to ") + 4);
+			return File.ReadAllText(file);
+		}
+
+		// ---- A. The whole form
+		[Theory]
+		[InlineData("receivable", "", "Invoice receivable", 1)]
+		[InlineData("payable", "import", "Invoice payable", 0)]
+		public void OpeningShowsTheLedgerANewEntryAndAsksForOpenBatchesUnlessImporting(string ledger, string parameter, string caption, int questions)
+		{
+			using (AppSession app = new AppSession(ledger, parameter))
+			{
+				Assert.Equal(caption, app.Get(() => app.Form.Text));
+				Assert.Equal(1, Page(app));
+				Assert.Equal("", app.Get(() => Detail(app).SequenceNumberEdit.Text));
+				Assert.True(app.IsEnabled("BackAction"));
+				Assert.False(app.IsEnabled("SaveAction"));
+				Assert.Equal(questions, app.Questions.Count);
+			}
+		}
+
+		[Fact]
+		public void ChoosingAnotherCompanyAsksAboutUnsavedInputAndShowsThatCompany()
+		{
+			using (AppSession app = new AppSession("receivable"))
+			{
+				OpenBatch(app, 0);
+				app.Execute("DetailAction");
+				TypeIn(app, Detail(app).ReferenceEdit, "X-1");
+				Assert.True(app.IsEnabled("SaveAction"));
+				app.AnswerWith(DialogResult.Cancel);
+				app.Run(() => app.Form.FirmaComboBox.SelectedIndex = 1);
+				app.Idle();
+				Assert.True(app.Questions.Count > 1);   // after the open-batch question at the start: save the input? (Cancel: stay)
+				Assert.Equal(0, app.Get(() => app.Form.FirmaComboBox.SelectedIndex));
+				Assert.Equal("X-1", app.Get(() => Detail(app).ReferenceEdit.Text));
+				int asked = app.Questions.Count;
+				app.AnswerWith(DialogResult.No);
+				app.Run(() => app.Form.FirmaComboBox.SelectedIndex = 1);
+				app.Idle();
+				Assert.Equal(asked + 2, app.Questions.Count);   // save the input?, open batches of C2
+				Assert.Equal("", app.Get(() => Detail(app).ReferenceEdit.Text));
+				Assert.Equal("RE26-0101", Transaction("T3", "ReferenceNumber"));
+				app.Execute("BackAction");
+				app.Execute("BackAction");
+				Assert.Equal(Stubs.Store.Get("batches", "B4").Get("Description"), Cell(app, Batches(app), 1, 0));
+			}
+		}
+
+		[Fact]
+		public void YesToTheOpenBatchQuestionShowsTheOpenBatchOfTheCompany()
+		{
+			using (AppSession app = new AppSession("payable"))
+			{
+				app.AnswerWith(DialogResult.Yes);
+				app.Run(() => app.Form.FirmaComboBox.SelectedIndex = 2);
+				app.Idle();
+				Assert.Equal(2, Page(app));
+				Assert.Equal(Stubs.Store.Get("batches", "B7").Get("Description"), Cell(app, Batches(app), 1, Selected(app, Batches(app))));
+			}
+		}
+
+		[Fact]
+		public void ClosingAsksAboutPendingInputAndClosesTheBatch()
+		{
+			using (AppSession app = new AppSession("receivable"))
+			{
+				OpenBatch(app, 0);
+				app.Execute("DetailAction");
+				TypeIn(app, Detail(app).ReferenceEdit, "X-1");
+				int asked = app.Questions.Count;
+				app.Run(() => app.Form.Close());
+				app.Idle();
+				Assert.Equal(asked + 1, app.Questions.Count);
+				Assert.True(app.Get(() => app.Form.IsDisposed));
+				Assert.Equal("RE26-0101", Transaction("T3", "ReferenceNumber"));
+				Assert.True(Stubs.Store.Get("batches", "B1").GetBool("Closed"));
+			}
+		}
+
+		[Fact]
+		public void ClosingWithoutClosingTheBatchLeavesItOpen()
+		{
+			using (AppSession app = new AppSession("payable"))
+			{
+				OpenBatch(app, 0);
+				app.Run(() => app.Form.CloseWithoutClosingBatchMenuItem.PerformClick());
+				app.Idle();
+				Assert.True(app.Get(() => app.Form.IsDisposed));
+				Assert.False(Stubs.Store.Get("batches", "B3").GetBool("Closed"));
+			}
+		}
+
+		[Fact]
+		public void StopEndsTheFetchOfALongList()
+		{
+			using (AppSession app = new AppSession("receivable"))
+			{
+				app.Run(() => app.Form.FirmaComboBox.SelectedIndex = 2);
+				OpenBatchAndStop(app);
+				int rows = Rows(app, List(app));
+				Assert.InRange(rows, 1, 299);
+				app.Idle(500);
+				Assert.Equal(rows, Rows(app, List(app)));
+				Assert.False(app.Get(() => app.Form.StopAction.Enabled));
+				Assert.True(app.IsEnabled("DetailAction"));
+			}
+		}
+
+		private static void OpenBatchAndStop(AppSession app)
+		{
+			app.Execute("BackAction");
+			app.Execute("BackAction");
+			app.Execute("FirstAction");
+			app.Run(() =>
+			{
+				VarCom10.NetHelpers.FindActionByName(app.Main, "DetailAction").DoExecute();
+				Assert.True(app.Form.StopAction.Enabled);
+				app.Form.ToolButton2.PerformClick();
+			});
+		}
+
+		[Fact]
+		public void NavigationMovesBetweenPagesAndTransactionsAndStopsAtTheEnds()
+		{
+			using (AppSession app = new AppSession("receivable"))
+			{
+				app.Execute("BackAction");
+				app.Execute("BackAction");
+				Assert.Equal(2, Page(app));
+				Assert.False(app.IsEnabled("BackAction"));
+				app.Execute("FirstAction");
+				Assert.False(app.IsEnabled("PreviousAction"));
+				app.Execute("DetailAction");
+				app.Idle(500);
+				Assert.Equal(0, Page(app));
+				Assert.Equal(6, Rows(app, List(app)));
+				app.Execute("NextAction");
+				Assert.Equal(1, Selected(app, List(app)));
+				app.Execute("LastAction");
+				Assert.False(app.IsEnabled("NextAction") || app.IsEnabled("LastAction"));
+				Assert.True(app.IsEnabled("FirstAction") && app.IsEnabled("PreviousAction"));
+				app.Execute("DetailAction");
+				Assert.Equal(1, Page(app));
+				Assert.Equal("RE-ENTWURF", app.Get(() => Detail(app).ReferenceEdit.Text));
+				app.Execute("PreviousAction");
+				Assert.Equal("GS26-0006", app.Get(() => Detail(app).ReferenceEdit.Text));
+				app.Execute("BackAction");
+				Assert.Equal(0, Page(app));
+				Assert.Equal(4, Selected(app, List(app)));
+			}
+		}
+
+		[Fact]
+		public void TheInputLoopChoiceIsSavedReadBackAndPlusJumpsToItsField()
+		{
+			using (AppSession app = new AppSession("receivable"))
+			{
+				app.Run(() => app.Form.CustomerSupplier1.PerformClick());
+				TVInvoiceOrCreditNoteTransactionForm form = app.Form;
+				Burkovsky.Controls.TTntAction[] loops = app.Get(() => new[] { form.InvoiceLoopDocumentTypeAction, form.InvoiceLoopPAAction, form.InvoiceLoopTransactionDateAction,
+					form.InvoiceLoopDocumentDateAction, form.InvoiceLoopReferenceNumberAction, form.InvoiceLoopTransactionTypeAction });
+				Assert.Equal(new[] { false, true, false, false, false, false }, app.Get(() => loops.Select(a => a.Checked).ToArray()));
+				app.Run(() => Detail(app).TransactionTypeComboBox.Focus());
+				Press(app, Keys.Add, '+');
+				Assert.True(app.Get(() => Detail(app).PersonalAccountEditPanel.ContainsFocus));
+				app.Run(() => app.Form.Close());
+				app.Run(() => app.Main.OpenDocument());
+				app.Idle();
+				Assert.True(app.Get(() => app.Form.InvoiceLoopPAAction.Checked && !app.Form.InvoiceLoopDocumentTypeAction.Checked));
+			}
+		}
+
+		[Fact]
+		public void F12PrintsTheBarcodeOfTheSequenceNumber()
+		{
+			using (AppSession app = new AppSession("payable", "T10"))
+			{
+				app.Idle();
+				Press(app, Keys.F12);
+				Assert.Contains("KR26-0211", Printed(app));
+			}
+		}
+
+		// ---- B. The batch list
+
+		[Fact]
+		public void TheBatchListShowsTheLedgersBatchesAndANewOneAndOpensTheChosenOne()
+		{
+			using (AppSession app = new AppSession("payable"))
+			{
+				app.Execute("BackAction");
+				app.Execute("BackAction");
+				Assert.Equal("Batches of invoices payable", app.Get(() => app.Form.BatchListPanel1.BatchListLabel.Text));
+				Assert.Equal(2, Rows(app, Batches(app)));
+				Assert.Equal(Stubs.Store.Get("batches", "B3").Get("Description"), Cell(app, Batches(app), 1, 0));
+				Assert.Equal("", Cell(app, Batches(app), 0, 1));
+				Assert.Equal(DateTime.Today.ToString("dd.MM.yyyy"), Cell(app, Batches(app), 2, 1));
+				Click(app, Batches(app), 0);
+				app.Execute("DetailAction");
+				Assert.Equal(new[] { "KR26-0210", "KR26-0211", "KG26-0002" }, Enumerable.Range(0, 3).Select(r => Cell(app, List(app), 4, r)));
+			}
+		}
+
+		[Fact]
+		public void PrintingTheBatchWritesItsTransactions()
+		{
+			using (AppSession app = new AppSession("receivable"))
+			{
+				app.Execute("BackAction");
+				app.Execute("BackAction");
+				app.Execute("FirstAction");
+				app.Run(() => app.Form.PrintBatchAction1.PerformClick());
+				string printed = Printed(app);
+				foreach (string id in new[] { "T3", "T4", "T5", "T6", "T7", "T8" })
+					Assert.Contains(Transaction(id, "ReferenceNumber"), printed);
+				Assert.DoesNotContain("RE26-0099", printed);
+			}
+		}
+
+		// ---- C. The transaction list
+
+		[Fact]
+		public void TheListFillsEveryColumnFromTheData()
+		{
+			using (AppSession app = new AppSession("receivable"))
+			{
+				OpenBatch(app, 0);
+				VStateGrid grid = List(app);
+				string[] t5 = Enumerable.Range(0, 19).Select(c => Cell(app, grid, c, 2)).ToArray();
+				Assert.Equal(new[] { "K1003", "Lumière SA", "Invoice", "RE26-0103", "RE26-0103" }, t5.Take(5));
+				Assert.Equal(new[] { "DocumentDate", "TransactionDate", "DueDate" }.Select(c => DateTime.Parse(Transaction("T5", c)).ToString("dd.MM.yyyy")), t5.Skip(5).Take(3));
+				Assert.Equal(new[] { "2026", "12972.00", "EUR", "12193.68" }, t5.Skip(8).Take(4));
+				Assert.Equal("Credit note", Cell(app, grid, 2, 4));
+				Assert.Equal("Invoice", Cell(app, grid, 2, 5));
+				Assert.Equal("Lieferung vor Weihnachten", Cell(app, grid, 12, 1));
+				Assert.Equal("3200", Cell(app, grid, 18, 1));
+				Assert.False(app.Get(() => grid.GetCellValueAsBool(13, 5)));
+				Assert.True(app.Get(() => grid.GetCellValueAsBool(13, 0)));
+				Assert.Equal("2", Cell(app, grid, 17, 4));
+			}
+		}
+
+		[Fact]
+		public void TheListsContextMenuOpensCreatesDeletesAndCancels()
+		{
+			using (AppSession app = new AppSession("receivable"))
+			{
+				OpenBatch(app, 0);
+				TVInvoiceOrCreditNoteTransactionListFrame frame = app.Get(() => app.Form.VInvoiceOrCreditNoteTransactionListFrame1);
+				app.Run(() => frame.Detail1.PerformClick());
+				Assert.Equal("RE26-0101", app.Get(() => Detail(app).ReferenceEdit.Text));
+				app.Execute("BackAction");
+				app.Run(() => frame.New1.PerformClick());
+				Assert.Equal(1, Page(app));
+				Assert.Equal("", app.Get(() => Detail(app).ReferenceEdit.Text));
+				app.Execute("BackAction");
+				Click(app, List(app), 5);
+				app.AnswerWith(DialogResult.Yes);
+				app.Run(() => frame.Delete1.PerformClick());
+				app.Idle();
+				Assert.Null(Stubs.Store.Get("transactions", "T8"));
+				Assert.Equal(5, Rows(app, List(app)));
+				Click(app, List(app), 1);
+				app.AnswerWith(DialogResult.OK);
+				app.Run(() => frame.Cancel1.PerformClick());
+				app.Idle();
+				Assert.True(Stubs.Store.Get("transactions", "T4").GetBool("Cancelled"));
+			}
+		}
+
+		[Fact]
+		public void StartingWithATransactionOpensItInsideItsBatch()
+		{
+			using (AppSession app = new AppSession("receivable", "T4"))
+			{
+				app.Idle();
+				Assert.Equal(1, Page(app));
+				Assert.Equal("RE26-0102", app.Get(() => Detail(app).ReferenceEdit.Text));
+				app.Execute("BackAction");
+				Assert.Equal("RE26-0102", Cell(app, List(app), 3, Selected(app, List(app))));
+				app.Execute("BackAction");
+				Assert.Equal("1", Cell(app, Batches(app), 0, Selected(app, Batches(app))));
+			}
+		}
+
+		// ---- guards
+
+		[Fact]
+		public void OnAnEmptyBatchDetailAndDeleteStayPut()
+		{
+			using (AppSession app = new AppSession("payable"))
+			{
+				int stored = Stubs.Store.Table("transactions").Count;
+				app.Execute("BackAction");
+				Assert.Equal(0, Page(app));
+				Assert.False(app.IsEnabled("DetailAction") || app.IsEnabled("DeleteAction"));
+				TVInvoiceOrCreditNoteTransactionListFrame frame = app.Get(() => app.Form.VInvoiceOrCreditNoteTransactionListFrame1);
+				app.Run(() => { frame.Delete1.PerformClick(); frame.Detail1.PerformClick(); });
+				app.Execute("DetailAction");
+				Assert.Equal(0, Page(app));
+				Assert.Equal(stored, Stubs.Store.Table("transactions").Count);
+			}
+		}
+	}
+}
