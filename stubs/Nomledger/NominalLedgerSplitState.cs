@@ -246,7 +246,9 @@ namespace Nomledger {
 			foreach (NominalLedgerEntry e in mEntries) {
 				TaxCode code = e.GetTaxCode();
 				decimal net = Signed(e, "");
-				decimal tax = code == null ? 0m : code.GetTaxRate(date).GetTaxAmount(new VFixed(Math.Abs(net))).ToDecimal() * Math.Sign(net);
+				// A line balanced from a gross amount keeps the tax taken from that gross while its net stays.
+				decimal tax = code == null ? 0m : e.Data.Get("GrossNet") != "" && e.Data.GetDecimal("GrossNet") == net ? e.Data.GetDecimal("GrossTax")
+					: code.GetTaxRate(date).GetTaxAmount(new VFixed(Math.Abs(net))).ToDecimal() * Math.Sign(net);
 				e.Data.Set("TaxAmount", Math.Abs(tax));
 				if (code == null || tax == 0m) continue;
 				NominalLedgerEntry t = mTaxEntries.FirstOrDefault(x => x.Data.Get("TaxCodeId") == code.Id && Math.Sign(Signed(x, "")) == Math.Sign(tax));
@@ -291,6 +293,8 @@ namespace Nomledger {
 			TaxCode code = line.GetTaxCode();
 			decimal tax = code == null ? 0m : code.GetTaxRate(TaxDate()).GetTaxFromGross(new VFixed(Math.Abs(gross))).ToDecimal() * Math.Sign(gross);
 			SetSigned(line, gross - tax);
+			line.Data.Set("GrossNet", gross - tax);
+			line.Data.Set("GrossTax", tax);
 			RecalculateTax();
 			if (OutOfBalance() == 0m) return;
 			SetSigned(line, Signed(line, "") - OutOfBalance());

@@ -145,6 +145,18 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 		}
 
 		[Fact]
+		public void GrossAmountWhoseVatRoundsUpStaysInBalance()
+		{
+			TVInvoiceOrCreditNoteTransactionDetailPanel p;
+			using (AppSession s = Enter("receivable", "K1000", "500", out p))
+			{
+				VStateGrid split = p.NominalAccountSplitPanel1.Grid;
+				Assert.Equal(new[] { "462.53", "37.47" }, new[] { Cell(s, split, 3, 1), Cell(s, split, 5, 1) });
+				Assert.Equal("0.00 CHF", s.Get(() => p.VTransactionSumPanel1.OutOfBalanceEdit.Text));
+			}
+		}
+
+		[Fact]
 		public void InstalmentTermMakesTheRatesAsOpenItemsWithAmountsAndDueDates()
 		{
 			TVInvoiceOrCreditNoteTransactionDetailPanel p;
