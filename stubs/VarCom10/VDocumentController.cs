@@ -125,11 +125,19 @@ namespace VarCom10 {
 			comboBox.SelectedIndexChanged += CompanyComboBoxChanged;
 		}
 
+		private int mRefusedIndex = -1;
+
 		private void CompanyComboBoxChanged(object sender, EventArgs e) {
 			int index = mCompanyComboBox.SelectedIndex;
-			if (index == mCompanyIndex || index < 0) return;
+			// Mono's box reports a refused choice a second time before its setter returns, so the
+			// old company is put back only afterwards.
+			if (index == mCompanyIndex || index < 0 || index == mRefusedIndex) return;
 			if (mState != null && !mState.CanCompanySelectionChange(index)) {
-				mCompanyComboBox.SelectedIndex = mCompanyIndex;
+				mRefusedIndex = index;
+				mCompanyComboBox.Control.BeginInvoke(new Action(() => {
+					mCompanyComboBox.SelectedIndex = mCompanyIndex;
+					mRefusedIndex = -1;
+				}));
 				return;
 			}
 			mCompanyIndex = index;

@@ -97,7 +97,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				app.AnswerWith(DialogResult.Cancel);
 				app.Run(() => app.Form.FirmaComboBox.SelectedIndex = 1);
 				app.Idle();
-				Assert.True(app.Questions.Count > 1);   // after the open-batch question at the start: save the input? (Cancel: stay)
+				Assert.Equal(new[] { "There are open batches. Do you want to open the batch list?", "Save the changes?" }, app.Questions);   // Cancel: stay
 				Assert.Equal(0, app.Get(() => app.Form.FirmaComboBox.SelectedIndex));
 				Assert.Equal("X-1", app.Get(() => Detail(app).ReferenceEdit.Text));
 				int asked = app.Questions.Count;
