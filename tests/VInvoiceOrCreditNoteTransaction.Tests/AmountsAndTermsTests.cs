@@ -162,6 +162,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			TVInvoiceOrCreditNoteTransactionDetailPanel p;
 			using (AppSession s = Enter("receivable", "K1003", "1000", out p))
 			{
+				s.Type(p.ValueDateDateField, "13.12.2026");
 				// K1003 pays in three instalments ("3R"): the instalment page replaces the due date.
 				Func<bool> shown = () => s.Get(() => p.PageControl1.TabPages.Contains(p.InstalmentTabSheet));
 				Assert.True(shown());
