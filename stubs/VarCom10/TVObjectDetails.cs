@@ -21,6 +21,11 @@ namespace VarCom10 {
 		public bool UseExisting { get; set; }
 		public string ObjectID { get; set; }
 
+		/// <summary>Like the other design-time components it is not shown on the form.</summary>
+		public TVObjectDetails() {
+			Visible = false;
+		}
+
 		/// <summary>Opens (or brings up) the window showing the object ObjectID.</summary>
 		public void ShowObjectDetails() {
 			if (mWindow == null || mWindow.IsDisposed) {
