@@ -203,7 +203,7 @@ namespace VInvoiceOrCreditNoteTransaction
         /// split state is checked for null, so dialogs, forms and lists that were never created
         /// during this session are skipped.
         /// </summary>
-        public void ReleaseResources()
+        private void ReleaseResources()
         {
             // The panels are detached from this state first, so no control still holds or calls
             // back into it while the objects below are being disposed.

@@ -24,8 +24,9 @@ namespace VInvoiceOrCreditNoteTransaction
 	}
 
 	/// <summary>
-	/// The smallest main window the form expects: an MDI parent with an icon and one action list
-	/// holding the main menu's actions, which work on the active document through its controller.
+	/// The smallest main window the form expects: an MDI parent with an icon, the main menu that the
+	/// active document's menu merges into, and one action list holding the main menu's actions, which
+	/// work on the active document through its controller.
 	/// </summary>
 	public class TVMainForm : Form
 	{
@@ -71,6 +72,8 @@ namespace VInvoiceOrCreditNoteTransaction
 				ActionList1.SetAction(button, action);
 			}
 			Controls.Add(toolBar);
+			MainMenuStrip = new MenuStrip();
+			Controls.Add(MainMenuStrip);
 			Controls.Add(ActionList1);
 			Shown += (s, e) => OpenDocument();
 		}

@@ -3,7 +3,7 @@ namespace VInvoiceOrCreditNoteTransaction
 	public partial class TVSearchTransactionDialog
 	{
 		/// <summary>
-		/// The search list state of the dialog. FormCreate makes it when the dialog is shown, and
+		/// The search list state of the dialog. The constructor makes it through FormCreate, and
 		/// the Set* methods hand their values on to it.
 		/// </summary>
 		private InvoiceOrCreditNoteTransactionSearchListState mTransactionSearchListState;

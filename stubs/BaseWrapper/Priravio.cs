@@ -8,13 +8,12 @@ namespace BaseWrapper {
 
 		public static Priravio Instance() { return sInstance; }
 
-		/// <summary>The user of the session: the one the start set, else the first of data/users.tsv.</summary>
+		/// <summary>The user of the session: the first of data/users.tsv.</summary>
 		public int GetUserID() {
 			if (!mUserID.HasValue) mUserID = Stubs.Store.Table("users").Select(r => r.GetInt("Id")).FirstOrDefault();
 			return mUserID.Value;
 		}
 
-		public void SetUserID(int userID) { mUserID = userID; }
 		public bool IsRunningInSemiramis() { return false; }
 		public bool IsWritingTranslation() { return false; }
 	}

@@ -35,7 +35,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 		[Fact]
 		public void PrintsPostingAndInternalDocumentOfASavedTransactionAndTheButtonRepeatsTheLastChoice()
 		{
-			string folder = Path.Combine(Path.GetTempPath(), "J5-print-" + Guid.NewGuid().ToString("N"));
+			string folder = Path.Combine(Path.GetTempPath(), "print-" + Guid.NewGuid().ToString("N"));
 			using (AppSession s = new AppSession("payable"))
 			{
 				TVInvoiceOrCreditNoteTransactionForm f = s.Form;

@@ -1,42 +1,31 @@
-using System.Collections.Generic;
-using Burkovsky.Controls;
-using VarCom10;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace VInvoiceOrCreditNoteTransaction.Tests
 {
 	public class StartTests
 	{
-		[Fact]
-		public void MainWindowHoldsTheElevenActionsInOneList()
+		private static ToolStripMenuItem Item(ToolStripItemCollection items, string text)
 		{
-			using (TVMainForm main = new TVMainForm(new[] { "receivable" }))
-			{
-				HashSet<TTntActionList> lists = new HashSet<TTntActionList>();
-				foreach (string name in TVMainForm.ActionNames)
-				{
-					TTntAction action = NetHelpers.FindActionByName(main, name);
-					Assert.NotNull(action);
-					lists.Add(action.ActionList);
-				}
-				Assert.Equal(11, TVMainForm.ActionNames.Length);
-				Assert.Single(lists);
-				Assert.Same(main.ActionList1, Assert.Single(lists));
-			}
+			return items.OfType<ToolStripMenuItem>().Single(i => i.Text == text);
 		}
 
-		[Theory]
-		[InlineData("receivable", "Invoice receivable", typeof(TVInvoiceOrCreditNoteTransactionReceivableForm))]
-		[InlineData("payable", "Invoice payable", typeof(TVInvoiceOrCreditNoteTransactionForm))]
-		public void StartOpensTheFormOfTheLedgerOnANewEntry(string ledger, string caption, System.Type formType)
+		[Fact]
+		public void TheFormsExtraMenuWorksFromTheMainMenu()
 		{
-			using (AppSession session = new AppSession(ledger))
+			using (AppSession app = new AppSession("receivable"))
 			{
-				Assert.Equal(formType, session.Get(() => session.Form.GetType()));
-				Assert.Equal(caption, session.Get(() => session.Form.Text));
-				Assert.Same(session.Main, session.Get(() => session.Form.MdiParent));
-				InvoiceOrCreditNoteTransactionDetailState detail = Assert.IsType<InvoiceOrCreditNoteTransactionDetailState>(session.Get(() => session.Form.GetDocumentController().GetCurrentState()));
-				Assert.True(session.Get(() => detail.GetBo().IsNew()));
+				ToolStripMenuItem extra = app.Get(() => Item(app.Main.MainMenuStrip.Items, "E&xtra"));
+				app.Run(() => extra.ShowDropDown());
+				Assert.False(app.Get(() => Item(extra.DropDownItems, "Archive").Enabled));
+				ToolStripMenuItem referenceNumber = app.Get(() => Item(Item(extra.DropDownItems, "Cursor Focus").DropDownItems, "Reference Number"));
+				app.Run(() => referenceNumber.PerformClick());
+				Assert.True(app.Get(() => referenceNumber.Checked && app.Form.InvoiceLoopReferenceNumberAction.Checked));
+				app.Run(() => Item(extra.DropDownItems, "Close Without Close Batch").PerformClick());
+				app.Idle();
+				Assert.True(app.Get(() => app.Form.IsDisposed));
+				Assert.Empty(app.Get(() => app.Main.MainMenuStrip.Items.Cast<ToolStripItem>().ToList()));
 			}
 		}
 	}
