@@ -114,9 +114,9 @@ namespace VInvoiceOrCreditNoteTransaction
                 bool inputTax = mBo.IsNew() ? !IsInvoiceReceivable() : mBo.GetNominalTransactionBase().IsInputTax();
                 mFrame.TaxTypeComboBox.SelectedIndex = inputTax ? 0 : 1;
                 // The account's bank choice (DoVelvitraBankAccountChange) reads the entered currency: on the
-                // page's first fill (a payable found by the search) it starts as the base currency.
-                if (mFrame.VForeignAmountRateBaseAmountPanel1.GetEnteredCurrency() == null)
-                    mFrame.VForeignAmountRateBaseAmountPanel1.SetBaseCurrency(mStateHelper.GetBaseCurrency());
+                // page's first fill (a payable found by the search) it starts as the base currency. The
+                // base currency is the company's, so it is set on every fill (the company may have changed).
+                mFrame.VForeignAmountRateBaseAmountPanel1.SetBaseCurrency(mStateHelper.GetBaseCurrency());
                 using (PersonalAccountEntry entry = new PersonalAccountEntry(mBo.GetPersonalAccountEntry()))
                 using (PersonalAccountEntryOpenItem openItem = new PersonalAccountEntryOpenItem())
                 {
@@ -164,11 +164,17 @@ namespace VInvoiceOrCreditNoteTransaction
                     mFrame.EInvoiceFileNameEdit.Text = mBo.GetEInvoiceFileName().op_Implicit();
                     mFrame.VForeignAmountRateBaseAmountPanel1.SetEnteredCurrency(mBo.HasForeignCurrencyRate() ? mBo.GetForeignCurrencyRate().GetCurrency() : mStateHelper.GetBaseCurrency());
                     mFrame.VForeignAmountRateBaseAmountPanel1.SetAmount(mBo.GetTotal());
-                    if (mBo.GetTaxConversionRate() != null)
+                    if (mBo.HasForeignCurrencyRate())
                     {
-                        mFrame.TaxRateNumberField.SetFixed(mBo.GetTaxConversionRate().GetRate());
-                        mFrame.TaxRateIsInverseCheckBox.Checked = mBo.GetTaxConversionRate().IsInverseRate();
+                        mFrame.VForeignAmountRateBaseAmountPanel1.SetForeignCurrencyRate(mBo.GetForeignCurrencyRate());
                     }
+                    // The split takes the currency and rates before its lines, so their base amounts follow them.
+                    mSplitState.SetCurrency(GetSelectedCurrency());
+                    mSplitState.SetForeignCurrencyRate(GetForeignCurrencyRate());
+                    ConversionRate taxRate = mBo.GetTaxConversionRate() ?? GetTaxConversionRateStruct(GetSelectedCurrency(), mStateHelper.GetBaseCurrency());
+                    mFrame.TaxRateNumberField.SetFixed(taxRate.GetRate());
+                    mFrame.TaxRateIsInverseCheckBox.Checked = taxRate.IsInverseRate();
+                    mSplitState.SetConversionRateForTaxEntry(taxRate);
                     InitializeTax();
                     List<ObjectID> fixTaxCodes = mBo.GetOidFixTaxCodes();
                     mFrame.TaxCodeComboBox.SelectedIndex = fixTaxCodes != null && fixTaxCodes.Count > 0 ? Math.Max(0, mTaxCodeStringList.GetIndexByOid(fixTaxCodes[0])) : 0;

@@ -14,7 +14,7 @@ namespace NomledgerComponents {
 		public TVNumberField RateEdit = new TVNumberField { DecimalPlaces = 6 };
 		public TVEdit BaseCurrencyText = new TVEdit { ReadOnly = true };
 		public TVNumberField BaseAmountEdit = new TVNumberField { DecimalPlaces = 2 };
-		/// <summary>After the user changed the currency, amount, rate or base amount.</summary>
+		/// <summary>After the user changed the currency, amount, rate or base amount, or SetBaseCurrency took the rate again.</summary>
 		public event EventHandler Change;
 
 		private IForeignAmountRateBaseAmountInvoiceOrCreditNoteDetailState mState;
@@ -55,7 +55,11 @@ namespace NomledgerComponents {
 			mBaseCurrency = currency == null ? null : new VCurrency(currency);
 			BaseCurrencyText.Text = currency == null ? "" : currency.Code;
 			if (mEnteredCurrency == null) SetEnteredCurrency(currency);
-			else UpdateRate();
+			else {
+				// The rate is taken again (for the state's dates); outside an update the state follows it.
+				UpdateRate();
+				if (mState != null && !mState.GetDocumentController().IsInUpdate()) OnChange();
+			}
 		}
 
 		/// <summary>Sets the currency without telling the state (the caller does the follow-up).</summary>
@@ -77,6 +81,15 @@ namespace NomledgerComponents {
 			mAmount = amount == null ? 0m : amount.ToDecimal();
 			AmountEdit.SetFixed(mAmount);
 			UpdateBaseAmount();
+		}
+
+		/// <summary>Shows a stored rate and base amount as they are (no lookup; the state is not told).</summary>
+		public void SetForeignCurrencyRate(ForeignCurrencyRate rate) {
+			mRate = rate.GetConversionRate().GetRate().ToDecimal();
+			mInverse = rate.GetConversionRate().IsInverseRate();
+			mBaseAmount = rate.GetBaseTotal().ToDecimal();
+			RateEdit.SetFixed(mRate);
+			BaseAmountEdit.SetFixed(mBaseAmount);
 		}
 
 		/// <summary>Refills the currencies and takes the rate again from the state.</summary>

@@ -100,6 +100,50 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				s.Type(p.ReferenceEdit, "EUR-7");
 				Stubs.Record saved = Saved(s, "EUR-7");
 				Assert.Equal(new object[] { "EUR", 0.931m, 1006.41m, 1081m }, new object[] { saved.Get("Currency"), saved.GetDecimal("Rate"), saved.GetDecimal("BaseTotal"), saved.GetDecimal("Total") });
+				// The new entry after the save is in the base currency again.
+				Assert.Equal(new[] { "Debit CHF", "1.00" }, s.Get(() => new[] { p.NominalAccountSplitPanel1.Grid.Columns[2].HeaderText, p.TaxRateNumberField.Text }));
+			}
+		}
+
+		[Fact]
+		public void StoredForeignCurrencyEntryShowsItsStoredRateAndBaseAmounts()
+		{
+			using (AppSession s = new AppSession("payable", "T10"))
+			{
+				TVInvoiceOrCreditNoteTransactionDetailPanel p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
+				var amounts = p.VForeignAmountRateBaseAmountPanel1;
+				Assert.Equal(new[] { "0.940000", "8535.58" }, s.Get(() => new[] { amounts.RateEdit.Text, amounts.BaseAmountEdit.Text }));
+				Assert.Equal("7896.00", Cell(s, p.NominalAccountSplitPanel1.Grid, 6, 1));
+			}
+		}
+
+		[Fact]
+		public void AnotherCompanyGivesTheAmountsItsBaseCurrency()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				TVInvoiceOrCreditNoteTransactionDetailPanel p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
+				var amounts = p.VForeignAmountRateBaseAmountPanel1;
+				s.Run(() => s.Form.FirmaComboBox.SelectCompany("C3"));
+				s.Idle();
+				Assert.Equal(new[] { "GBP", "GBP", "1.000000", "Debit GBP" }, s.Get(() => new[] { amounts.CurrencyComboBox.Text, amounts.BaseCurrencyText.Text, amounts.RateEdit.Text, p.NominalAccountSplitPanel1.Grid.Columns[2].HeaderText }));
+			}
+		}
+
+		[Fact]
+		public void DocumentDateRefreshesTheRateOfHeaderAndSplitLines()
+		{
+			TVInvoiceOrCreditNoteTransactionDetailPanel p;
+			using (AppSession s = Enter("receivable", "K1000", "2000", out p))
+			{
+				var amounts = p.VForeignAmountRateBaseAmountPanel1;
+				VStateGrid split = p.NominalAccountSplitPanel1.Grid;
+				Pick(s, amounts.CurrencyComboBox, "USD");
+				s.Type(amounts.RateEdit, "0.9");
+				Assert.Equal("1800.00", Cell(s, split, 6, 0));
+				s.Type(p.DocumentDateDateField, "15.08.2026");
+				Assert.Equal(new[] { "0.880000", "1760.00" }, s.Get(() => new[] { amounts.RateEdit.Text, amounts.BaseAmountEdit.Text }));
+				Assert.Equal("1760.00", Cell(s, split, 6, 0));
 			}
 		}
 
