@@ -179,7 +179,7 @@ namespace VInvoiceOrCreditNoteTransaction
                 {
                     mFrame.NominalAccountSplitPanel1.FocusNLTabSheet();
                 }
-                mFrame.PageControl1.HidePage(mDownPaymentRequestDataSheet);
+                mFrame.NominalAccountSplitPanel1.PageControl1.HidePage(mDownPaymentRequestDataSheet);
             }
             else
             {

@@ -141,6 +141,11 @@ namespace VInvoiceOrCreditNoteTransaction
                     // A new entry's dates start at the helper's date (today).
                     Func<VDate, VDate> orToday = date => mBo.IsNew() && date.IsEmpty() ? mStateHelper.GetDate() : date;
                     mFrame.VTransactionDateFinancialYearPanel1.SetDate(orToday(mBo.GetTransactionDate()));
+                    // The checks of the reference and the sequence number read the helper's year: the one of this entry.
+                    FinancialYear financialYear = null;
+                    mFrame.VTransactionDateFinancialYearPanel1.GetFinancialYear(ref financialYear);
+                    mStateHelper.SetFinancialYear(financialYear);
+                    mSplitState.SetFinancialYear(financialYear);
                     mDocumentDate.op_Assign(orToday(mBo.GetDocumentDate()));
                     mFrame.DocumentDateDateField.SetDate(mDocumentDate);
                     mFrame.DocDateField.SetDate(mDocumentDate);
@@ -176,6 +181,9 @@ namespace VInvoiceOrCreditNoteTransaction
                     UpdateVatPercent();
                     TermOfPayment term = openItem.GetTermOfPayment();
                     mFrame.TermOfPaymentField1.SetTermOfPayment(term);
+                    VFixed percentDiscount = null;
+                    GetPercentDiscount(ref percentDiscount);
+                    mFrame.TermsOfPaymentPercentPanel.Caption = percentDiscount > 0 ? FixedHelper.GetViewFixed(percentDiscount.op_Subscript(2)) + " %" : "";
                     mFrame.TermOfPaymentDescriptionPanel.Text = term == null ? "" : term.GetLocalizedDescription().op_Implicit();
                     SetPaymentType(openItem.GetPaymentType(), true);
                     if (mPersonalAccountShort.IsOneOffAccount() && openItem.HasOneOffAddress())
@@ -268,7 +276,9 @@ namespace VInvoiceOrCreditNoteTransaction
                     GetInputSwissQRCodeDialog().GetOcrBData(ref ocrb);
                     using (ocrb)
                     {
-                        mEsrBooking = true;
+                        // Only a bill with a QR reference is paid like an ESR slip; one without is a bank payment.
+                        bool qrReference = !ocrb.GetESRNumber().empty();
+                        mEsrBooking = qrReference;
                         if (mPersonalAccount == null || mPersonalAccount.IsNew())
                         {
                             using (PersonalAccountFilter filter = new PersonalAccountFilter())
@@ -286,7 +296,7 @@ namespace VInvoiceOrCreditNoteTransaction
                                 }
                             }
                         }
-                        mFrame.TypeOfPayment1ComboBox.SelectedIndex = mPASupplierPaymentTypeStringList.GetIndex(PaymentTypeEnum.ESR);
+                        mFrame.TypeOfPayment1ComboBox.SelectedIndex = mPASupplierPaymentTypeStringList.GetIndex(qrReference ? PaymentTypeEnum.ESR : PaymentTypeEnum.PAYMENT_TYPE_BANK);
                         mImpl.PaymentTypeChanged();
                         mFrame.ESRNumberEdit.Text = ocrb.GetESRNumber().ToString();
                         if (ocrb.HasAmount())

@@ -588,6 +588,7 @@ namespace VInvoiceOrCreditNoteTransaction
           mSuggestNewSequenceNumber = true;
 
           mFrame.VTaxRegisterAndDocumentTypePanel1.SetDocumentCategory(GetCategory());
+          CheckSequenceNumber();
         }
       }
 

@@ -226,7 +226,8 @@ namespace VInvoiceOrCreditNoteTransaction {
 
 				// An object ID passed in through TransactionSearchObjectDetails means the form was
 				// opened for one known transaction. FromTransactionSearch is queued with
-				// BeginInvoke so it runs after Initialize has returned and the form is set up.
+				// BeginInvoke so it runs after Initialize has returned and the form is set up; run as
+				// a command, so an unknown transaction is said.
 				lObjectID = new ObjectID(TransactionSearchObjectDetails.ObjectID);
 				// With "show" the search list loads the one transaction and shows it on the display-only
 				// search detail.
@@ -235,7 +236,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 					BeginInvoke(new System.Action(() => mInvoiceOrCreditNoteTransactionController.SetState(mTransactionSearchListState)));
 				} else if (!lObjectID.IsEmpty()) {
 					mInvoiceOrCreditNoteTransactionListState.SetOidTransaction(lObjectID);
-					BeginInvoke(new System.Action(FromTransactionSearch));
+					BeginInvoke(new System.Action(() => mInvoiceOrCreditNoteTransactionController.Run(FromTransactionSearch)));
 				}
 
 				// UpdateVActions does nothing until this flag is set, so actions are not evaluated

@@ -203,10 +203,17 @@ namespace PersonalAccWrapper {
 
 		private static InvoiceOrCreditNoteTransactionWithBatchTotalsCallback BatchTransactions(string batchId, bool receivable) {
 			List<Record> rows = Store.Where("transactions", r => batchId.Length > 0 && r.Get("BatchId") == batchId && r.GetBool("Receivable") == receivable).ToList();
-			List<Record> counted = rows.Where(r => !r.GetBool("Cancelled")).ToList();
-			int count = counted.Count;
-			decimal total = counted.Sum(r => (r.GetBool("Invoice") ? 1 : -1) * r.GetDecimal("BaseTotal"));
+			int count;
+			decimal total;
+			BatchFigures(rows, out count, out total);
 			return new InvoiceOrCreditNoteTransactionWithBatchTotalsCallback(rows, r => new InvoiceOrCreditNoteTransactionWithBatchTotals(FromRecord(r), count, total));
+		}
+
+		/// <summary>The count and total of a batch's transactions (base currency, credit notes negative, cancelled ones left out).</summary>
+		internal static void BatchFigures(List<Record> rows, out int count, out decimal total) {
+			List<Record> counted = rows.Where(r => !r.GetBool("Cancelled")).ToList();
+			count = counted.Count;
+			total = counted.Sum(r => (r.GetBool("Invoice") ? 1 : -1) * r.GetDecimal("BaseTotal"));
 		}
 
 		/// <summary>The company's transactions the filter selects, in the order they were stored.</summary>

@@ -90,7 +90,9 @@ namespace PersonalAccWrapper {
 			oi.OidTermOfPayment = r.Get("TermOfPaymentId");
 			oi.OidInstalmentTermOfPayment = r.Get("InstalmentTermOfPaymentId");
 			oi.PaymentType = PaData.Enum(r.Get("PaymentType"), PaymentTypeEnum.NONE);
-			oi.DiscountType = PaData.Enum(r.Get("DiscountType"), DiscountTypeEnum.DISCOUNT_TOTAL_AMOUNT);
+			// Without a stored type: on the total amount when the term gives a discount (as the detail sets it), else none.
+			bool termDiscount = (Store.Get("termsofpayment", r.Get("TermOfPaymentId")) ?? new Record()).GetDecimal("Discount1Percent") > 0;
+			oi.DiscountType = PaData.Enum(r.Get("DiscountType"), termDiscount ? DiscountTypeEnum.DISCOUNT_TOTAL_AMOUNT : VPersonalAccStringLists.DiscountTypeStringList.NoDiscount);
 			oi.Note = r.Get("Note");
 			if (r.Get("OneOffName").Length > 0 || r.Get("OneOffShortAddress").Length > 0) oi.OneOffAddress = PersonalAccountAddress.FromRecord(r, "OneOff");
 			Record bank = Store.Get("bankaddresses", r.Get("BankAddressId"));

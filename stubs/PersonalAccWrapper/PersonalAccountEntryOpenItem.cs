@@ -11,7 +11,7 @@ namespace PersonalAccWrapper {
 		internal bool Invoice = true;
 		internal object AnalysisCodes;
 		internal string Note = "", OidTermOfPayment = "", OidInstalmentTermOfPayment = "", OidServiceTypeAWV = "", OcrB = "";
-		internal DiscountTypeEnum DiscountType;
+		internal DiscountTypeEnum DiscountType = VPersonalAccStringLists.DiscountTypeStringList.NoDiscount;
 		internal DateTime? InvoiceValueDate, DueDate, WithholdToDate;
 		internal PaymentTypeEnum PaymentType;
 		internal bool ExcludeFromCentralizedPayment;

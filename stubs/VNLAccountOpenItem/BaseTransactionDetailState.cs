@@ -81,7 +81,7 @@ namespace VNLAccountOpenItem {
 			mDocumentController.UpdateActions();
 		}
 
-		/// <summary>Takes the fields, checks them and stores the transaction (a new one in its batch, which is stored first when new).</summary>
+		/// <summary>Takes the fields, checks them and stores the transaction (a new one in its batch, which is stored first when new), then shows it as stored.</summary>
 		public override void Save() {
 			RetrieveData();
 			CheckValues();
@@ -94,6 +94,7 @@ namespace VNLAccountOpenItem {
 			mChanged = false;
 			NLOpenItem.AddOpenItems(mBo);
 			mNavigator?.ItemSaved(mBo);
+			FillData();
 			mDocumentController.UpdateActions();
 		}
 

@@ -85,6 +85,8 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.Equal(new[] { "1100", "1190", "1100", "1190" }, accounts.Skip(2).Take(4));
 
 				s.Execute("SaveAction");
+				// The next entry is a plain invoice: no down payment pages.
+				Assert.Null(SplitPage(s, "Down Payments") ?? SplitPage(s, "Down Payment Request Data"));
 				Record saved = Store.Table("transactions").Last();
 				Assert.Equal("PA4", saved.Get("AccountId"));
 				Assert.True(saved.GetBool("FinalDownPayment"));

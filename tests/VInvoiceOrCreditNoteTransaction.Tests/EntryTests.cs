@@ -121,6 +121,9 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.True(s.Get(() => p.SequenceNumberEdit.Enabled));
 				Focus(s, p.SequenceNumberEdit);
 				Assert.Equal("GS26-0007", s.Get(() => p.SequenceNumberEdit.Text));
+				// Back to an invoice: its complete series locks the number at once, not only when the box is left.
+				s.Run(() => { p.TransactionTypeComboBox.Focus(); p.TransactionTypeComboBox.SelectedIndex = 0; });
+				Assert.Equal("False|", s.Get(() => p.SequenceNumberEdit.Enabled + "|" + p.SequenceNumberEdit.Text));
 			}
 		}
 
@@ -146,6 +149,25 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				s.Type(p.ReferenceEdit, "DM-77812");
 				Assert.Equal(asked, s.Questions.Count);
 				s.Type(p.ReferenceEdit, "BS-5531");
+				Assert.Equal(asked + 1, s.Questions.Count);
+			}
+		}
+
+		[Fact]
+		public void DuplicateReferenceIsCheckedInTheYearOfTheEntryOnScreen()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				TVInvoiceOrCreditNoteTransactionDetailPanel p = Panel(s);
+				s.Type(p.PersonalAccountEditPanel, "K1000");
+				s.Type(p.VTransactionDateFinancialYearPanel1.TransactionDateField, "05.01.2027");
+				s.Type(p.VForeignAmountRateBaseAmountPanel1.AmountEdit, "100");
+				s.Execute("SaveAction");
+				Assert.Contains(Store.Table("transactions"), t => t.Get("SequenceNumber") == "RE27-0001");
+				s.Type(p.VTransactionDateFinancialYearPanel1.TransactionDateField, "13.12.2026");
+				s.Type(p.PersonalAccountEditPanel, "K1001");
+				int asked = s.Questions.Count;
+				s.Type(p.ReferenceEdit, "re26-0102");
 				Assert.Equal(asked + 1, s.Questions.Count);
 			}
 		}
@@ -198,6 +220,20 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				DataGridView grid = s.Form.VInvoiceOrCreditNoteTransactionListFrame1.Grid;
 				int row = Column(s, grid, "Reference Number").IndexOf("OFFEN-1");
 				Assert.Equal("", Column(s, grid, "Finished")[row]);
+			}
+		}
+
+		[Fact]
+		public void FinishingAnUnfinishedEntryShowsItsNewNumber()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				OpenBatch(s, 0);
+				OpenTransaction(s, 5);
+				Key(s, Panel(s).NoteMemo, "fertig");
+				s.Execute("SaveAction");
+				Assert.Equal("RE26-0105", Store.Get("transactions", "T8").Get("SequenceNumber"));
+				Assert.Equal("RE26-0105", s.Get(() => Panel(s).SequenceNumberEdit.Text));
 			}
 		}
 

@@ -218,6 +218,25 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 		}
 
 		[Fact]
+		public void EachEntryShowsTheDiscountOfItsOwnTermAndANewOneNone()
+		{
+			using (AppSession app = new AppSession("receivable"))
+			{
+				TVInvoiceOrCreditNoteTransactionDetailPanel p = Detail(app);
+				Func<string> discount = () => app.Get(() => p.DiscountTypeComboBox.Text + "|" + p.TermsOfPaymentPercentPanel.Caption);
+				OpenBatch(app, 0);
+				Click(app, List(app), 1);
+				app.Execute("DetailAction");
+				Assert.Equal("Discount on the total amount|2.00 %", discount());
+				app.Execute("PreviousAction");
+				Assert.Equal("No discount|", discount());
+				app.Execute("NextAction");
+				app.Execute("NewAction");
+				Assert.Equal("No discount|", discount());
+			}
+		}
+
+		[Fact]
 		public void TheInputLoopChoiceIsSavedReadBackAndPlusJumpsToItsField()
 		{
 			using (AppSession app = new AppSession("receivable"))
@@ -343,10 +362,16 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				app.Idle();
 				Assert.Equal(1, Page(app));
 				Assert.Equal("RE26-0102", app.Get(() => Detail(app).ReferenceEdit.Text));
+				Assert.Equal("6", app.Get(() => Detail(app).VTransactionSumPanel1.BatchCountEdit.Text));
 				app.Execute("BackAction");
 				Assert.Equal("RE26-0102", Cell(app, List(app), 3, Selected(app, List(app))));
 				app.Execute("BackAction");
 				Assert.Equal("1", Cell(app, Batches(app), 0, Selected(app, Batches(app))));
+			}
+			using (AppSession app = new AppSession("payable", "T999"))
+			{
+				app.Idle();
+				Assert.Contains("The transaction does not exist.", app.Questions);
 			}
 		}
 

@@ -130,6 +130,12 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Stubs.Record saved = Stubs.Store.Table("transactions").Last();
 				Assert.Equal(new[] { "PA5", "1234.50", "ESR", "", "210000000003139471430009017" },
 					new[] { "AccountId", "Total", "PaymentType", "BankAddressId", "EsrNumber" }.Select(c => saved.Get(c)).ToArray());
+
+				// A bill without a reference is paid by bank transfer to the supplier's bank.
+				dialog = OpenDialog<TInputSwissQRCodeDialog>(s, s.Form.InputSwissQRCodeToolButton);
+				s.Run(() => { dialog.QRCodeMemo.Text = QRBill.Replace("QRR\n210000000003139471430009017", "NON\n"); dialog.OkButton.PerformClick(); });
+				s.Idle();
+				Assert.Equal(new[] { "L2000", "Bank transfer", "PostFinance AG CH4431999123000889012" }, Fields(s).Take(3));
 			}
 		}
 
