@@ -460,9 +460,17 @@ namespace VInvoiceOrCreditNoteTransaction
             }
         }
 
+        /// <summary>
+        /// The country chosen in the bank country box; none chosen (no bank entered) is no country,
+        /// as a new bank has.
+        /// </summary>
         private CountryShort GetCountryShort()
         {
             int index = mFrame.CountryComboBox.SelectedIndex;
+            if (index < 0)
+            {
+                return new CountryShort();
+            }
             return mCountryShortStringList.GetObject(ref index);
         }
 

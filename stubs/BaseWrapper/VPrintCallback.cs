@@ -25,6 +25,8 @@ namespace BaseWrapper {
 			if (format == ReportExportFormatEnum.REF_ARCHIVE) folder = Path.Combine(folder, "archive");
 			Directory.CreateDirectory(folder);
 			string name = DocumentType + "_" + (ObjectId.Length > 0 ? ObjectId : DateTime.Now.ToString("yyyyMMdd_HHmmss")) + ".txt";
+			// An id such as a sequence number may hold characters a file name cannot (FS/26/00055).
+			foreach (char c in Path.GetInvalidFileNameChars()) name = name.Replace(c, '_');
 			string path = Path.Combine(folder, name);
 			File.WriteAllLines(path, new[] { DocumentType }.Concat(Lines));
 			return path;

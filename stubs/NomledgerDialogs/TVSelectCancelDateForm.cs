@@ -40,12 +40,12 @@ namespace NomledgerDialogs {
 		}
 
 		private void SelectYear() {
-			int index = mYears.FindIndex(y => y.Contains(DateField.GetVDate()));
-			if (index >= 0) FinancialYearComboBox.SelectedIndex = index;
+			FinancialYearComboBox.SelectedIndex = mYears.FindIndex(y => y.Contains(DateField.GetVDate()));
 		}
 
-		/// <summary>The entered date (today when left empty).</summary>
+		/// <summary>The entered date (today when left empty); after Cancel it throws the module's cancel (InternalException).</summary>
 		public void GetDate(ref VDate date) {
+			if (DialogResult != DialogResult.OK) throw new InternalException("Cancel");
 			VDate entered = DateField.GetVDate();
 			date = entered == null || entered.IsEmpty() ? new VDate(DateTime.Today) : new VDate(entered);
 		}

@@ -1,5 +1,5 @@
 // Replacement of the NomledgerWrapper library for this module: a batch of receivable or payable transactions of a company (table batches);
-// its count and total are computed from the transactions that name it (transactions.tsv: BatchId, Total, Cancelled).
+// its count and total are computed from the transactions that name it (transactions.tsv: BatchId, Invoice, BaseTotal, Cancelled).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -48,7 +48,9 @@ namespace NomledgerWrapper {
 		}
 
 		public int GetTransactionCount() { return Transactions().Count(); }
-		public VFixed GetTotal() { return new VFixed(Transactions().Sum(r => r.GetDecimal("Total"))); }
+		public VFixed GetTotal() { return new VFixed(Total(Transactions())); }
+		/// <summary>The total of a batch's transactions in base currency, credit notes subtracted.</summary>
+		public static decimal Total(IEnumerable<Record> transactions) { return transactions.Sum(r => (r.GetBool("Invoice") ? 1 : -1) * r.GetDecimal("BaseTotal")); }
 
 		/// <summary>Stores the batch; a new one gets the next number of its company.</summary>
 		public void Save() {

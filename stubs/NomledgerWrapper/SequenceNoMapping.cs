@@ -39,13 +39,14 @@ namespace NomledgerWrapper {
 		/// <summary>The series' next number that no stored transaction of its year and document type carries (a typed number may have used it).</summary>
 		private static int NextFree(Record series) {
 			int next = series.GetInt("NextNumber");
-			while (IsUsed(series, Format(series, next))) next++;
+			while (IsUsed(series.Get("DocumentTypeId"), series.Get("FinancialYearId"), Format(series, next), "")) next++;
 			return next;
 		}
 
-		private static bool IsUsed(Record series, string number) {
-			return Store.Where("transactions", r => r.Get("SequenceNumber") == number && r.Get("DocumentTypeId") == series.Get("DocumentTypeId")
-				&& r.Get("FinancialYearId") == series.Get("FinancialYearId")).Any();
+		/// <summary>Whether a stored transaction of the document type and year other than the one with ownId carries the number.</summary>
+		public static bool IsUsed(string documentTypeId, string financialYearId, string number, string ownId) {
+			return Store.Where("transactions", r => r.Get("SequenceNumber") == number && r.Get("DocumentTypeId") == documentTypeId
+				&& r.Get("FinancialYearId") == financialYearId && r.Id != ownId).Any();
 		}
 
 		/// <summary>The stored series row (changes to it change the store); one for the category wins over one for all categories.</summary>

@@ -20,6 +20,10 @@ namespace PersonalAccWrapper {
 			FinancialYear year = FinancialYear.GetFinancialYear(GetOidFinancialYear());
 			VDate date = GetTransactionDate();
 			if (year == null || date == null || !year.Contains(date) || year.IsClosed()) throw PaData.Error("Transaction", 402);
+			// A number the series already holds (typed into an open series) is refused.
+			string number = R.Get("SequenceNumber");
+			if (number.Length > 0 && SequenceNoMapping.IsUsed(R.Get("DocumentTypeId"), R.Get("FinancialYearId"), number, R.Id))
+				throw VExceptionMgr.GetException("Transaction", 331, number);
 			if (IsNew()) {
 				R.Id = Store.NewId("transactions");
 				R.Set("CreatorId", Priravio.Instance().GetUserID());
@@ -155,9 +159,11 @@ namespace PersonalAccWrapper {
 			R.Id = "";
 		}
 
-		/// <summary>Cancels (reverses) the transaction at a date: it is marked cancelled and its open items are closed.</summary>
+		/// <summary>Cancels (reverses) the transaction at a date of an open financial year: it is marked cancelled and its open items are closed.</summary>
 		private void CancelAt(DateTime date, string financialYearId) {
 			if (IsCancelled()) throw PaData.Error("Transaction", 417);
+			FinancialYear year = FinancialYear.GetFinancialYear(financialYearId);
+			if (year == null || !year.Contains(new VDate(date)) || year.IsClosed()) throw PaData.Error("Transaction", 418);
 			foreach (Record o in OpenItems()) { o.Set("OpenAmount", 0m); o.Set("BaseOpenAmount", 0m); o.Set("Allocated", false); }
 			R.Set("Cancelled", true);
 			R.Set("CancelDate", date);
@@ -205,7 +211,7 @@ namespace PersonalAccWrapper {
 			List<Record> rows = Store.Where("transactions", r => batchId.Length > 0 && r.Get("BatchId") == batchId && r.GetBool("Receivable") == receivable).ToList();
 			List<Record> counted = rows.Where(r => !r.GetBool("Cancelled")).ToList();
 			int count = counted.Count;
-			decimal total = counted.Sum(r => (r.GetBool("Invoice") ? 1 : -1) * r.GetDecimal("BaseTotal"));
+			decimal total = Batch.Total(counted);
 			return new InvoiceOrCreditNoteTransactionWithBatchTotalsCallback(rows, r => new InvoiceOrCreditNoteTransactionWithBatchTotals(FromRecord(r), count, total));
 		}
 

@@ -15,6 +15,8 @@ namespace VPersonalAccountDialogs {
 			Button cancel = new Button { Text = accept ? "Cancel" : "Close", DialogResult = DialogResult.Cancel };
 			bar.Controls.Add(cancel);
 			form.CancelButton = cancel;
+			// Its DialogResult closes only a modal dialog; an info window shown beside the form is closed here.
+			cancel.Click += (s, e) => { if (!form.Modal) form.Close(); };
 			Button ok = null;
 			if (accept) {
 				ok = new Button { Text = "OK" };

@@ -20,7 +20,7 @@ namespace VarCom10 {
 		public bool ShowThousandSeparator { get; set; }
 		/// <summary>Whether zero is shown (else the field stays blank).</summary>
 		public bool ShowZero { get; set; } = true;
-		/// <summary>Whether a blank field is left blank on leaving (else it shows zero).</summary>
+		/// <summary>Whether a blank field is a valid entry (kept as set: a blank field stays blank on leaving and reads as 0).</summary>
 		public bool EmptyValueAllowed { get; set; } = true;
 		public bool Required { get { return mRequired; } set { mRequired = value; TVEdit.ApplyRequired(this, mRequired, mRequiredColor); } }
 		public Color RequiredColor { get { return mRequiredColor; } set { mRequiredColor = value; TVEdit.ApplyRequired(this, mRequired, mRequiredColor); } }
@@ -60,7 +60,7 @@ namespace VarCom10 {
 
 		/// <summary>The number is shown in the field's format on leaving.</summary>
 		protected override void OnLeave(EventArgs e) {
-			if (Text.Trim().Length > 0 || !EmptyValueAllowed) base.Text = Format(Value ?? 0m);
+			if (Text.Trim().Length > 0) base.Text = Format(Value ?? 0m);
 			base.OnLeave(e);
 		}
 	}

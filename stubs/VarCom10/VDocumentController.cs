@@ -76,13 +76,15 @@ namespace VarCom10 {
 			return result;
 		}
 
-		/// <summary>Runs a command: a VException is shown, an InternalException ends it silently; the actions follow.</summary>
+		/// <summary>Runs a command: a VException is shown, the module's cancel (InternalException "Cancel") ends it silently, any
+		/// other InternalException is a program error and is shown; the actions follow.</summary>
 		public void Run(Action action) {
 			try {
 				action();
 			} catch (BaseWrapper.VException ex) {
 				ShowException(ex);
-			} catch (BaseWrapper.InternalException) {
+			} catch (BaseWrapper.InternalException ex) {
+				if (!ex.IsCancel) TVMessageDialog.MessageDlg(ex.Message, WinForms.MessageBoxIcon.Error, WinForms.MessageBoxButtons.OK);
 			}
 			UpdateActions();
 		}

@@ -172,10 +172,20 @@ namespace VarCom10 {
 
 		protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e) {
 			base.OnCellPainting(e);
-			if (e.RowIndex < 0 || e.ColumnIndex < 0 || GetCellValue(e.ColumnIndex, e.RowIndex) == null || !IsBoolCell(e.ColumnIndex, e.RowIndex)) return;
+			if (e.RowIndex < 0 || e.ColumnIndex < 0 || GetCellValue(e.ColumnIndex, e.RowIndex) == null) return;
+			bool isBool = IsBoolCell(e.ColumnIndex, e.RowIndex);
+			string text = e.FormattedValue as string;
+			// Mono's text cell takes an "&" as the mark of a mnemonic ("Smith & Sons" showed "Smith_Sons"): such a text is drawn as it is.
+			if (!isBool && (text == null || text.IndexOf('&') < 0)) return;
 			e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~(DataGridViewPaintParts.ContentForeground | DataGridViewPaintParts.Focus));
-			Rectangle box = new Rectangle(e.CellBounds.X + (e.CellBounds.Width - 13) / 2, e.CellBounds.Y + (e.CellBounds.Height - 13) / 2, 13, 13);
-			ControlPaint.DrawCheckBox(e.Graphics, box, GetCellValueAsBool(e.ColumnIndex, e.RowIndex) ? ButtonState.Checked | ButtonState.Flat : ButtonState.Normal | ButtonState.Flat);
+			if (isBool) {
+				Rectangle box = new Rectangle(e.CellBounds.X + (e.CellBounds.Width - 13) / 2, e.CellBounds.Y + (e.CellBounds.Height - 13) / 2, 13, 13);
+				ControlPaint.DrawCheckBox(e.Graphics, box, GetCellValueAsBool(e.ColumnIndex, e.RowIndex) ? ButtonState.Checked | ButtonState.Flat : ButtonState.Normal | ButtonState.Flat);
+			} else {
+				bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+				TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, Rectangle.Inflate(e.CellBounds, -2, 0), selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor,
+					TextFormatFlags.NoPrefix | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+			}
 			e.Handled = true;
 		}
 

@@ -201,6 +201,55 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
+		[Fact]
+		public void OneOffCustomerSavesWithoutABankAndADuplicateNumberIsRefused()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				TVInvoiceOrCreditNoteTransactionDetailPanel p = Panel(s);
+				OpenBatch(s, 0);
+				s.Execute("NewAction");
+				s.Type(p.PersonalAccountEditPanel, "K1002");
+				s.Type(p.VCustSuppAddressPanel1.ShortAddressEdit, "MEIER");
+				s.Type(p.VCustSuppAddressPanel1.VAddressPanel1.DataNameMemo, "Hans Meier");
+				s.Type(p.VCustSuppAddressPanel1.VAddressPanel1.DataTownEdit, "Bern");
+				s.Type(p.VForeignAmountRateBaseAmountPanel1.AmountEdit, "100");
+				int asked = s.Questions.Count;
+				s.Execute("SaveAction");
+				Assert.Equal(new[] { "Sequence number RE26-0105" }, s.Questions.Skip(asked));
+				Assert.Equal("PA3|MEIER|Hans Meier|Bern", string.Join("|", new[] { "AccountId", "OneOffShortAddress", "OneOffName", "OneOffTown" }.Select(c => Store.Table("transactions").Last().Get(c))));
+
+				// A credit note of the open series with a number it already holds.
+				int count = Store.Table("transactions").Count;
+				s.Type(p.PersonalAccountEditPanel, "K1000");
+				s.Run(() => { p.TransactionTypeComboBox.Focus(); p.TransactionTypeComboBox.SelectedIndex = 1; });
+				Focus(s, p.VTaxRegisterAndDocumentTypePanel1.DocumentTypeComboBox);
+				Key(s, p.SequenceNumberEdit, "GS26-0006");
+				s.Type(p.VForeignAmountRateBaseAmountPanel1.AmountEdit, "100");
+				s.Execute("SaveAction");
+				Assert.Equal("The sequence number GS26-0006 already exists.", s.Questions.Last());
+				Assert.Equal(count, Store.Table("transactions").Count);
+			}
+		}
+
+		[Fact]
+		public void TheOverdraftAndNotesWindowsCloseWithCloseAndEscape()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				TVInvoiceOrCreditNoteTransactionDetailPanel p = Panel(s);
+				s.Type(p.PersonalAccountEditPanel, "K1001");
+				s.Run(() => p.AmountOverdrawnButton.PerformClick());
+				Form limit = s.Get(() => Application.OpenForms.OfType<VPersonalAccountDialogs.TVOverdraftCreditLimitForm>().Single(f => f.Visible));
+				s.Run(() => ((Button)limit.CancelButton).PerformClick());
+				Assert.False(s.Get(() => limit.Visible));
+				s.Run(() => p.NotesButton.PerformClick());
+				Form notes = s.Get(() => Application.OpenForms.OfType<VPersonalAccountDialogs.TVPersonalAccountNotesForm>().Single(f => f.Visible));
+				s.Run(() => typeof(Form).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(notes, new object[] { Keys.Escape }));
+				Assert.False(s.Get(() => notes.Visible));
+			}
+		}
+
 		// ---- D23-D25: delete, reverse, reload
 
 		[Fact]
@@ -219,7 +268,19 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				// A posted one is cancelled at the date the cancel-date dialog gives.
 				OpenBatch(s, 1);
 				s.Run(() => s.Form.VInvoiceOrCreditNoteTransactionListFrame1.Grid.CurrentCell = s.Form.VInvoiceOrCreditNoteTransactionListFrame1.Grid.Rows[0].Cells[1]);
+				// Cancel in the dialog cancels nothing; a date outside the open years is refused.
+				s.AnswerWith(DialogResult.Cancel);
+				s.Execute("DeleteAction");
+				Assert.False(Store.Get("transactions", "T1").GetBool("Cancelled"));
+				object list = s.Get(() => s.Form.GetDocumentController().GetCurrentState());
+				NomledgerDialogs.TVSelectCancelDateForm dialog = s.Get(() => (NomledgerDialogs.TVSelectCancelDateForm)list.GetType().GetMethod("GetSelectCancelDate").Invoke(list, null));
+				EventHandler typeDate = null;
+				typeDate = (o, e) => { dialog.Shown -= typeDate; dialog.DateField.Text = "15.06.2031"; AppSession.Leave(dialog.DateField); };
+				s.Run(() => dialog.Shown += typeDate);
 				s.AnswerWith(DialogResult.OK);
+				s.Execute("DeleteAction");
+				Assert.Equal("The cancellation date is not in an open financial year.", s.Questions.Last());
+				Assert.False(Store.Get("transactions", "T1").GetBool("Cancelled"));
 				s.Execute("DeleteAction");
 				Assert.StartsWith("Cancellation date", s.Questions.Last());
 				Record t = Store.Get("transactions", "T1");

@@ -240,11 +240,11 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 		[Fact]
 		public void F12PrintsTheBarcodeOfTheSequenceNumber()
 		{
-			using (AppSession app = new AppSession("payable", "T10"))
+			using (AppSession app = new AppSession("receivable", "T12"))
 			{
 				app.Idle();
 				Press(app, Keys.F12);
-				Assert.Contains("KR26-0211", Printed(app));
+				Assert.Contains("Sequence number: FS/26/00055", Printed(app));
 			}
 		}
 
@@ -281,6 +281,9 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				foreach (string id in new[] { "T3", "T4", "T5", "T6", "T7", "T8" })
 					Assert.Contains(Transaction(id, "ReferenceNumber"), printed);
 				Assert.DoesNotContain("RE26-0099", printed);
+				// The total in base currency, the credit note subtracted, as the list of the batch shows it.
+				Assert.Contains("Total: 20850.87", printed);
+				Assert.Equal("20850.87", Cell(app, Batches(app), 4, 0));
 			}
 		}
 
@@ -332,6 +335,34 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				app.Run(() => frame.Cancel1.PerformClick());
 				app.Idle();
 				Assert.True(Stubs.Store.Get("transactions", "T4").GetBool("Cancelled"));
+			}
+		}
+
+		[Fact]
+		public void AnAmpersandInANameShowsAsItIs()
+		{
+			using (AppSession app = new AppSession("receivable"))
+			{
+				app.AnswerWith(DialogResult.Yes);
+				app.Run(() => app.Form.FirmaComboBox.SelectedIndex = 2);
+				app.Idle(500);
+				app.Execute("DetailAction");
+				VStateGrid grid = List(app);
+				Assert.Equal("Smith & Sons Ltd", Cell(app, grid, 1, 3));
+				// What the row shows: the width of the name's ink against the width of the text with and without its "&".
+				int ink = app.Get(() =>
+				{
+					grid.Columns[1].Width = 200;
+					System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(1, 3, false);
+					using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(grid.Width, grid.Height))
+					{
+						grid.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
+						int[] xs = Enumerable.Range(cell.Left + 1, cell.Width - 3).Where(x => Enumerable.Range(cell.Top + 1, cell.Height - 3).Any(y => shot.GetPixel(x, y).GetBrightness() < 0.4f)).ToArray();
+						return xs.Last() - xs.First() + 1;
+					}
+				});
+				Func<string, int> width = text => app.Get(() => TextRenderer.MeasureText(text, grid.Font, System.Drawing.Size.Empty, TextFormatFlags.NoPadding | TextFormatFlags.NoPrefix).Width);
+				Assert.True(Math.Abs(ink - width("Smith & Sons Ltd")) < Math.Abs(ink - width("Smith  Sons Ltd")), "ink " + ink);
 			}
 		}
 

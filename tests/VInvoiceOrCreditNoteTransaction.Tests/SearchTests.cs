@@ -45,7 +45,10 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.Equal(questions + 1, s.Questions.Count);
 				Assert.Equal("", s.Get(() => f.PersonalAccountEdit.Text));
 				Assert.Equal(all, Search(s));
-				// The amount range (an emptied amount field shows 0.00, so it comes last).
+				// The amount range; an amount field tabbed through stays empty and bounds nothing.
+				s.Run(() => { f.FromAmountNumberField.Focus(); AppSession.Leave(f.FromAmountNumberField); });
+				Assert.Equal("", s.Get(() => f.FromAmountNumberField.Text));
+				Assert.Equal(all, Search(s));
 				s.Type(f.FromAmountNumberField, "200");
 				s.Type(f.ToAmountNumberField, "1100");
 				Assert.Equal("1,100.00", s.Get(() => f.ToAmountNumberField.Text));
