@@ -183,7 +183,7 @@ namespace VarCom10 {
 				ControlPaint.DrawCheckBox(e.Graphics, box, GetCellValueAsBool(e.ColumnIndex, e.RowIndex) ? ButtonState.Checked | ButtonState.Flat : ButtonState.Normal | ButtonState.Flat);
 			} else {
 				bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
-				TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, Rectangle.Inflate(e.CellBounds, -2, 0), selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor,
+				TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, e.CellBounds, selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor,
 					TextFormatFlags.NoPrefix | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
 			}
 			e.Handled = true;
