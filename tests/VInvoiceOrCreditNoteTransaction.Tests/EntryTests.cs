@@ -207,8 +207,6 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			using (AppSession s = new AppSession("receivable"))
 			{
 				TVInvoiceOrCreditNoteTransactionDetailPanel p = Panel(s);
-				OpenBatch(s, 0);
-				s.Execute("NewAction");
 				s.Type(p.PersonalAccountEditPanel, "K1002");
 				s.Type(p.VCustSuppAddressPanel1.ShortAddressEdit, "MEIER");
 				s.Type(p.VCustSuppAddressPanel1.VAddressPanel1.DataNameMemo, "Hans Meier");
