@@ -182,7 +182,7 @@ namespace VarCom10 {
 				Rectangle box = new Rectangle(e.CellBounds.X + (e.CellBounds.Width - 13) / 2, e.CellBounds.Y + (e.CellBounds.Height - 13) / 2, 13, 13);
 				ControlPaint.DrawCheckBox(e.Graphics, box, GetCellValueAsBool(e.ColumnIndex, e.RowIndex) ? ButtonState.Checked | ButtonState.Flat : ButtonState.Normal | ButtonState.Flat);
 			} else {
-				bool selected = (e.State & DataGridViewElementStates.Selected) != 0;
+				bool selected = (e.State & DataGridViewElementStates.Selected) != 0 || Rows[e.RowIndex].Cells[e.ColumnIndex].Selected || Rows[e.RowIndex].Selected;
 				TextRenderer.DrawText(e.Graphics, text, e.CellStyle.Font, e.CellBounds, selected ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor,
 					TextFormatFlags.NoPrefix | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
 			}
