@@ -1,8 +1,10 @@
 // Replacement of the PersonalAccWrapper library for this module: an invoice or credit note of the receivables or payables
-// ledger (transactions table; its split lines in transactionentries, its open items in openitems).
+// ledger (transactions table; its split lines in transactionentries, its open items in openitems). It is the business object of the
+// VNLAccountOpenItem base states; every member of that interface is one of the transaction's own.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using BaseWrapper;
 using FrameworkWrapper;
 using NomledgerWrapper;
@@ -15,7 +17,7 @@ namespace PersonalAccWrapper {
 	/// CancelDate, CreatorId, ContraAccount, DocumentTypeId, InputTax, TaxRegisterId, CostingAlreadyPosted, FixTaxCode, Invoice, DueDate,
 	/// TermOfPaymentId, InstalmentTermOfPaymentId, PaymentType, DiscountType, FinalDownPayment, IsEInvoice, EInvoiceFileName,
 	/// IsCorrectionDocument, CorrectionDocumentId, BankAddressId, EsrNumber, EsrUserNumber, OcrB (a slip's coding line), JpkVat (JPK VAT markers).</summary>
-	public partial class InvoiceOrCreditNoteTransaction : IDisposable {
+	public partial class InvoiceOrCreditNoteTransaction : IDisposable, VNLAccountOpenItem.ITransactionBo<InvoiceOrCreditNoteTransaction> {
 		internal Record R = new Record();
 		internal PersonalAccountEntry Entry = new PersonalAccountEntry();
 		internal List<NominalLedgerEntry> Entries = new List<NominalLedgerEntry>(), TaxEntries = new List<NominalLedgerEntry>();
@@ -248,5 +250,28 @@ namespace PersonalAccWrapper {
 		}
 
 		public void Dispose() { }
+
+		/// <summary>The document type (NONE, WEW, RO, FP, MK, VATRR) then the set markers (Gtu01..Gtu13, TaxCorrection, SW, EE, ...); "" without JPK VAT data.</summary>
+		internal static string JpkText(JPKVAT jpk) {
+			if (jpk == null) return "";
+			List<string> marks = new List<string> { jpk.DocumentTypeJPKVAT.ToString().Replace("DocumentTypeJPKVATEnum_", "") };
+			if (jpk.IsTaxCorrection) marks.Add("TaxCorrection");
+			foreach (object part in new object[] { jpk.GTU, jpk.IndicatorsJPKVAT })
+				foreach (PropertyInfo p in part.GetType().GetProperties())
+					if ((bool)p.GetValue(part)) marks.Add(p.Name.Substring(2));
+			return string.Join(" ", marks);
+		}
+
+		internal static JPKVAT JpkOf(string text) {
+			if (string.IsNullOrEmpty(text)) return null;
+			string[] marks = text.Split(' ');
+			JPKVAT jpk = new JPKVAT {
+				DocumentTypeJPKVAT = (DocumentTypeJPKVATEnum)Enum.Parse(typeof(DocumentTypeJPKVATEnum), "DocumentTypeJPKVATEnum_" + marks[0]),
+				IsTaxCorrection = marks.Contains("TaxCorrection")
+			};
+			foreach (object part in new object[] { jpk.GTU, jpk.IndicatorsJPKVAT })
+				foreach (PropertyInfo p in part.GetType().GetProperties()) p.SetValue(part, marks.Contains(p.Name.Substring(2)));
+			return jpk;
+		}
 	}
 }

@@ -80,7 +80,7 @@ namespace VarCom10 {
 		public virtual void EnableView(bool enable) { }
 		public virtual BaseWrapper.VPrintCallback GetPrintCallback() { return null; }
 
-		// Grid hooks: the VStateGrid given this state (SetState) calls them (GridCellChanged is in VState.H2.cs).
+		// Grid hooks: the VStateGrid given this state (SetState) calls them.
 		public virtual bool GridSetSelected(int pos) { return true; }
 		public virtual VarCom10.VCellFormatter GridGetCellFormatter(int col, int row) { return null; }
 		public virtual bool GridIsCellEditable(int col, int row) { return true; }
@@ -88,6 +88,8 @@ namespace VarCom10 {
 		public virtual void GridComboBoxDataChanged(int col, int row, int index) { }
 		public virtual void GridAutoAddRow(int row) { }
 		public virtual void GridGetCellColor(int ACol, int ARow, ref System.Drawing.Color color) { }
+		/// <summary>A user edit changed a cell (after GridEditorExit, a drop-down pick or a check toggle); list states mark their data changed.</summary>
+		public virtual void GridCellChanged(int col, int row) { }
 		public virtual void GridGetFormat(int col, int row, ref VFormatType Format, ref int DecimalPlaces) { }
 		/// <summary>A double click on a row opens the next state (the detail).</summary>
 		public virtual void GridDblClick(int row) { if (IsStateEnabled(StateNavigation.NEXT_STATE)) NextState(StateNavigation.NEXT_STATE); }
