@@ -4,38 +4,44 @@ using System.Reflection;
 using System.Windows.Forms;
 using VarCom10;
 
-namespace VInvoiceOrCreditNoteTransaction {
+namespace VInvoiceOrCreditNoteTransaction
+{
 	/// <summary>
 	/// The detail page of an invoice or credit note: the header fields on the tab pages of
 	/// PageControl1, the nominal-ledger split below them and the sums at the bottom.
 	/// </summary>
-	public partial class TVInvoiceOrCreditNoteTransactionDetailPanel : ImageListUserControl {
+	public partial class TVInvoiceOrCreditNoteTransactionDetailPanel : ImageListUserControl
+	{
 		private System.ComponentModel.IContainer components = null;
 		protected InvoiceOrCreditNoteTransactionDetailState mState = null;
 
 		// Three columns of a label and its field on the tab pages.
 		private const int X1 = 6, X2 = 292, X3 = 578, FieldX = 94, FieldW = 184;
 
-		public TVInvoiceOrCreditNoteTransactionDetailPanel() {
+		public TVInvoiceOrCreditNoteTransactionDetailPanel()
+		{
 			InitializeComponent();
 		}
 
 		/// <summary>
 		/// The handlers below do nothing until a state is set; null detaches the panel again.
 		/// </summary>
-		public void SetState(InvoiceOrCreditNoteTransactionDetailState state) {
+		public void SetState(InvoiceOrCreditNoteTransactionDetailState state)
+		{
 			mState = state;
 			VForeignAmountRateBaseAmountPanel1.SetState(state);
 		}
 
-		protected override void Dispose(bool disposing) {
+		protected override void Dispose(bool disposing)
+		{
 			if (disposing && components != null) components.Dispose();
 			base.Dispose(disposing);
 		}
 
 		private static int R(int row) => 6 + 22 * row;
 
-		private static T Put<T>(Control parent, T control, int x, int y, int width, int height = 0) where T : Control {
+		private static T Put<T>(Control parent, T control, int x, int y, int width, int height = 0) where T : Control
+		{
 			control.Location = new Point(x, y);
 			control.Width = width;
 			if (height > 0) control.Height = height;
@@ -44,7 +50,8 @@ namespace VInvoiceOrCreditNoteTransaction {
 		}
 
 		/// <summary>A label at x and its field beside it; a null label makes a plain caption.</summary>
-		private static void Row(Control parent, TVLabel label, string text, Control field, int x, int y, int width = FieldW, int height = 0) {
+		private static void Row(Control parent, TVLabel label, string text, Control field, int x, int y, int width = FieldW, int height = 0)
+		{
 			label = label ?? new TVLabel();
 			label.Text = text;
 			label.FocusControl = field;
@@ -53,27 +60,31 @@ namespace VInvoiceOrCreditNoteTransaction {
 			Put(parent, field, x + FieldX, y, width, height);
 		}
 
-		private static void Check(Control parent, CheckBox box, string text, int x, int y, int width = FieldW) {
+		private static void Check(Control parent, CheckBox box, string text, int x, int y, int width = FieldW)
+		{
 			box.Text = text;
 			Put(parent, box, x, y, width, 21);
 		}
 
 		/// <summary>A JPK VAT flag: the check box and its label to the right of it.</summary>
-		private void Jpk(CheckBox box, TVLabel label, string text, int x, int y) {
+		private void Jpk(CheckBox box, TVLabel label, string text, int x, int y)
+		{
 			Put(JpkVatTabSheet, box, x, y, 16, 17);
 			label.Text = text;
 			label.CheckBox = box;
 			Put(JpkVatTabSheet, label, x + 18, y + 2, 120, 15);
 		}
 
-		private static TabPage Page(TabPage page, string text) {
+		private static TabPage Page(TabPage page, string text)
+		{
 			page.Text = text;
 			page.AutoScroll = true;
 			page.UseVisualStyleBackColor = true;
 			return page;
 		}
 
-		private void InitializeComponent() {
+		private void InitializeComponent()
+		{
 			this.components = new System.ComponentModel.Container();
 			this.ActionList1 = new VarCom10.TTntActionList(this.components);
 			this.CheckVATAction = new Burkovsky.Controls.TTntAction();
@@ -543,8 +554,10 @@ namespace VInvoiceOrCreditNoteTransaction {
 		/// <summary>
 		/// A user's edit of a field the state has no handler for still marks the document as changed.
 		/// </summary>
-		private void HookDataChange(Control parent) {
-			foreach (Control control in parent.Controls) {
+		private void HookDataChange(Control parent)
+		{
+			foreach (Control control in parent.Controls)
+			{
 				if (control == InstalmentListFrame || control == SequenceNumberEdit) continue;
 				if (control is TextBoxBase) control.TextChanged += DataChange;
 				else if (control is CheckBox checkBox) checkBox.CheckedChanged += DataChange;
@@ -585,7 +598,8 @@ namespace VInvoiceOrCreditNoteTransaction {
 		/// <summary>Only a user's choice applies the discount type to all splits; the state's own selections call DiscountComboBoxChange.</summary>
 		private void DiscountTypeComboBoxChange(object sender, EventArgs e) { if (mState != null && !mState.GetDocumentController().IsInUpdate()) mState.DiscountComboBoxChangeF(); }
 		/// <summary>The currency and the amount entered in the panel reach the instalment headline and the tax rate.</summary>
-		private void VForeignAmountRateBaseAmountPanel1Change(object sender, EventArgs e) {
+		private void VForeignAmountRateBaseAmountPanel1Change(object sender, EventArgs e)
+		{
 			if (mState != null && VForeignAmountRateBaseAmountPanel1.GetEnteredCurrency() != null) mState.VForeignAmountRateBaseAmountPanel1Change();
 		}
 		private void TaxCodeComboBoxChange(object sender, EventArgs e) { if (mState != null) mState.TaxCodeComboBoxChange(); }
