@@ -188,7 +188,8 @@ namespace VarCom10 {
 
 		protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e) {
 			base.OnCellBeginEdit(e);
-			if (!IsEditable(e.ColumnIndex, e.RowIndex) || IsBoolCell(e.ColumnIndex, e.RowIndex) || ItemsOf(e.ColumnIndex) != null) e.Cancel = true;
+			// Rows and cursor set by code (Quiet, BeginUpdate) start no edit: Mono's editor would take the focus from the field being left.
+			if (mUpdate > 0 || !IsEditable(e.ColumnIndex, e.RowIndex) || IsBoolCell(e.ColumnIndex, e.RowIndex) || ItemsOf(e.ColumnIndex) != null) e.Cancel = true;
 			mEditText = mEditRaw = null;
 			mEditOld = GetCellValue(e.ColumnIndex, e.RowIndex);
 		}

@@ -172,8 +172,8 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.True(shown());
 				s.Type(p.ReferenceEdit, "INST-3");
 				s.Run(() => p.PageControl1.SelectedTab = p.InstalmentTabSheet);
-				s.Type(p.NumberOfRatesNumberField, "3");
 				VStateGrid grid = p.InstalmentListFrame.Grid;
+				s.Type(p.NumberOfRatesNumberField, "3", grid);
 				Assert.Equal(3, s.Get(() => grid.GetRowCount()));
 				Assert.Equal(new[] { "333.33", "333.33", "333.34" }, Enumerable.Range(0, 3).Select(r => Cell(s, grid, 1, r)));
 				Assert.Equal("0.00", s.Get(() => p.AmountNumberField.Text));

@@ -100,15 +100,20 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
-		/// <summary>Types text into a field as a user does (replacing its content), then leaves it.</summary>
-		public void Type(Control field, string text)
+		/// <summary>Types text into a field as a user does (replacing its content), then leaves it (clicking into next, if given).</summary>
+		public void Type(Control field, string text, Control next = null)
 		{
 			Run(() =>
 			{
 				TextBoxBase box = field as TextBoxBase ?? Find<TextBoxBase>(field);
+				if (next != null)
+					box.Focus();
 				box.SelectAll();
 				box.SelectedText = text;
-				Leave(field);
+				if (next != null)
+					next.Focus();
+				else
+					Leave(field);
 			});
 		}
 
