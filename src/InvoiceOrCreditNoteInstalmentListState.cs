@@ -550,6 +550,9 @@ namespace VInvoiceOrCreditNoteTransaction
 							Create();
 							decimal instalmentAmount = instalment.ToDecimal();
 							GetSelected().Amount = instalmentAmount;
+							// The first instalment falls due on the entry's due date, each further one the
+							// instalment term's days after the one before.
+							GetSelected().DueDate = mParent.mFrame.DueDateDateField.GetVDate().AddDay(i * mParent.mFrame.TermOfPaymentField1.GetTermOfPayment().GetInstalmentDays()).ToDateTime();
 							FillData();
 							// The amount subtracted is the op_Subscript(2) value, so that the
 							// remainder follows what earlier rows hold.

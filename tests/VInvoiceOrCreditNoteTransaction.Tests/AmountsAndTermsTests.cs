@@ -176,6 +176,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				s.Type(p.NumberOfRatesNumberField, "3", grid);
 				Assert.Equal(3, s.Get(() => grid.GetRowCount()));
 				Assert.Equal(new[] { "333.33", "333.33", "333.34" }, Enumerable.Range(0, 3).Select(r => Cell(s, grid, 1, r)));
+				Assert.Equal(new[] { "12.01.2027", "11.02.2027", "13.03.2027" }, Enumerable.Range(0, 3).Select(r => Cell(s, grid, 12, r)));
 				Assert.Equal("0.00", s.Get(() => p.AmountNumberField.Text));
 				Assert.Equal(new[] { "Bank transfer", "Raiffeisen Schweiz CH8080808001234567890" }, new[] { Cell(s, grid, 13, 0), Cell(s, grid, 14, 0) });
 				// The drop-down columns list the terms without instalments, the payment types and the banks.
