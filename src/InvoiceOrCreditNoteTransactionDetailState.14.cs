@@ -176,6 +176,7 @@ namespace VInvoiceOrCreditNoteTransaction
                     UpdateVatPercent();
                     TermOfPayment term = openItem.GetTermOfPayment();
                     mFrame.TermOfPaymentField1.SetTermOfPayment(term);
+                    EnableInstalment(term != null && term.IsInstalmentByAmountPaymentCondition());
                     mFrame.TermOfPaymentDescriptionPanel.Text = term == null ? "" : term.GetLocalizedDescription().op_Implicit();
                     SetPaymentType(openItem.GetPaymentType(), true);
                     if (mPersonalAccountShort.IsOneOffAccount() && openItem.HasOneOffAddress())
