@@ -176,9 +176,9 @@ namespace VInvoiceOrCreditNoteTransaction
                     UpdateVatPercent();
                     TermOfPayment term = openItem.GetTermOfPayment();
                     mFrame.TermOfPaymentField1.SetTermOfPayment(term);
-                    EnableInstalment(term != null && term.IsInstalmentByAmountPaymentCondition());
                     mFrame.TermOfPaymentDescriptionPanel.Text = term == null ? "" : term.GetLocalizedDescription().op_Implicit();
                     SetPaymentType(openItem.GetPaymentType(), true);
+                    EnableInstalment(term != null && term.IsInstalmentByAmountPaymentCondition());
                     if (mPersonalAccountShort.IsOneOffAccount() && openItem.HasOneOffAddress())
                     {
                         mFrame.VCustSuppAddressPanel1.SetPersonalAccountAddress(openItem.GetOneOffAddress());

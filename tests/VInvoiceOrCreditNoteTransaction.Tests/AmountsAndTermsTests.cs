@@ -197,5 +197,26 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.Equal(new[] { "12.01.2027", "11.02.2027", "15.03.2027" }, Enumerable.Range(0, 3).Select(r => Cell(s, grid, 12, r)));
 			}
 		}
+
+		[Fact]
+		public void PreviousFromAnInstalmentEntryToOneWithoutShowsItsDueDateAgain()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				TVInvoiceOrCreditNoteTransactionDetailPanel p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
+				VStateGrid batches = s.Form.BatchListPanel1.Grid, list = s.Form.VInvoiceOrCreditNoteTransactionListFrame1.Grid;
+				s.Execute("BackAction");
+				s.Execute("BackAction");
+				s.Run(() => batches.CurrentCell = batches.Rows[0].Cells[1]);
+				s.Execute("DetailAction");
+				s.Idle(500);
+				s.Run(() => list.CurrentCell = list.Rows[2].Cells[1]);
+				s.Execute("DetailAction");
+				Func<string> view = () => s.Get(() => p.ReferenceEdit.Text + " " + p.PageControl1.TabPages.Contains(p.InstalmentTabSheet) + " " + p.DueDateDateField.Visible);
+				Assert.Equal("RE26-0103 True False", view());
+				s.Execute("PreviousAction");
+				Assert.Equal("RE26-0102 False True", view());
+			}
+		}
 	}
 }
