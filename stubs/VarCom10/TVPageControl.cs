@@ -17,6 +17,9 @@ namespace VarCom10 {
 			if (page == null || !TabPages.Contains(page)) return;
 			if (mOriginal == null) InitializeOriginalState();
 			else if (!mOriginal.Contains(page)) mOriginal.Insert(System.Math.Min(TabPages.IndexOf(page), mOriginal.Count), page);
+			// The page shown goes: the one that takes its place in the row shows (Mono would move the tab only, leaving the page shown).
+			int index = TabPages.IndexOf(page);
+			if (page == SelectedTab && TabPages.Count > 1) SelectedIndex = index + 1 < TabPages.Count ? index + 1 : index - 1;
 			TabPages.Remove(page);
 		}
 

@@ -214,7 +214,11 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				s.Execute("DetailAction");
 				Func<string> view = () => s.Get(() => p.ReferenceEdit.Text + " " + p.PageControl1.TabPages.Contains(p.InstalmentTabSheet) + " " + p.DueDateDateField.Visible);
 				Assert.Equal("RE26-0103 True False", view());
+				// Previous while the instalments show: the page beside them shows in their place.
+				s.Run(() => p.PageControl1.SelectedTab = p.InstalmentTabSheet);
 				s.Execute("PreviousAction");
+				Assert.Equal("AddressTabSheet True False", s.Get(() => p.PageControl1.SelectedTab.Name + " " + p.PageControl1.SelectedTab.Visible + " " + p.InstalmentTabSheet.Visible));
+				s.Run(() => p.PageControl1.SelectedTab = p.DetailTabSheet);
 				Assert.Equal("RE26-0102 False True", view());
 			}
 		}
