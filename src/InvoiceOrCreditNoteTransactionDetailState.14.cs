@@ -192,6 +192,7 @@ namespace VInvoiceOrCreditNoteTransaction
                     mFrame.TermsOfPaymentPercentPanel.Caption = percentDiscount > 0 ? FixedHelper.GetViewFixed(percentDiscount.op_Subscript(2)) + " %" : "";
                     mFrame.TermOfPaymentDescriptionPanel.Text = term == null ? "" : term.GetLocalizedDescription().op_Implicit();
                     SetPaymentType(openItem.GetPaymentType(), true);
+                    EnableInstalment(term != null && term.IsInstalmentByAmountPaymentCondition());
                     if (mPersonalAccountShort.IsOneOffAccount() && openItem.HasOneOffAddress())
                     {
                         mFrame.VCustSuppAddressPanel1.SetPersonalAccountAddress(openItem.GetOneOffAddress());

@@ -216,10 +216,11 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.True(shown());
 				s.Type(p.ReferenceEdit, "INST-3");
 				s.Run(() => p.PageControl1.SelectedTab = p.InstalmentTabSheet);
-				s.Type(p.NumberOfRatesNumberField, "3");
 				VStateGrid grid = p.InstalmentListFrame.Grid;
+				s.Type(p.NumberOfRatesNumberField, "3", grid);
 				Assert.Equal(3, s.Get(() => grid.GetRowCount()));
 				Assert.Equal(new[] { "333.33", "333.33", "333.34" }, Enumerable.Range(0, 3).Select(r => Cell(s, grid, 1, r)));
+				Assert.Equal(new[] { "12.01.2027", "11.02.2027", "13.03.2027" }, Enumerable.Range(0, 3).Select(r => Cell(s, grid, 12, r)));
 				Assert.Equal("0.00", s.Get(() => p.AmountNumberField.Text));
 				Assert.Equal(new[] { "Bank transfer", "Raiffeisen Schweiz CH8080808001234567890" }, new[] { Cell(s, grid, 13, 0), Cell(s, grid, 14, 0) });
 				// The drop-down columns list the terms without instalments, the payment types and the banks.
@@ -232,6 +233,37 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Stubs.Record saved = Saved(s, "INST-3");
 				var items = Stubs.Store.Table("openitems").Where(o => o.Get("TransactionId") == saved.Id).Select(o => o.Get("Amount") + " " + o.Get("DueDate"));
 				Assert.Equal(new[] { "333.33 2027-01-12", "333.33 2027-02-11", "333.34 2027-03-15" }, items);
+				// Opened again from the list, the saved instalments show on their page.
+				s.Execute("BackAction");
+				s.Run(() => s.Form.VInvoiceOrCreditNoteTransactionListFrame1.Grid.CurrentCell = s.Form.VInvoiceOrCreditNoteTransactionListFrame1.Grid.Rows[0].Cells[1]);
+				s.Execute("DetailAction");
+				Assert.True(shown());
+				Assert.Equal(new[] { "12.01.2027", "11.02.2027", "15.03.2027" }, Enumerable.Range(0, 3).Select(r => Cell(s, grid, 12, r)));
+			}
+		}
+
+		[Fact]
+		public void PreviousFromAnInstalmentEntryToOneWithoutShowsItsDueDateAgain()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				TVInvoiceOrCreditNoteTransactionDetailPanel p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
+				VStateGrid batches = s.Form.BatchListPanel1.Grid, list = s.Form.VInvoiceOrCreditNoteTransactionListFrame1.Grid;
+				s.Execute("BackAction");
+				s.Execute("BackAction");
+				s.Run(() => batches.CurrentCell = batches.Rows[0].Cells[1]);
+				s.Execute("DetailAction");
+				s.Idle(500);
+				s.Run(() => list.CurrentCell = list.Rows[2].Cells[1]);
+				s.Execute("DetailAction");
+				Func<string> view = () => s.Get(() => p.ReferenceEdit.Text + " " + p.PageControl1.TabPages.Contains(p.InstalmentTabSheet) + " " + p.DueDateDateField.Visible);
+				Assert.Equal("RE26-0103 True False", view());
+				// Previous while the instalments show: the page beside them shows in their place.
+				s.Run(() => p.PageControl1.SelectedTab = p.InstalmentTabSheet);
+				s.Execute("PreviousAction");
+				Assert.Equal("AddressTabSheet True False", s.Get(() => p.PageControl1.SelectedTab.Name + " " + p.PageControl1.SelectedTab.Visible + " " + p.InstalmentTabSheet.Visible));
+				s.Run(() => p.PageControl1.SelectedTab = p.DetailTabSheet);
+				Assert.Equal("RE26-0102 False True", view());
 			}
 		}
 	}
