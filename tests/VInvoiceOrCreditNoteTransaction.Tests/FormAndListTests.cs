@@ -259,9 +259,13 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 		[Fact]
 		public void F12PrintsTheBarcodeOfTheSequenceNumber()
 		{
-			using (AppSession app = new AppSession("receivable", "T12"))
+			using (AppSession app = new AppSession("receivable"))
 			{
-				app.Idle();
+				app.AnswerWith(DialogResult.Yes);
+				app.Run(() => app.Form.FirmaComboBox.SelectedIndex = 1);
+				app.Idle(500);
+				app.Execute("DetailAction");
+				app.Execute("DetailAction");
 				Press(app, Keys.F12);
 				Assert.Contains("Sequence number: FS/26/00055", Printed(app));
 			}
