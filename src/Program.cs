@@ -85,8 +85,10 @@ namespace VInvoiceOrCreditNoteTransaction
 
 		/// <summary>
 		/// Opens the form of the ledger on the command line with its parameters, as the larger
-		/// program does: handle first (Initialize queues work with BeginInvoke), then Initialize,
-		/// then Show inside the running message loop.
+		/// program does: MDI child first (set after the handle, as the form's Load does, Mono makes the
+		/// handle anew and leaves the old windows of its controls on the screen), then the handle
+		/// (Initialize queues work with BeginInvoke), then Initialize, then Show inside the running
+		/// message loop.
 		/// </summary>
 		public TVInvoiceOrCreditNoteTransactionForm OpenDocument()
 		{
@@ -102,6 +104,7 @@ namespace VInvoiceOrCreditNoteTransaction
 				else
 					form.TransactionSearchObjectDetails.ObjectID = arg;
 			}
+			form.MdiParent = this;
 			IntPtr handle = form.Handle;
 			form.Initialize();
 			form.Show();

@@ -243,7 +243,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 		}
 
 		[Fact]
-		public void PreviousFromAnInstalmentEntryToOneWithoutShowsItsDueDateAgain()
+		public void NextToAnInstalmentEntryHidesTheDueDateAndPreviousShowsItAgain()
 		{
 			using (AppSession s = new AppSession("receivable"))
 			{
@@ -254,10 +254,18 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				s.Run(() => batches.CurrentCell = batches.Rows[0].Cells[1]);
 				s.Execute("DetailAction");
 				s.Idle(500);
-				s.Run(() => list.CurrentCell = list.Rows[2].Cells[1]);
+				s.Run(() => list.CurrentCell = list.Rows[1].Cells[1]);
 				s.Execute("DetailAction");
+				s.Execute("NextAction");
 				Func<string> view = () => s.Get(() => p.ReferenceEdit.Text + " " + p.PageControl1.TabPages.Contains(p.InstalmentTabSheet) + " " + p.DueDateDateField.Visible);
 				Assert.Equal("RE26-0103 True False", view());
+				// The screen shows the panel's plain background where the due date was.
+				System.Drawing.Rectangle r = s.Get(() => p.PaymentTermsPanel.RectangleToScreen(System.Drawing.Rectangle.Union(p.DueDateLabel.Bounds, p.DueDateDateField.Bounds)));
+				using (System.Drawing.Bitmap screen = new System.Drawing.Bitmap(r.Width, r.Height))
+				{
+					s.Run(() => System.Drawing.Graphics.FromImage(screen).CopyFromScreen(r.Location, System.Drawing.Point.Empty, r.Size));
+					Assert.Single(Enumerable.Range(0, r.Width * r.Height).Select(i => screen.GetPixel(i % r.Width, i / r.Width)).Distinct());
+				}
 				// Previous while the instalments show: the page beside them shows in their place.
 				s.Run(() => p.PageControl1.SelectedTab = p.InstalmentTabSheet);
 				s.Execute("PreviousAction");
