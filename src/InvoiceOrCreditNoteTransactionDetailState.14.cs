@@ -146,6 +146,8 @@ namespace VInvoiceOrCreditNoteTransaction
                     mFrame.VTransactionDateFinancialYearPanel1.GetFinancialYear(ref financialYear);
                     mStateHelper.SetFinancialYear(financialYear);
                     mSplitState.SetFinancialYear(financialYear);
+                    // The balance of the entry's own account, and with it the overdraft and notes buttons.
+                    UpdatePersonalAccountBalance(mStateHelper.GetBaseCurrency());
                     mDocumentDate.op_Assign(orToday(mBo.GetDocumentDate()));
                     mFrame.DocumentDateDateField.SetDate(mDocumentDate);
                     mFrame.DocDateField.SetDate(mDocumentDate);
@@ -159,6 +161,13 @@ namespace VInvoiceOrCreditNoteTransaction
                     mFrame.ReferenceNumberEdit.Text = mFrame.ReferenceEdit.Text;
                     mFrame.SequenceNumberEdit.Text = mBo.GetSequenceNumber().op_Implicit();
                     mFrame.ProcessIdEdit.Text = mBo.GetProcessId().op_Implicit();
+                    // Nothing held or listed for the entry before stays: a final invoice (types 2 and 3) shows
+                    // the down-payment lines stored with it and starts its lists from its own order number.
+                    SetDownPaymentDatas(null);
+                    mOpenItemCallbackListState.Empty();
+                    mDownPaymentRequestDataCallbackListState.Empty();
+                    InitializeFinalDownPayment(mFrame.TransactionTypeComboBox.SelectedIndex == 2 || mFrame.TransactionTypeComboBox.SelectedIndex == 3, false);
+                    ProcessIdEditExit();
                     mFrame.NoteMemo.Text = mBo.GetNote().ToString();
                     mFrame.KsefNumberEdit.Text = mBo.GetKsefNumber().op_Implicit();
                     mFrame.KsefNumberTypeComboBox.SelectedIndex = mKsefNumberTypeStringList.GetIndex(mBo.GetKsefNumberType());
@@ -178,7 +187,10 @@ namespace VInvoiceOrCreditNoteTransaction
                     mSplitState.SetForeignCurrencyRate(GetForeignCurrencyRate());
                     ConversionRate taxRate = mBo.GetTaxConversionRate() ?? GetTaxConversionRateStruct(GetSelectedCurrency(), mStateHelper.GetBaseCurrency());
                     mFrame.TaxRateNumberField.SetFixed(taxRate.GetRate());
-                    mFrame.TaxRateIsInverseCheckBox.Checked = taxRate.IsInverseRate();
+                    if (mTaxConversionRateIsEnabled)
+                    {
+                        mFrame.TaxRateIsInverseCheckBox.Checked = taxRate.IsInverseRate();
+                    }
                     mSplitState.SetConversionRateForTaxEntry(taxRate);
                     InitializeTax();
                     List<ObjectID> fixTaxCodes = mBo.GetOidFixTaxCodes();
@@ -189,7 +201,7 @@ namespace VInvoiceOrCreditNoteTransaction
                     mFrame.TermOfPaymentField1.SetTermOfPayment(term);
                     VFixed percentDiscount = null;
                     GetPercentDiscount(ref percentDiscount);
-                    mFrame.TermsOfPaymentPercentPanel.Caption = percentDiscount > 0 ? FixedHelper.GetViewFixed(percentDiscount.op_Subscript(2)) + " %" : "";
+                    mFrame.TermsOfPaymentPercentPanel.Caption = percentDiscount > 0 || (term != null && term.IsInstalmentByAmountPaymentCondition()) ? FixedHelper.GetViewFixed(percentDiscount.op_Subscript(2)) + " %" : "";
                     mFrame.TermOfPaymentDescriptionPanel.Text = term == null ? "" : term.GetLocalizedDescription().op_Implicit();
                     SetPaymentType(openItem.GetPaymentType(), true);
                     EnableInstalment(term != null && term.IsInstalmentByAmountPaymentCondition());

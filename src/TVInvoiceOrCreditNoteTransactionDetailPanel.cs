@@ -330,6 +330,8 @@ namespace VInvoiceOrCreditNoteTransaction
 			Put(DetailTabSheet, TaxCodeDescriptionPanel, X3 + FieldX, R(4), FieldW - 54, 21).BorderStyle = BorderStyle.Fixed3D;
 			Put(DetailTabSheet, VatPercentPanel, X3 + FieldX + FieldW - 50, R(4), 50, 21).BorderStyle = BorderStyle.Fixed3D;
 			Row(DetailTabSheet, null, "Tax type", TaxTypeComboBox, X3, R(5));
+			// The tax rate has the places of the exchange rate.
+			TaxRateNumberField.DecimalPlaces = VForeignAmountRateBaseAmountPanel1.RateEdit.DecimalPlaces;
 			Row(DetailTabSheet, null, "Tax rate", TaxRateNumberField, X3, R(6), 80);
 			Put(DetailTabSheet, TaxRateIsInverseCheckBox, X3 + FieldX + 86, R(6) + 2, 16, 17);
 			Put(DetailTabSheet, TaxRateIsInverseVLabel, X3 + FieldX + 104, R(6) + 3, 78, 15).Text = "inverse";

@@ -125,6 +125,8 @@ namespace Nomledger {
 			if (mAutoLine && mEntries.Count == 1) Balance(mEntries[0]);
 			else UpdateBaseAmounts();
 			Refresh();
+			// The listeners learn of the new amount and its tax once the caller's update is over.
+			RefreshLater(UPDATE_ALL);
 		}
 
 		public void SetSecondAccount(NominalLedgerItemMedium account) {
@@ -159,8 +161,12 @@ namespace Nomledger {
 		public void EnableDiscountSelection(bool enable) { if (!enable) SetAllDiscount(mDiscountable); }
 
 		// ---- lines
+		/// <summary>The contra lines; a stored final invoice's down-payment lines among them go to theirs, its tax lines (with a tax code) apart.</summary>
 		public void SetEntries(object entries) {
-			mEntries = Copy(entries as IEnumerable<NominalLedgerEntry>).Where(e => e.GetPAEntry() == 0 && !e.IsDownPayment()).ToList();
+			List<NominalLedgerEntry> lines = Copy(entries as IEnumerable<NominalLedgerEntry>);
+			mEntries = lines.Where(e => e.GetPAEntry() == 0 && !e.IsDownPayment()).ToList();
+			mDownPayments = lines.Where(e => e.IsDownPayment() && e.GetTaxCode() == null).ToList();
+			mDownPaymentTaxes = lines.Where(e => e.IsDownPayment() && e.GetTaxCode() != null).ToList();
 			mAutoLine = false;
 			FitFirst();
 		}

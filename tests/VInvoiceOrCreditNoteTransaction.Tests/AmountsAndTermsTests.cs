@@ -91,7 +91,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				var amounts = p.VForeignAmountRateBaseAmountPanel1;
 				Assert.Equal("CHF", s.Get(() => amounts.BaseCurrencyText.Text));
 				Pick(s, amounts.CurrencyComboBox, "EUR");
-				Assert.Equal("0.931000", s.Get(() => amounts.RateEdit.Text));
+				Assert.Equal("0.931000 0.931000", s.Get(() => amounts.RateEdit.Text + " " + p.TaxRateNumberField.Text));
 				Assert.Equal("1006.41", s.Get(() => amounts.BaseAmountEdit.Text));
 				Assert.Equal("81.00", s.Get(() => p.VatNumberField.Text));
 				Assert.Equal("75.41 CHF", s.Get(() => p.VatCurrencyAmountPanel.CaptionLabel.Text));
@@ -101,7 +101,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Stubs.Record saved = Saved(s, "EUR-7");
 				Assert.Equal(new object[] { "EUR", 0.931m, 1006.41m, 1081m }, new object[] { saved.Get("Currency"), saved.GetDecimal("Rate"), saved.GetDecimal("BaseTotal"), saved.GetDecimal("Total") });
 				// The new entry after the save is in the base currency again.
-				Assert.Equal(new[] { "Debit CHF", "1.00" }, s.Get(() => new[] { p.NominalAccountSplitPanel1.Grid.Columns[2].HeaderText, p.TaxRateNumberField.Text }));
+				Assert.Equal(new[] { "Debit CHF", "1.000000" }, s.Get(() => new[] { p.NominalAccountSplitPanel1.Grid.Columns[2].HeaderText, p.TaxRateNumberField.Text }));
 			}
 		}
 

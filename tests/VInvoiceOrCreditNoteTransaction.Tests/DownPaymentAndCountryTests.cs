@@ -103,6 +103,42 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
+		/// <summary>
+		/// Two final invoices in a row: the second, for Müller Bau (K1000) and saved without Accept, takes none of the first's down
+		/// payments; opened again, the first shows its own down-payment lines, VAT and lists, and each its own account's balance.
+		/// </summary>
+		[Fact]
+		public void NextFinalInvoiceTakesNoDownPaymentOfTheOneBeforeAndTheFirstShowsItsOwnAgain()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				var p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
+				string[] accounts = EnterFinalInvoiceWithDownPayments(s);
+				s.Execute("SaveAction");
+				// From the allocation of the down payments back to the next entry.
+				s.Execute("BackAction");
+				s.Type(p.PersonalAccountEditPanel, "K1000");
+				s.Type(p.VForeignAmountRateBaseAmountPanel1.AmountEdit, "1000");
+				s.Run(() => { p.TransactionTypeComboBox.Focus(); p.TransactionTypeComboBox.SelectedIndex = 2; AppSession.Leave(p.TransactionTypeComboBox); });
+				s.Execute("SaveAction");
+				Record second = Store.Table("transactions").Last();
+				Assert.Equal("PA1", second.Get("AccountId"));
+				Assert.Empty(Store.Where("transactionentries", e => e.Get("TransactionId") == second.Id && e.Get("Kind") == "D"));
+				Assert.Equal(1000m, Store.Where("openitems", o => o.Get("TransactionId") == second.Id).Single().GetDecimal("OpenAmount"));
+
+				s.Execute("PreviousAction");
+				Assert.Equal("K1003 16,848.68 CHF", s.Get(() => p.PersonalAccountEditPanel.Text + " " + p.PersonalAccountBalanceCurrencyAmountPanel.CaptionLabel.Text));
+				Assert.Equal(accounts, Column(s, p.NominalAccountSplitPanel1.Grid, 0));
+				// The VAT of the invoice less that of its down payments (899.17 - 374.65 - 149.86).
+				Assert.Equal("374.66", s.Get(() => p.VatNumberField.Text));
+				TVOpenItemCallbackListFrame items = s.Get(() => AppSession.Find<TVOpenItemCallbackListFrame>(SplitPage(s, "Down Payments")));
+				Assert.Equal("A-2026-17", s.Get(() => items.OrderNumberEdit.Text));
+				Assert.Empty(Column(s, items.Grid, 2).Where(c => c != ""));
+				s.Execute("NextAction");
+				Assert.Equal("K1000 3,500.82 CHF", s.Get(() => p.PersonalAccountEditPanel.Text + " " + p.PersonalAccountBalanceCurrencyAmountPanel.CaptionLabel.Text));
+			}
+		}
+
 		[Fact]
 		public void SavedFinalInvoiceOpensTheAllocationOfItsDownPaymentsOnTheIntermediateAccount()
 		{

@@ -94,6 +94,8 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.Equal(new[] { "L2000", "ESR payment slip", "PostFinance AG CH4431999123000889012", "210000", "01-162-8",
 					"210000000003139471430009017", "3949.75", "CHF" }, Fields(s));
 				Assert.Equal("PAPZUERCHER", s.Get(() => s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0.PersonalAccountDetailEditPanel.Text));
+				// The header shows the VAT of the slip's amount, as for a typed one.
+				Assert.Equal("295.96", s.Get(() => s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0.VatNumberField.Text));
 
 				// Saved, the invoice keeps the slip's coding line for the payment run.
 				s.AnswerWith(DialogResult.No);
