@@ -15,6 +15,8 @@ namespace VarCom10 {
 		public int DropDownColumns { get; set; }
 		public string LicenseCode { get; set; }
 
+		/// <summary>The height of an item of an owner-drawn list; as in Windows, a plain list keeps the height of its font.</summary>
+		public new int ItemHeight { get { return base.ItemHeight; } set { if (DrawMode != DrawMode.Normal) base.ItemHeight = value; } }
 		public bool Required { get { return mRequired; } set { mRequired = value; TVEdit.ApplyRequired(this, mRequired, mRequiredColor); } }
 		public Color RequiredColor { get { return mRequiredColor; } set { mRequiredColor = value; TVEdit.ApplyRequired(this, mRequired, mRequiredColor); } }
 		/// <summary>The selected index (-1 = none); an index outside the items selects nothing.</summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -240,6 +241,30 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.Equal("T12", saved.Get("CorrectionDocumentId"));
 				Assert.Equal("FS/26/00055", saved.Get("ReferenceNumber"));
 				Assert.Equal(new DateTime(2026, 12, 1), saved.GetDate("DocumentDate"));
+			}
+		}
+
+		[Fact]
+		public void TheSearchListsShowTheirItemsWhenOpened()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				TVTransactionSearchListFrame f = OpenSearch(s);
+				foreach (ComboBox combo in new ComboBox[] { f.UserComboBox, f.StatusComboBox, f.TransactionTypeComboBox, f.CostcenterComboBox })
+				{
+					s.Run(() => { combo.Focus(); combo.DroppedDown = true; });
+					s.Idle();
+					Assert.True(s.Get(() => combo.DroppedDown), combo.Name);
+					// The opened list as on the screen (inside its border): its texts are drawn in dark pixels.
+					Rectangle list = s.Get(() => combo.RectangleToScreen(new Rectangle(3, combo.Height + 3, combo.Width - 6, combo.Items.Count * combo.ItemHeight - 6)));
+					using (Bitmap shot = new Bitmap(list.Width, list.Height))
+					{
+						using (Graphics g = Graphics.FromImage(shot))
+							g.CopyFromScreen(list.Location, Point.Empty, list.Size);
+						Assert.Contains(Enumerable.Range(0, list.Width * list.Height).Select(i => shot.GetPixel(i % list.Width, i / list.Width)), c => c.R + c.G + c.B < 200);
+					}
+					s.Run(() => combo.DroppedDown = false);
+				}
 			}
 		}
 
