@@ -89,7 +89,7 @@ namespace Nomledger {
 		}
 
 		public override bool IsCreateable() { return true; }
-		public override bool IsDeleteable() { return IsValid() && !mBos[mPos].IsNew() && mBos[mPos].GetTransactionCount() == 0; }
+		public override bool IsDeleteable() { return IsValid() && !mBos[mPos].IsNew() && !mBos[mPos].HasTransactions(); }
 
 		/// <summary>A new open batch of today for the company and ledger, selected (stored with its first transaction).</summary>
 		public override void Create() {

@@ -48,6 +48,8 @@ namespace NomledgerWrapper {
 		}
 
 		public int GetTransactionCount() { return Transactions().Count(); }
+		/// <summary>Whether any transaction names the batch, cancelled or not.</summary>
+		public bool HasTransactions() { return Data.Id != "" && Store.Where("transactions", r => r.Get("BatchId") == Data.Id).Any(); }
 		public VFixed GetTotal() { return new VFixed(Total(Transactions())); }
 		/// <summary>The total of a batch's transactions in base currency, credit notes subtracted.</summary>
 		public static decimal Total(IEnumerable<Record> transactions) { return transactions.Sum(r => (r.GetBool("Invoice") ? 1 : -1) * r.GetDecimal("BaseTotal")); }
@@ -61,9 +63,9 @@ namespace NomledgerWrapper {
 			Data = new Record(Store.Save("batches", Data));
 		}
 
-		/// <summary>Deletes the batch; one that still holds transactions is refused.</summary>
+		/// <summary>Deletes the batch; one that still holds transactions, cancelled or not, is refused.</summary>
 		public void Delete() {
-			if (GetTransactionCount() > 0) throw new VException("Batch", 1, "The batch " + GetNumber() + " still holds transactions and cannot be deleted.");
+			if (HasTransactions()) throw new VException("Batch", 1, "The batch " + GetNumber() + " still holds transactions and cannot be deleted.");
 			Store.Delete("batches", Data.Id);
 		}
 

@@ -310,6 +310,28 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
+		[Fact]
+		public void ABatchHoldingOnlyCancelledEntriesIsNotDeleted()
+		{
+			using (AppSession app = new AppSession("payable"))
+			{
+				OpenBatch(app, 0);
+				TVInvoiceOrCreditNoteTransactionListFrame frame = app.Get(() => app.Form.VInvoiceOrCreditNoteTransactionListFrame1);
+				app.AnswerWith(DialogResult.OK);
+				for (int row = 0; row < 3; row++)
+				{
+					Click(app, List(app), row);
+					app.Run(() => frame.Cancel1.PerformClick());
+					app.Idle();
+				}
+				Assert.All(new[] { "T9", "T10", "T11" }, id => Assert.True(Stubs.Store.Get("transactions", id).GetBool("Cancelled")));
+				app.Execute("BackAction");
+				app.Execute("DeleteAction");
+				Assert.NotNull(Stubs.Store.Get("batches", "B3"));
+				Assert.Equal("3", Cell(app, Batches(app), 0, 0));
+			}
+		}
+
 		// ---- C. The transaction list
 
 		[Fact]
