@@ -119,10 +119,6 @@ namespace VarCom10 {
 
 		/// <summary>The state's formatter of the cell: GridGetCellFormatter, else one made from GridGetFormat, else null.</summary>
 		private VCellFormatter GetFormatter(int col, int row) {
-			try { return StateFormatter(col, row); } catch (Exception) { return null; }
-		}
-
-		private VCellFormatter StateFormatter(int col, int row) {
 			if (mState == null) return null;
 			VCellFormatter f = mState.GridGetCellFormatter(col, row);
 			if (f != null) return f;
