@@ -113,9 +113,9 @@ namespace VInvoiceOrCreditNoteTransaction
                 // A new entry takes the tax of its ledger: output tax for receivables, input tax for payables.
                 bool inputTax = mBo.IsNew() ? !IsInvoiceReceivable() : mBo.GetNominalTransactionBase().IsInputTax();
                 mFrame.TaxTypeComboBox.SelectedIndex = inputTax ? 0 : 1;
-                // The account's bank choice (DoVelvitraBankAccountChange) reads the entered currency: on the
-                // page's first fill (a payable found by the search) it starts as the base currency. The
-                // base currency is the company's, so it is set on every fill (the company may have changed).
+                // The company's base currency, set on every fill (the company may have changed). The bank choice
+                // of the account set below (DoVelvitraBankAccountChange) reads the entered currency, which the
+                // panel starts as the base currency while it has none.
                 mFrame.VForeignAmountRateBaseAmountPanel1.SetBaseCurrency(mStateHelper.GetBaseCurrency());
                 using (PersonalAccountEntry entry = new PersonalAccountEntry(mBo.GetPersonalAccountEntry()))
                 using (PersonalAccountEntryOpenItem openItem = new PersonalAccountEntryOpenItem())

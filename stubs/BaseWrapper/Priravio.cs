@@ -1,4 +1,4 @@
-// Replacement of the BaseWrapper library for this module: the session (current user; not inside Semiramis, not writing translations).
+// Replacement of the BaseWrapper library for this module: the session (its current user; it runs on its own, not inside a host program, and writes no translations).
 using System.Linq;
 
 namespace BaseWrapper {

@@ -20,7 +20,7 @@ namespace VarCom10 {
 		public bool ShowThousandSeparator { get; set; }
 		/// <summary>Whether zero is shown (else the field stays blank).</summary>
 		public bool ShowZero { get; set; } = true;
-		/// <summary>Whether a blank field is a valid entry (kept as set: a blank field stays blank on leaving and reads as 0).</summary>
+		/// <summary>Kept as set; nothing reads it (a blank field stays blank on leaving and reads as 0).</summary>
 		public bool EmptyValueAllowed { get; set; } = true;
 		public bool Required { get { return mRequired; } set { mRequired = value; TVEdit.ApplyRequired(this, mRequired, mRequiredColor); } }
 		public Color RequiredColor { get { return mRequiredColor; } set { mRequiredColor = value; TVEdit.ApplyRequired(this, mRequired, mRequiredColor); } }

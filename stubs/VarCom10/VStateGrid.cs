@@ -171,7 +171,7 @@ namespace VarCom10 {
 			if (e.RowIndex < 0 || e.ColumnIndex < 0 || GetCellValue(e.ColumnIndex, e.RowIndex) == null) return;
 			bool isBool = IsBoolCell(e.ColumnIndex, e.RowIndex);
 			string text = e.FormattedValue as string;
-			// Mono's text cell takes an "&" as the mark of a mnemonic ("Smith & Sons" showed "Smith_Sons"): such a text is drawn as it is.
+			// Mono's text cell takes an "&" as the mark of a mnemonic: a text with one is drawn here as it is.
 			if (!isBool && (text == null || text.IndexOf('&') < 0)) return;
 			e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~(DataGridViewPaintParts.ContentForeground | DataGridViewPaintParts.Focus));
 			if (isBool) {
