@@ -30,12 +30,7 @@ namespace VInvoiceOrCreditNoteTransaction
 	/// </summary>
 	public class TVMainForm : Form
 	{
-		public static readonly string[] ActionNames = {
-			"SaveAction", "BackAction", "DetailAction", "NewAction", "DeleteAction", "PrintAction",
-			"FirstAction", "PreviousAction", "NextAction", "LastAction", "ReloadAction" };
-
 		private readonly string[] mArgs;
-		public readonly TTntActionList ActionList1;
 		public TVInvoiceOrCreditNoteTransactionForm Document { get; private set; }
 
 		public TVMainForm(string[] args)
@@ -45,7 +40,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			Icon = SystemIcons.Application;
 			IsMdiContainer = true;
 			Size = new Size(1280, 900);
-			ActionList1 = new TTntActionList();
+			TTntActionList actionList = new TTntActionList();
 			ToolStrip toolBar = new ToolStrip();
 			EventHandler[] handlers = {
 				(s, e) => Controller()?.Save(),
@@ -59,22 +54,22 @@ namespace VInvoiceOrCreditNoteTransaction
 				(s, e) => Controller()?.NextItem(),
 				(s, e) => Controller()?.LastItem(),
 				(s, e) => Controller()?.Reload() };
-			for (int i = 0; i < ActionNames.Length; i++)
+			for (int i = 0; i < TVDocument.MainActionNames.Length; i++)
 			{
 				TTntAction action = new TTntAction();
-				action.ID = ActionNames[i];
-				action.Text = ActionNames[i].Substring(0, ActionNames[i].Length - "Action".Length);
+				action.ID = TVDocument.MainActionNames[i];
+				action.Text = TVDocument.MainActionNames[i].Substring(0, TVDocument.MainActionNames[i].Length - "Action".Length);
 				action.Enabled = false;
 				action.Execute += handlers[i];
-				ActionList1.Actions.Add(action);
+				actionList.Actions.Add(action);
 				ToolStripButton button = new ToolStripButton();
 				toolBar.Items.Add(button);
-				ActionList1.SetAction(button, action);
+				actionList.SetAction(button, action);
 			}
 			Controls.Add(toolBar);
 			MainMenuStrip = new MenuStrip();
 			Controls.Add(MainMenuStrip);
-			Controls.Add(ActionList1);
+			Controls.Add(actionList);
 			Shown += (s, e) => OpenDocument();
 		}
 
