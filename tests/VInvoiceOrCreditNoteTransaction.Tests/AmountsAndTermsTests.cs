@@ -8,7 +8,7 @@ using Xunit;
 namespace VInvoiceOrCreditNoteTransaction.Tests
 {
 	/// <summary>
-	/// The amounts and terms of an entry (jobs D7-D11): tax code and VAT, foreign currency, terms of
+	/// The amounts and terms of an entry: tax code and VAT, foreign currency, terms of
 	/// payment with discount, payment type and bank, the split lines and the instalments, entered
 	/// as a user does on the detail page the start opens.
 	/// </summary>
@@ -102,31 +102,6 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.Equal(new object[] { "EUR", 0.931m, 1006.41m, 1081m }, new object[] { saved.Get("Currency"), saved.GetDecimal("Rate"), saved.GetDecimal("BaseTotal"), saved.GetDecimal("Total") });
 				// The new entry after the save is in the base currency again.
 				Assert.Equal(new[] { "Debit CHF", "1.00" }, s.Get(() => new[] { p.NominalAccountSplitPanel1.Grid.Columns[2].HeaderText, p.TaxRateNumberField.Text }));
-			}
-		}
-
-		[Fact]
-		public void StoredForeignCurrencyEntryShowsItsStoredRateAndBaseAmounts()
-		{
-			using (AppSession s = new AppSession("payable", "T10"))
-			{
-				TVInvoiceOrCreditNoteTransactionDetailPanel p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
-				var amounts = p.VForeignAmountRateBaseAmountPanel1;
-				Assert.Equal(new[] { "0.940000", "8535.58" }, s.Get(() => new[] { amounts.RateEdit.Text, amounts.BaseAmountEdit.Text }));
-				Assert.Equal("7896.00", Cell(s, p.NominalAccountSplitPanel1.Grid, 6, 1));
-			}
-		}
-
-		[Fact]
-		public void AnotherCompanyGivesTheAmountsItsBaseCurrency()
-		{
-			using (AppSession s = new AppSession("receivable"))
-			{
-				TVInvoiceOrCreditNoteTransactionDetailPanel p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
-				var amounts = p.VForeignAmountRateBaseAmountPanel1;
-				s.Run(() => s.Form.FirmaComboBox.SelectCompany("C3"));
-				s.Idle();
-				Assert.Equal(new[] { "GBP", "GBP", "1.000000", "Debit GBP" }, s.Get(() => new[] { amounts.CurrencyComboBox.Text, amounts.BaseCurrencyText.Text, amounts.RateEdit.Text, p.NominalAccountSplitPanel1.Grid.Columns[2].HeaderText }));
 			}
 		}
 

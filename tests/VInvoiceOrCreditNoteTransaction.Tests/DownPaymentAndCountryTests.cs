@@ -37,7 +37,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 		}
 
 		/// <summary>
-		/// D12 as a user enters it: Lumière SA (K1003), 12000 EUR, type final invoice, order A-2026-17; on the Down Payments
+		/// A final invoice with down payments as a user enters it: Lumière SA (K1003), 12000 EUR, type final invoice, order A-2026-17; on the Down Payments
 		/// tab Reload lists the order's two received down payments, both are ticked; on the request tab the second request is
 		/// ticked; Accept makes the split lines. Returns the split's account column after Accept.
 		/// </summary>

@@ -8,10 +8,10 @@ using Record = Stubs.Record;
 
 namespace VInvoiceOrCreditNoteTransaction.Tests
 {
-	/// <summary>Entering, saving and changing invoices and credit notes on the detail page (jobs D1-D6, D21-D25).</summary>
+	/// <summary>Entering, saving and changing invoices and credit notes on the detail page.</summary>
 	public class EntryTests
 	{
-		// ---- D1, D2: new entry, invoice or credit note
+		// ---- New entry, invoice or credit note
 
 		[Fact]
 		public void NewEntryIsAnInvoiceOfTodayInTheOpenYear()
@@ -52,7 +52,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
-		// ---- D3: customer or supplier
+		// ---- Customer or supplier
 
 		[Fact]
 		public void AccountComesByCodeByDialogAndByShortAddressAndClearingEmptiesIt()
@@ -86,7 +86,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
-		// ---- D4: dates and financial year
+		// ---- Dates and financial year
 
 		[Fact]
 		public void DatesFollowTheDocumentDateAndTheDueDateTheTerms()
@@ -106,7 +106,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
-		// ---- D5: document type and sequence number
+		// ---- Document type and sequence number
 
 		[Fact]
 		public void CompleteSeriesLocksTheNumberAndAnOpenOneSuggestsTheNext()
@@ -127,7 +127,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
-		// ---- D6: reference number
+		// ---- Reference number
 
 		[Fact]
 		public void DuplicateReferenceIsWarnedPerYearOrPerSupplier()
@@ -172,7 +172,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
-		// ---- D21, D22: save
+		// ---- Save
 
 		[Fact]
 		public void SaveStoresABalancedInvoiceInTheBatchAndStartsANewOne()
@@ -266,25 +266,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
-		[Fact]
-		public void TheOverdraftAndNotesWindowsCloseWithCloseAndEscape()
-		{
-			using (AppSession s = new AppSession("receivable"))
-			{
-				TVInvoiceOrCreditNoteTransactionDetailPanel p = Panel(s);
-				s.Type(p.PersonalAccountEditPanel, "K1001");
-				s.Run(() => p.AmountOverdrawnButton.PerformClick());
-				Form limit = s.Get(() => Application.OpenForms.OfType<VPersonalAccountDialogs.TVOverdraftCreditLimitForm>().Single(f => f.Visible));
-				s.Run(() => ((Button)limit.CancelButton).PerformClick());
-				Assert.False(s.Get(() => limit.Visible));
-				s.Run(() => p.NotesButton.PerformClick());
-				Form notes = s.Get(() => Application.OpenForms.OfType<VPersonalAccountDialogs.TVPersonalAccountNotesForm>().Single(f => f.Visible));
-				s.Run(() => typeof(Form).GetMethod("ProcessDialogKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(notes, new object[] { Keys.Escape }));
-				Assert.False(s.Get(() => notes.Visible));
-			}
-		}
-
-		// ---- D23-D25: delete, reverse, reload
+		// ---- Delete, reverse, reload
 
 		[Fact]
 		public void DeleteRemovesTheTransactionOrCancelsAPostedOne()

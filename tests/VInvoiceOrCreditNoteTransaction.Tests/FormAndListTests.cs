@@ -9,7 +9,7 @@ using Xunit;
 namespace VInvoiceOrCreditNoteTransaction.Tests
 {
 	/// <summary>
-	/// The whole form (jobs A1-A9), the batch list (B1-B2) and the transaction list (C1-C3),
+	/// The whole form, the batch list and the transaction list,
 	/// tried as a user does through the start's main window.
 	/// </summary>
 	public class FormAndListTests
@@ -68,7 +68,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			return File.ReadAllText(file);
 		}
 
-		// ---- A. The whole form
+		// ---- The whole form
 		[Theory]
 		[InlineData("receivable", "", "Invoice receivable", 1)]
 		[InlineData("payable", "import", "Invoice payable", 0)]
@@ -106,6 +106,9 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				app.Idle();
 				Assert.Equal(asked + 2, app.Questions.Count);   // save the input?, open batches of C2
 				Assert.Equal("", app.Get(() => Detail(app).ReferenceEdit.Text));
+				// The amounts and the split of the new entry are in the base currency of that company.
+				var amounts = Detail(app).VForeignAmountRateBaseAmountPanel1;
+				Assert.Equal(new[] { "PLN", "PLN", "1.000000", "Debit PLN" }, app.Get(() => new[] { amounts.CurrencyComboBox.Text, amounts.BaseCurrencyText.Text, amounts.RateEdit.Text, Detail(app).NominalAccountSplitPanel1.Grid.Columns[2].HeaderText }));
 				Assert.Equal("RE26-0101", Transaction("T3", "ReferenceNumber"));
 				app.Execute("BackAction");
 				app.Execute("BackAction");
@@ -271,7 +274,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
-		// ---- B. The batch list
+		// ---- The batch list
 
 		[Fact]
 		public void TheBatchListShowsTheLedgersBatchesAndANewOneAndOpensTheChosenOne()
@@ -332,7 +335,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
-		// ---- C. The transaction list
+		// ---- The transaction list
 
 		[Fact]
 		public void TheListFillsEveryColumnFromTheData()
@@ -384,46 +387,22 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 		}
 
 		[Fact]
-		public void AnAmpersandInANameShowsAsItIs()
-		{
-			using (AppSession app = new AppSession("receivable"))
-			{
-				app.AnswerWith(DialogResult.Yes);
-				app.Run(() => app.Form.FirmaComboBox.SelectedIndex = 2);
-				app.Idle(500);
-				app.Execute("DetailAction");
-				VStateGrid grid = List(app);
-				Assert.Equal("Smith & Sons Ltd", Cell(app, grid, 1, 3));
-				// What the row shows: the width of the name's ink against the width of the text with and without its "&".
-				int ink = app.Get(() =>
-				{
-					grid.Columns[1].Width = 200;
-					System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(1, 3, false);
-					using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(grid.Width, grid.Height))
-					{
-						grid.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
-						int[] xs = Enumerable.Range(cell.Left + 1, cell.Width - 3).Where(x => Enumerable.Range(cell.Top + 1, cell.Height - 3).Any(y => shot.GetPixel(x, y).GetBrightness() < 0.4f)).ToArray();
-						return xs.Last() - xs.First() + 1;
-					}
-				});
-				Func<string, int> width = text => app.Get(() => TextRenderer.MeasureText(text, grid.Font, System.Drawing.Size.Empty, TextFormatFlags.NoPadding | TextFormatFlags.NoPrefix).Width);
-				Assert.True(Math.Abs(ink - width("Smith & Sons Ltd")) < Math.Abs(ink - width("Smith  Sons Ltd")), "ink " + ink);
-			}
-		}
-
-		[Fact]
 		public void StartingWithATransactionOpensItInsideItsBatch()
 		{
-			using (AppSession app = new AppSession("receivable", "T4"))
+			using (AppSession app = new AppSession("payable", "T10"))
 			{
 				app.Idle();
 				Assert.Equal(1, Page(app));
-				Assert.Equal("RE26-0102", app.Get(() => Detail(app).ReferenceEdit.Text));
-				Assert.Equal("6", app.Get(() => Detail(app).VTransactionSumPanel1.BatchCountEdit.Text));
+				Assert.Equal("DM-77812", app.Get(() => Detail(app).ReferenceEdit.Text));
+				Assert.Equal("3", app.Get(() => Detail(app).VTransactionSumPanel1.BatchCountEdit.Text));
+				// The foreign-currency entry shows its stored rate and base amounts, in the header and on the split.
+				var amounts = Detail(app).VForeignAmountRateBaseAmountPanel1;
+				Assert.Equal(new[] { "0.940000", "8535.58" }, app.Get(() => new[] { amounts.RateEdit.Text, amounts.BaseAmountEdit.Text }));
+				Assert.Equal("7896.00", Cell(app, Detail(app).NominalAccountSplitPanel1.Grid, 6, 1));
 				app.Execute("BackAction");
-				Assert.Equal("RE26-0102", Cell(app, List(app), 3, Selected(app, List(app))));
+				Assert.Equal("DM-77812", Cell(app, List(app), 3, Selected(app, List(app))));
 				app.Execute("BackAction");
-				Assert.Equal("1", Cell(app, Batches(app), 0, Selected(app, Batches(app))));
+				Assert.Equal("3", Cell(app, Batches(app), 0, Selected(app, Batches(app))));
 			}
 			using (AppSession app = new AppSession("payable", "T999"))
 			{

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace VInvoiceOrCreditNoteTransaction.Tests
 {
-	/// <summary>The search jobs (E1-E5) and the correction-document search (D13), tried as a user does.</summary>
+	/// <summary>The search of transactions and the search of a correction document, tried as a user does.</summary>
 	public class SearchTests
 	{
 		[Fact]
@@ -133,7 +133,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				TVTransactionSearchListFrame f = OpenSearch(s);
 				Search(s);
 				Select(s, "RE26-0102");
-				// E5: printable, but the archive actions stay off: their licence is refused.
+				// Printable, but the archive actions stay off: their licence is refused.
 				Assert.True(s.IsEnabled("PrintAction"));
 				Assert.False(s.Get(() => s.Form.ArchiveAction.Enabled || s.Form.ActionCallArchive.Enabled || s.Form.ActionCallNativeArchive.Enabled));
 				s.Run(() => f.Detail1.PerformClick());
