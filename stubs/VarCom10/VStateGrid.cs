@@ -119,10 +119,6 @@ namespace VarCom10 {
 
 		/// <summary>The state's formatter of the cell: GridGetCellFormatter, else one made from GridGetFormat, else null.</summary>
 		private VCellFormatter GetFormatter(int col, int row) {
-			try { return StateFormatter(col, row); } catch (Exception) { return null; }
-		}
-
-		private VCellFormatter StateFormatter(int col, int row) {
 			if (mState == null) return null;
 			VCellFormatter f = mState.GridGetCellFormatter(col, row);
 			if (f != null) return f;
@@ -175,7 +171,7 @@ namespace VarCom10 {
 			if (e.RowIndex < 0 || e.ColumnIndex < 0 || GetCellValue(e.ColumnIndex, e.RowIndex) == null) return;
 			bool isBool = IsBoolCell(e.ColumnIndex, e.RowIndex);
 			string text = e.FormattedValue as string;
-			// Mono's text cell takes an "&" as the mark of a mnemonic ("Smith & Sons" showed "Smith_Sons"): such a text is drawn as it is.
+			// Mono's text cell takes an "&" as the mark of a mnemonic: a text with one is drawn here as it is.
 			if (!isBool && (text == null || text.IndexOf('&') < 0)) return;
 			e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~(DataGridViewPaintParts.ContentForeground | DataGridViewPaintParts.Focus));
 			if (isBool) {

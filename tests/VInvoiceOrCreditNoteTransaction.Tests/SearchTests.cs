@@ -1,11 +1,12 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
 namespace VInvoiceOrCreditNoteTransaction.Tests
 {
-	/// <summary>The search jobs (E1-E5) and the correction-document search (D13), tried as a user does.</summary>
+	/// <summary>The search of transactions and the search of a correction document, tried as a user does.</summary>
 	public class SearchTests
 	{
 		[Fact]
@@ -132,7 +133,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				TVTransactionSearchListFrame f = OpenSearch(s);
 				Search(s);
 				Select(s, "RE26-0102");
-				// E5: printable, but the archive actions stay off: their licence is refused.
+				// Printable, but the archive actions stay off: their licence is refused.
 				Assert.True(s.IsEnabled("PrintAction"));
 				Assert.False(s.Get(() => s.Form.ArchiveAction.Enabled || s.Form.ActionCallArchive.Enabled || s.Form.ActionCallNativeArchive.Enabled));
 				s.Run(() => f.Detail1.PerformClick());
@@ -240,6 +241,30 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.Equal("T12", saved.Get("CorrectionDocumentId"));
 				Assert.Equal("FS/26/00055", saved.Get("ReferenceNumber"));
 				Assert.Equal(new DateTime(2026, 12, 1), saved.GetDate("DocumentDate"));
+			}
+		}
+
+		[Fact]
+		public void TheSearchListsShowTheirItemsWhenOpened()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				TVTransactionSearchListFrame f = OpenSearch(s);
+				foreach (ComboBox combo in new ComboBox[] { f.UserComboBox, f.StatusComboBox, f.TransactionTypeComboBox, f.CostcenterComboBox })
+				{
+					s.Run(() => { combo.Focus(); combo.DroppedDown = true; });
+					s.Idle();
+					Assert.True(s.Get(() => combo.DroppedDown), combo.Name);
+					// The opened list as on the screen (inside its border): its texts are drawn in dark pixels.
+					Rectangle list = s.Get(() => combo.RectangleToScreen(new Rectangle(3, combo.Height + 3, combo.Width - 6, combo.Items.Count * combo.ItemHeight - 6)));
+					using (Bitmap shot = new Bitmap(list.Width, list.Height))
+					{
+						using (Graphics g = Graphics.FromImage(shot))
+							g.CopyFromScreen(list.Location, Point.Empty, list.Size);
+						Assert.Contains(Enumerable.Range(0, list.Width * list.Height).Select(i => shot.GetPixel(i % list.Width, i / list.Width)), c => c.R + c.G + c.B < 200);
+					}
+					s.Run(() => combo.DroppedDown = false);
+				}
 			}
 		}
 
