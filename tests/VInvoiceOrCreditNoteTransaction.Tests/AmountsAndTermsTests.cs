@@ -208,11 +208,12 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Stubs.Record saved = Saved(s, "INST-3");
 				var items = Stubs.Store.Table("openitems").Where(o => o.Get("TransactionId") == saved.Id).Select(o => o.Get("Amount") + " " + o.Get("DueDate"));
 				Assert.Equal(new[] { "333.33 2027-01-12", "333.33 2027-02-11", "333.34 2027-03-15" }, items);
-				// Opened again from the list, the saved instalments show on their page.
+				// Opened again from the list, the saved instalments show on their page, the term's discount as when it was chosen.
 				s.Execute("BackAction");
 				s.Run(() => s.Form.VInvoiceOrCreditNoteTransactionListFrame1.Grid.CurrentCell = s.Form.VInvoiceOrCreditNoteTransactionListFrame1.Grid.Rows[0].Cells[1]);
 				s.Execute("DetailAction");
 				Assert.True(shown());
+				Assert.Equal("0.00 %", s.Get(() => p.TermsOfPaymentPercentPanel.Caption));
 				Assert.Equal(new[] { "12.01.2027", "11.02.2027", "15.03.2027" }, Enumerable.Range(0, 3).Select(r => Cell(s, grid, 12, r)));
 			}
 		}

@@ -399,6 +399,9 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				var amounts = Detail(app).VForeignAmountRateBaseAmountPanel1;
 				Assert.Equal(new[] { "0.940000", "8535.58" }, app.Get(() => new[] { amounts.RateEdit.Text, amounts.BaseAmountEdit.Text }));
 				Assert.Equal("7896.00", Cell(app, Detail(app).NominalAccountSplitPanel1.Grid, 6, 1));
+				// Its stored tax line shows its rate and base.
+				VStateGrid tax = Detail(app).NominalAccountSplitPanel1.TaxGrid;
+				Assert.Equal(new[] { "8.10", "8400.00", "680.40" }, new[] { Cell(app, tax, 1, 0), Cell(app, tax, 2, 0), Cell(app, tax, 3, 0) });
 				app.Execute("BackAction");
 				Assert.Equal("DM-77812", Cell(app, List(app), 3, Selected(app, List(app))));
 				app.Execute("BackAction");
