@@ -171,8 +171,9 @@ namespace Nomledger {
 			FitFirst();
 		}
 		public void SetTaxEntries(object entries) { mTaxEntries = Copy(entries as IEnumerable<NominalLedgerEntry>).Where(e => !e.IsDownPayment()).ToList(); FitFirst(); }
-		public void SetDownPaymentEntries(List<NominalLedgerEntry> entries) { mDownPayments = Copy(entries); Refresh(); }
-		public void SetDownPaymentTaxEntries(List<NominalLedgerEntry> entries) { mDownPaymentTaxes = Copy(entries); Refresh(); }
+		/// <summary>The down-payment lines of a final invoice; the listeners are told (outside an update: the lines of an Accept).</summary>
+		public void SetDownPaymentEntries(List<NominalLedgerEntry> entries) { mDownPayments = Copy(entries); Refresh(); Notify(UPDATE_ALL); }
+		public void SetDownPaymentTaxEntries(List<NominalLedgerEntry> entries) { mDownPaymentTaxes = Copy(entries); Refresh(); Notify(UPDATE_ALL); }
 		public void SetFinalInvoiceOrCreditNote(bool final) { mFinalInvoice = final; if (!final) { mDownPayments.Clear(); mDownPaymentTaxes.Clear(); Refresh(); } }
 		/// <summary>With down-payment requests the final invoice needs no down-payment lines of its own to balance.</summary>
 		public void SetDownPaymentRequest(bool request) { mDownPaymentRequest = request; }

@@ -31,6 +31,8 @@ namespace PersonalAccWrapper {
 				NominalLedgerEntry t = Line(rate, item, code.GetAccount(!customer), tax, customer);
 				t.SetTaxCode(code);
 				t.SetTaxAmount(new VFixed(tax));
+				t.Data.Set("TaxRate", percent);
+				t.Data.Set("TaxBase", gross - tax);
 				mTaxEntries.Add(t);
 			}
 		}

@@ -114,6 +114,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			{
 				var p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
 				string[] accounts = EnterFinalInvoiceWithDownPayments(s);
+				string vat = s.Get(() => p.VatNumberField.Text);
 				s.Execute("SaveAction");
 				// From the allocation of the down payments back to the next entry.
 				s.Execute("BackAction");
@@ -129,8 +130,8 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				s.Execute("PreviousAction");
 				Assert.Equal("K1003 16,848.68 CHF", s.Get(() => p.PersonalAccountEditPanel.Text + " " + p.PersonalAccountBalanceCurrencyAmountPanel.CaptionLabel.Text));
 				Assert.Equal(accounts, Column(s, p.NominalAccountSplitPanel1.Grid, 0));
-				// The VAT of the invoice less that of its down payments (899.17 - 374.65 - 149.86).
-				Assert.Equal("374.66", s.Get(() => p.VatNumberField.Text));
+				// As after Accept: the VAT of the invoice less that of its down payments (899.17 - 374.65 - 149.86).
+				Assert.Equal(new[] { "374.66", "374.66" }, new[] { vat, s.Get(() => p.VatNumberField.Text) });
 				TVOpenItemCallbackListFrame items = s.Get(() => AppSession.Find<TVOpenItemCallbackListFrame>(SplitPage(s, "Down Payments")));
 				Assert.Equal("A-2026-17", s.Get(() => items.OrderNumberEdit.Text));
 				Assert.Empty(Column(s, items.Grid, 2).Where(c => c != ""));
