@@ -134,7 +134,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.Equal(new[] { "374.66", "374.66" }, new[] { vat, s.Get(() => p.VatNumberField.Text) });
 				TVOpenItemCallbackListFrame items = s.Get(() => AppSession.Find<TVOpenItemCallbackListFrame>(SplitPage(s, "Down Payments")));
 				Assert.Equal("A-2026-17", s.Get(() => items.OrderNumberEdit.Text));
-				Assert.Empty(Column(s, items.Grid, 2).Where(c => c != ""));
+				Assert.All(Column(s, items.Grid, 2), c => Assert.Equal("", c));
 				s.Execute("NextAction");
 				Assert.Equal("K1000 3,500.82 CHF", s.Get(() => p.PersonalAccountEditPanel.Text + " " + p.PersonalAccountBalanceCurrencyAmountPanel.CaptionLabel.Text));
 			}
