@@ -42,14 +42,15 @@ namespace NomledgerWrapper {
 		public string GetCompanyId() { return Data.Get("CompanyId"); }
 		public VDate GetDate() { return GetVDate("Date"); }
 
-		private IEnumerable<Record> Transactions() {
+		/// <summary>The batch's transactions, the cancelled ones only when cancelledToo.</summary>
+		private IEnumerable<Record> Transactions(bool cancelledToo = false) {
 			string id = Data.Id;
-			return id == "" ? Enumerable.Empty<Record>() : Store.Where("transactions", r => r.Get("BatchId") == id && !r.GetBool("Cancelled"));
+			return id == "" ? Enumerable.Empty<Record>() : Store.Where("transactions", r => r.Get("BatchId") == id && (cancelledToo || !r.GetBool("Cancelled")));
 		}
 
 		public int GetTransactionCount() { return Transactions().Count(); }
 		/// <summary>Whether any transaction names the batch, cancelled or not.</summary>
-		public bool HasTransactions() { return Data.Id != "" && Store.Where("transactions", r => r.Get("BatchId") == Data.Id).Any(); }
+		public bool HasTransactions() { return Transactions(true).Any(); }
 		public VFixed GetTotal() { return new VFixed(Total(Transactions())); }
 		/// <summary>The total of a batch's transactions in base currency, credit notes subtracted.</summary>
 		public static decimal Total(IEnumerable<Record> transactions) { return transactions.Sum(r => (r.GetBool("Invoice") ? 1 : -1) * r.GetDecimal("BaseTotal")); }
