@@ -334,7 +334,8 @@ namespace VInvoiceOrCreditNoteTransaction
 
     /// <summary>
     /// An empty detail field clears the account even during a controller update; a search needs a
-    /// normal, current state.
+    /// changed text and a normal, current state, so leaving the field does not set the account's
+    /// defaults again over what was entered since.
     /// </summary>
     public void PersonalAccountDetailEditPanelPanelExit()
     {
@@ -342,7 +343,7 @@ namespace VInvoiceOrCreditNoteTransaction
       {
         ClearPersonalAccount();
       }
-      else if (!mDocumentController.IsInUpdate() && IsCurrentState())
+      else if (!mDocumentController.IsInUpdate() && IsCurrentState() && mFrame.PersonalAccountDetailEditPanel.IsChanged())
       {
         SearchPersonalAccount(false, false);
       }

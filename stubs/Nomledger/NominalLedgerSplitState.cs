@@ -37,7 +37,7 @@ namespace Nomledger {
 		private ConversionRate mRate, mTaxRate;
 		private TransactionType mType = TransactionType.TRANSACTION_TYPE_INV;
 		private bool mFirstDebit = true, mFirstSet, mAutoLine, mEditable = true, mShowCurrency, mDiscountable;
-		private bool mTaxInBaseEnabled, mFinalInvoice, mDownPaymentRequest;
+		private bool mFinalInvoice, mDownPaymentRequest;
 		private decimal mDiscount;
 		private bool mRefreshPending;
 
@@ -74,7 +74,7 @@ namespace Nomledger {
 		public void SetForeignCurrencyRate(ForeignCurrencyRate rate) { mRate = rate == null ? null : rate.GetConversionRate(); if (rate != null) mCurrency = rate.GetCurrency(); }
 		public void SetConversionRateForTaxEntry(ConversionRate rate) { mTaxRate = rate == null ? null : new ConversionRate(rate.GetRate(), rate.IsInverseRate()); }
 		public ConversionRate GetConversionRateForTaxEntry() { return mTaxRate ?? mRate ?? new ConversionRate(new VFixed(1), false); }
-		public void SetTaxAmountInBaseCurrencyIsEnabled(bool enabled) { mTaxInBaseEnabled = enabled; UpdateAllBaseAmounts(); }
+		public void SetTaxAmountInBaseCurrencyIsEnabled(bool enabled) { UpdateAllBaseAmounts(); }
 
 		public void SetValidTaxCodeWithAccountStringList(VPersonalAccStringLists.InvoiceTaxCodeWithAccountStringList list) {
 			mTaxCodes = list;
@@ -281,7 +281,7 @@ namespace Nomledger {
 			Fill();
 		}
 		public void UpdateAllBaseAmounts() {
-			foreach (NominalLedgerEntry e in mTaxEntries) SetBase(e, mTaxInBaseEnabled ? GetConversionRateForTaxEntry() : mRate);
+			foreach (NominalLedgerEntry e in mTaxEntries) SetBase(e, GetConversionRateForTaxEntry());
 			UpdateBaseAmounts();
 		}
 

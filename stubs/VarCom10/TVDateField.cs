@@ -31,7 +31,8 @@ namespace VarCom10 {
 		/// <summary>Whether the date differs from the one last set by code.</summary>
 		public bool IsChanged() { return VCellFormatter.ParseDate(mBox.Text) != mFilled; }
 
-		private void Fill(DateTime? date) { Text = date == null ? "" : VCellFormatter.FormatDate(date.Value); }
+		/// <summary>A date set by code that the field already shows leaves the field, and whether it is changed, as it is.</summary>
+		private void Fill(DateTime? date) { if (date != VCellFormatter.ParseDate(mBox.Text)) Text = date == null ? "" : VCellFormatter.FormatDate(date.Value); }
 
 		/// <summary>A readable entry is shown in the standard form on leaving.</summary>
 		protected override void OnLeave(EventArgs e) {

@@ -205,6 +205,86 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
+		/// <summary>Opens C2 (PLN) on a new entry of Kowalski (K1000) for 1230 EUR with the 23 % tax code.</summary>
+		private static TVInvoiceOrCreditNoteTransactionDetailPanel EnterPolishEuroInvoice(AppSession s)
+		{
+			s.Run(() => s.Form.FirmaComboBox.SelectedIndex = s.Form.FirmaComboBox.Items.IndexOf("Wisla Handel Sp. z o.o."));
+			s.Idle();
+			var p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
+			s.Type(p.PersonalAccountEditPanel, "K1000");
+			s.Type(p.VForeignAmountRateBaseAmountPanel1.AmountEdit, "1230");
+			ComboBox currency = p.VForeignAmountRateBaseAmountPanel1.CurrencyComboBox;
+			s.Run(() =>
+			{
+				currency.SelectedIndex = currency.Items.IndexOf("EUR");
+				typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(currency, new object[] { EventArgs.Empty });
+			});
+			s.Idle();
+			return p;
+		}
+
+		/// <summary>The tax rate, the exchange rate and the header's VAT in PLN.</summary>
+		private static string[] Rates(AppSession s, TVInvoiceOrCreditNoteTransactionDetailPanel p)
+		{
+			return s.Get(() => new[] { p.TaxRateNumberField.Text, p.VForeignAmountRateBaseAmountPanel1.RateEdit.Text, p.VatCurrencyAmountPanel.CaptionLabel.Text });
+		}
+
+		/// <summary>The VAT in PLN is 230 EUR at the tax rate, not at the exchange rate, in the header and in the stored tax line.</summary>
+		[Fact]
+		public void PolishVatInBaseCurrencyFollowsTheTaxRate()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				var p = EnterPolishEuroInvoice(s);
+				Assert.Equal(new[] { "4.249000", "4.250000", "977.27 PLN" }, Rates(s, p));
+				s.Type(p.TaxRateNumberField, "4.3");
+				Assert.Equal("989.00 PLN", s.Get(() => p.VatCurrencyAmountPanel.CaptionLabel.Text));
+				s.Execute("SaveAction");
+				Record saved = Store.Table("transactions").Last();
+				Record tax = Store.Where("transactionentries", e => e.Get("TransactionId") == saved.Id && e.Get("Kind") == "T").Single();
+				Assert.Equal(new[] { 230m, 989m }, new[] { tax.GetDecimal("Credit"), tax.GetDecimal("BaseCredit") });
+			}
+		}
+
+		/// <summary>A tax date the user enters gives the tax-office rate of that date and the VAT in PLN at it.</summary>
+		[Fact]
+		public void PolishTaxDateGivesTheTaxRateOfThatDate()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				var p = EnterPolishEuroInvoice(s);
+				s.Type(p.TaxDateField, "05.12.2026");
+				Assert.Equal(new[] { "4.258000", "4.250000", "979.34 PLN" }, Rates(s, p));
+			}
+		}
+
+		/// <summary>
+		/// A QR bill with a QR reference read while the cursor is in the supplier's short name (where tabbing from the code
+		/// leaves it): moving on from the name keeps the slip payment of the bill, and the entry is saved with it.
+		/// </summary>
+		[Fact]
+		public void QrBillKeepsItsSlipPaymentWhenTheCursorLeavesTheSupplierName()
+		{
+			const string QRBill = "SPC\n0200\n1\nCH4431999123000889012\nS\nPapeterie Zürcher AG\nLimmatquai\n52\n8001\nZürich\nCH\n\n\n\n\n\n\n\n"
+				+ "1234.50\nCHF\nS\nAlpen Handel AG\nBahnhofstrasse\n1\n8001\nZürich\nCH\nQRR\n210000000003139471430009017\nRechnung 4711\nEPD";
+			using (AppSession s = new AppSession("payable"))
+			{
+				var p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
+				s.Run(() => p.PersonalAccountDetailEditPanel.Focus());
+				s.AnswerWith(DialogResult.None);
+				s.Run(() => s.Form.BeginInvoke(new Action(() => s.Form.InputSwissQRCodeToolButton.PerformClick())));
+				s.Idle();
+				var dialog = s.Get(() => Application.OpenForms.OfType<VPersonalAccountDialogs.TInputSwissQRCodeDialog>().Single(d => d.Visible));
+				s.Run(() => { dialog.QRCodeMemo.Text = QRBill; dialog.OkButton.PerformClick(); });
+				s.Idle();
+				s.Run(() => AppSession.Leave(p.PersonalAccountDetailEditPanel));
+				Assert.Equal(new[] { "L2000", "ESR payment slip", "PC payments" }, s.Get(() => new[] { p.PersonalAccountEditPanel.Text, p.TypeOfPayment1ComboBox.Text, p.Bank1ComboBox.Text }));
+				s.AnswerWith(DialogResult.No);
+				s.Execute("SaveAction");
+				Assert.Equal("ESR", Store.Table("transactions").Last().Get("PaymentType"));
+			}
+		}
+
 		[Fact]
 		public void OverdrawnCustomerShowsItsBalanceAgainstTheLimitAndItsNotes()
 		{
