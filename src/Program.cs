@@ -97,7 +97,18 @@ namespace VInvoiceOrCreditNoteTransaction
 				else if (arg.StartsWith("ReferenceNumber="))
 					form.SetParameterValue("ReferenceNumber", arg.Substring("ReferenceNumber=".Length));
 				else
+				{
 					form.TransactionSearchObjectDetails.ObjectID = arg;
+					// As a jump from another program opens it: in the company of the transaction (an
+					// unknown one is said when the form loads it).
+					try
+					{
+						form.FirmaComboBox.SelectCompany(PersonalAccWrapper.InvoiceOrCreditNoteTransaction.GetInvoiceOrCreditNoteTransaction(arg).GetCompanyId());
+					}
+					catch (BaseWrapper.VException)
+					{
+					}
+				}
 			}
 			form.MdiParent = this;
 			IntPtr handle = form.Handle;

@@ -103,12 +103,14 @@ namespace Nomledger {
 			RemovePos(mPos);
 		}
 
+		/// <summary>Adds the batch and selects it; the actions follow the new row (also when the update of the actions asked for it).</summary>
 		private void Add(Batch batch) {
 			if (mBos.Count > 0) mGrid.AppendRow(true);
 			mBos.Add(batch);
 			mPos = mBos.Count - 1;
 			using (new Guard(mDocumentController)) FillData();
 			SelectPos(mPos);
+			mDocumentController.UpdateActions();
 		}
 
 		/// <summary>Selects the batch (found by its id; an unsaved one is added again).</summary>

@@ -13,10 +13,12 @@ namespace VarCom10 {
 		}
 		public override object GetSelectedObject() { return mBo; }
 
-		public override bool IsFirstItem() { return mNavigator == null || mNavigator.IsFirst(); }
+		/// <summary>Whether the object shown is a new one beside the navigator's selection: Previous then shows that selection.</summary>
+		private bool IsBesideSelection() { object selected = mNavigator.GetSelected(); return selected != null && !ReferenceEquals(selected, mBo); }
+		public override bool IsFirstItem() { return mNavigator == null || (mNavigator.IsFirst() && !IsBesideSelection()); }
 		public override bool IsLastItem() { return mNavigator == null || mNavigator.IsLast(); }
 		public override void FirstItem() { Move(() => mNavigator.First()); }
-		public override void PreviousItem() { Move(() => mNavigator.Previous()); }
+		public override void PreviousItem() { Move(() => { if (!IsBesideSelection()) mNavigator.Previous(); }); }
 		public override void NextItem() { Move(() => mNavigator.Next()); }
 		public override void LastItem() { Move(() => mNavigator.Last()); }
 

@@ -14,6 +14,7 @@ namespace VarCom10 {
 		private readonly Dictionary<string, object> mStringLists = new Dictionary<string, object>();
 		private int mUpdateCount;
 		private bool mInUpdateActions;
+		private bool mUpdateAgain;
 		private bool mEnterPressed;
 		private VarCom10.TVCompanyComboBox mCompanyComboBox;
 		private int mCompanyIndex = -1;
@@ -89,7 +90,9 @@ namespace VarCom10 {
 			UpdateActions();
 		}
 
+		/// <summary>Refreshes the actions; one asked for while they are refreshed (the update changed a selection) follows it.</summary>
 		public void UpdateActions() {
+			mUpdateAgain = mInUpdateActions;
 			if (mInUpdateActions) return;
 			mInUpdateActions = true;
 			try {
@@ -98,6 +101,7 @@ namespace VarCom10 {
 			} finally {
 				mInUpdateActions = false;
 			}
+			if (mUpdateAgain) UpdateActions();
 		}
 
 		public void BeginUpdate() { mUpdateCount++; }
@@ -117,11 +121,12 @@ namespace VarCom10 {
 		public string GetParameterValue(ref string name) { return mDocument?.GetParameterValue(name) ?? ""; }
 		public void ClearParameter() { mDocument?.ClearParameterValues(); }
 
-		/// <summary>Takes the company box (it lists the companies) and selects the user's setting "Company" or the first company.</summary>
+		/// <summary>Takes the company box (it lists the companies): the company the document was opened in (as a jump selects
+		/// it), else the user's setting "Company", else the first company.</summary>
 		public void InitCompanyComboBox(VarCom10.TVCompanyComboBox comboBox) {
 			mCompanyComboBox = comboBox;
 			string company = FrameworkWrapper.Setting.GetUserSetting("Company");
-			if (company.Length > 0) comboBox.SelectCompany(company);
+			if (company.Length > 0 && comboBox.SelectedIndex < 0) comboBox.SelectCompany(company);
 			if (comboBox.SelectedIndex < 0 && comboBox.Items.Count > 0) comboBox.SelectedIndex = 0;
 			mCompanyIndex = comboBox.SelectedIndex;
 			comboBox.SelectedIndexChanged += CompanyComboBoxChanged;

@@ -127,6 +127,8 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.Empty(Store.Where("transactionentries", e => e.Get("TransactionId") == second.Id && e.Get("Kind") == "D"));
 				Assert.Equal(1000m, Store.Where("openitems", o => o.Get("TransactionId") == second.Id).Single().GetDecimal("OpenAmount"));
 
+				// From the blank entry that follows, Previous shows the saved one, then the one before.
+				s.Execute("PreviousAction");
 				s.Execute("PreviousAction");
 				Assert.Equal("K1003 16,848.68 CHF", s.Get(() => p.PersonalAccountEditPanel.Text + " " + p.PersonalAccountBalanceCurrencyAmountPanel.CaptionLabel.Text));
 				Assert.Equal(accounts, Column(s, p.NominalAccountSplitPanel1.Grid, 0));

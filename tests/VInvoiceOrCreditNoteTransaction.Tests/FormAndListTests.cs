@@ -221,6 +221,22 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 		}
 
 		[Fact]
+		public void PreviousFromANewEntryShowsTheEntryItWasCreatedOn()
+		{
+			using (AppSession app = new AppSession("receivable"))
+			{
+				OpenBatch(app, 0);
+				app.Execute("DetailAction");
+				app.Execute("NewAction");
+				Assert.Equal("", app.Get(() => Detail(app).ReferenceEdit.Text));
+				Assert.True(app.IsEnabled("PreviousAction"));
+				app.Execute("PreviousAction");
+				Assert.Equal("RE26-0101", app.Get(() => Detail(app).ReferenceEdit.Text));
+				Assert.False(app.IsEnabled("PreviousAction"));
+			}
+		}
+
+		[Fact]
 		public void EachEntryShowsTheDiscountOfItsOwnTermAndANewOneNone()
 		{
 			using (AppSession app = new AppSession("receivable"))
@@ -310,6 +326,27 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				// The total in base currency, the credit note subtracted, as the list of the batch shows it.
 				Assert.Contains("Total: 20850.87", printed);
 				Assert.Equal("20850.87", Cell(app, Batches(app), 4, 0));
+			}
+		}
+
+		[Fact]
+		public void AfterTheLastBatchIsDeletedTheNewBatchOpens()
+		{
+			using (AppSession app = new AppSession("payable"))
+			{
+				app.AnswerWith(DialogResult.Yes);
+				app.Run(() => app.Form.FirmaComboBox.SelectedIndex = 1);
+				app.Idle();
+				app.Execute("DetailAction");
+				app.Execute("DeleteAction");
+				app.Execute("DeleteAction");
+				app.Execute("BackAction");
+				app.Execute("DeleteAction");
+				Assert.Null(Stubs.Store.Get("batches", "B5"));
+				Assert.Equal("", Cell(app, Batches(app), 0, Selected(app, Batches(app))));
+				Assert.True(app.IsEnabled("DetailAction"));
+				app.Execute("DetailAction");
+				Assert.Equal(0, Page(app));
 			}
 		}
 
@@ -411,6 +448,15 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			{
 				app.Idle();
 				Assert.Contains("The transaction does not exist.", app.Questions);
+			}
+			// A transaction of another company opens in its own company.
+			using (AppSession app = new AppSession("receivable", "T318"))
+			{
+				app.Idle();
+				Assert.Equal("Brook Trading Ltd", app.Get(() => app.Form.FirmaComboBox.Text));
+				Assert.Equal(new[] { "GBP", "19,460.05 GBP" }, app.Get(() => new[] { Detail(app).VForeignAmountRateBaseAmountPanel1.CurrencyComboBox.Text, Detail(app).PersonalAccountBalanceCurrencyAmountPanel.CaptionLabel.Text }));
+				Assert.Equal("3343.26", Cell(app, Detail(app).NominalAccountSplitPanel1.Grid, 3, 1));
+				Assert.DoesNotContain(app.Questions, q => q.StartsWith("The term of payment"));
 			}
 		}
 

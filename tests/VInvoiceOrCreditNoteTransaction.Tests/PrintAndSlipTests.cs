@@ -52,7 +52,8 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.Equal("210000000003139471430009017", s.Get(() => f.InvoiceOrCreditNoteTransactionDetailFrame_0.ReferenceNumberEdit.Text));
 				Assert.True(s.IsEnabled("PrintAction"));
 
-				s.Run(() => f.PrintTransactionAction1.PerformClick());
+				// The first print, before any choice, prints the posting documents.
+				s.Execute("PrintAction");
 				string[] posting = File.ReadAllLines(Path.Combine(folder, "PDT_POSTINGS_T9.txt"));
 				Assert.Equal("PDT_POSTINGS", posting[0]);
 				Assert.Contains("ReferenceNumber: 210000000003139471430009017", posting);
