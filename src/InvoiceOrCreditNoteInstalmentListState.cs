@@ -386,6 +386,15 @@ namespace VInvoiceOrCreditNoteTransaction
 			}
 		}
 
+		/// <summary>
+		/// A changed row is a change of the entry, so the entry can be saved.
+		/// </summary>
+		public override void EnableSave()
+		{
+			base.EnableSave();
+			mParent.EnableSave();
+		}
+
 		public override void UpdateActions()
 		{
 			mFrame.NewAction.Enabled = IsCreateable();

@@ -140,6 +140,22 @@ namespace PersonalAccWrapper {
 			}
 		}
 
+		/// <summary>Undoes SettleDownPayments: the down-payment open items and requests this final invoice settled are open again.</summary>
+		private void ReleaseDownPayments() {
+			foreach (Record o in Store.Where("openitems", o => o.Get("SettledBy") == R.Id)) {
+				o.Set("OpenAmount", o.GetDecimal("Amount"));
+				o.Set("BaseOpenAmount", o.GetDecimal("BaseAmount"));
+				o.Set("SettledBy", "");
+			}
+			foreach (Record q in Store.Where("downpaymentrequests", q => q.Get("FinalInvoiceId") == R.Id)) {
+				q.Set("OpenAmount", q.GetDecimal("OriginalAmount"));
+				q.Set("FinalInvoiceId", "");
+			}
+		}
+
+		/// <summary>The items its lines wrote on the nominal account kept by open items.</summary>
+		private List<Record> NLOpenItems() { return Store.Where("nlopenitems", o => o.Get("TransactionId") == R.Id).ToList(); }
+
 		public void Delete() { Remove(false, null, ""); }
 		/// <summary>Deletes, or cancels at the date when one is given (for a journalized transaction); allocations stop it.</summary>
 		public void Delete(VDate cancelDate, ObjectID financialYearOid) { Remove(false, PaData.D(cancelDate), PaData.S(financialYearOid)); }
@@ -149,22 +165,27 @@ namespace PersonalAccWrapper {
 		private void Remove(bool resetAllocation, DateTime? cancelDate, string financialYearId) {
 			if (IsNew()) return;
 			List<Record> items = OpenItems();
-			if (!resetAllocation && items.Any(IsAllocated)) throw PaData.Error("Transaction", 326);
+			if (!resetAllocation && (items.Any(IsAllocated) || NLOpenItems().Any(o => o.GetDecimal("OpenAmount") != o.GetDecimal("Amount")))) throw PaData.Error("Transaction", 326);
 			if (cancelDate.HasValue) { CancelAt(cancelDate.Value, financialYearId); return; }
 			if (IsJournalized()) throw PaData.Error("Transaction", 416);
+			ReleaseDownPayments();
 			foreach (Record o in items) Store.Delete("openitems", o.Id);
+			foreach (Record o in NLOpenItems()) Store.Delete("nlopenitems", o.Id);
 			Store.Table("transactionentries").RemoveAll(e => e.Get("TransactionId") == R.Id);
 			Store.Delete("transactions", R.Id);
 			sKept.Remove(R.Id);
 			R.Id = "";
 		}
 
-		/// <summary>Cancels (reverses) the transaction at a date of an open financial year: it is marked cancelled and its open items are closed.</summary>
+		/// <summary>Cancels (reverses) the transaction at a date of an open financial year: it is marked cancelled, its open items are closed
+		/// and the down payments it settled are open again.</summary>
 		private void CancelAt(DateTime date, string financialYearId) {
 			if (IsCancelled()) throw PaData.Error("Transaction", 417);
 			FinancialYear year = FinancialYear.GetFinancialYear(financialYearId);
 			if (year == null || !year.Contains(new VDate(date)) || year.IsClosed()) throw PaData.Error("Transaction", 418);
 			foreach (Record o in OpenItems()) { o.Set("OpenAmount", 0m); o.Set("BaseOpenAmount", 0m); o.Set("Allocated", false); }
+			foreach (Record o in NLOpenItems()) o.Set("OpenAmount", 0m);
+			ReleaseDownPayments();
 			R.Set("Cancelled", true);
 			R.Set("CancelDate", date);
 			R.Set("CancelFinancialYearId", financialYearId);

@@ -1,6 +1,6 @@
 // Replacement of the VNLAccountOpenItem library for this module: the open items of a nominal account that is kept by open items
 // (the company's intermediate account of its finance setup). Table nlopenitems (Id, CompanyId, AccountId, TransactionId, Date,
-// ReferenceNumber, Description, Amount: debit positive, credit negative, OpenAmount); an allocation closes open items against each
+// ReferenceNumber, Description, Amount in the base currency: debit positive, credit negative, OpenAmount); an allocation closes open items against each
 // other, table nlallocations (Id, CompanyId, AccountId, Date, Items: "id=amount;...", Adjustment, Description). Both start empty.
 using System;
 using System.Collections.Generic;
@@ -45,7 +45,7 @@ namespace VNLAccountOpenItem {
 			if (account == null || old.Any(r => r.GetDecimal("OpenAmount") != r.GetDecimal("Amount"))) return;
 			foreach (Record r in old) Store.Delete("nlopenitems", r.Id);
 			foreach (NominalLedgerEntry e in transaction.GetNominalLedgerEntries().Where(e => e.Data.Get("AccountId") == account.Id)) {
-				decimal amount = e.GetDebit().ToDecimal() - e.GetCredit().ToDecimal();
+				decimal amount = e.GetBaseDebit().ToDecimal() - e.GetBaseCredit().ToDecimal();
 				if (amount == 0m) continue;
 				Record row = new Record();
 				row.Set("CompanyId", transaction.GetCompanyId());

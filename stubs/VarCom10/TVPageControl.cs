@@ -33,7 +33,10 @@ namespace VarCom10 {
 					if (TabPages.Contains(p)) index++;
 				}
 			else index = TabPages.Count;
+			// The page shown stays selected (Mono would keep the selected number, its tab then naming the new page).
+			TabPage shown = SelectedTab;
 			TabPages.Insert(index, page);
+			if (shown != null) SelectedTab = shown;
 		}
 	}
 }

@@ -54,6 +54,20 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			return s.Get(() => grid.GetCellValueAsString(col, row));
 		}
 
+		/// <summary>Back to the batch list, the first batch shown and its transaction in the row opened; returns the transaction list.</summary>
+		private static VStateGrid OpenTransaction(AppSession s, int row)
+		{
+			VStateGrid batches = s.Form.BatchListPanel1.Grid, list = s.Form.VInvoiceOrCreditNoteTransactionListFrame1.Grid;
+			s.Execute("BackAction");
+			s.Execute("BackAction");
+			s.Run(() => batches.CurrentCell = batches.Rows[0].Cells[1]);
+			s.Execute("DetailAction");
+			s.Idle(500);
+			s.Run(() => list.CurrentCell = list.Rows[row].Cells[1]);
+			s.Execute("DetailAction");
+			return list;
+		}
+
 		private static Stubs.Record Saved(AppSession s, string reference)
 		{
 			s.AnswerWith(DialogResult.OK);
@@ -219,19 +233,55 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 		}
 
 		[Fact]
+		public void SavedInstalmentRowKeepsItsDiscountAndAGridEditEnablesSave()
+		{
+			TVInvoiceOrCreditNoteTransactionDetailPanel p;
+			using (AppSession s = Enter("receivable", "K1003", "900", out p))
+			{
+				s.Type(p.ValueDateDateField, "14.12.2026");
+				s.Type(p.ReferenceEdit, "INST-D");
+				s.Run(() => p.PageControl1.SelectedTab = p.InstalmentTabSheet);
+				VStateGrid grid = p.InstalmentListFrame.Grid;
+				s.Type(p.NumberOfRatesNumberField, "3", grid);
+				s.Run(() => { grid.CurrentCell = grid.Rows[1].Cells[2]; grid.Pick(2, 1, 1); });
+				Func<string[]> discount = () => Enumerable.Range(2, 4).Select(c => Cell(s, grid, c, 1).Trim()).ToArray();
+				Assert.Equal(new[] { "10-2", "10", "2.000", "24.12.2026" }, discount());
+				Saved(s, "INST-D");
+				s.Execute("BackAction");
+				s.Run(() => s.Form.VInvoiceOrCreditNoteTransactionListFrame1.Grid.CurrentCell = s.Form.VInvoiceOrCreditNoteTransactionListFrame1.Grid.Rows[0].Cells[1]);
+				s.Execute("DetailAction");
+				s.Run(() => p.PageControl1.SelectedTab = p.InstalmentTabSheet);
+				Assert.Equal(new[] { "10-2", "10", "2.000", "24.12.2026" }, discount());
+				Assert.False(s.IsEnabled("SaveAction"));
+				EditCell(s, grid, 12, 2, "20.03.2027");
+				Assert.True(s.IsEnabled("SaveAction"));
+			}
+		}
+
+		[Fact]
+		public void InstalmentPageComingBackLeavesTheSelectedTabsPageShown()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				TVInvoiceOrCreditNoteTransactionDetailPanel p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
+				VStateGrid list = OpenTransaction(s, 2);
+				s.Run(() => p.PageControl1.SelectedTab = p.InstalmentTabSheet);
+				s.Execute("NewAction");
+				s.Execute("BackAction");
+				s.Run(() => list.CurrentCell = list.Rows[2].Cells[1]);
+				s.Execute("DetailAction");
+				Assert.Equal("RE26-0103 True", s.Get(() => p.ReferenceEdit.Text + " " + p.PageControl1.TabPages.Contains(p.InstalmentTabSheet)));
+				Assert.Equal(new[] { s.Get(() => p.PageControl1.SelectedTab.Name) }, s.Get(() => p.PageControl1.TabPages.Cast<TabPage>().Where(t => t.Visible).Select(t => t.Name).ToArray()));
+			}
+		}
+
+		[Fact]
 		public void NextToAnInstalmentEntryHidesTheDueDateAndPreviousShowsItAgain()
 		{
 			using (AppSession s = new AppSession("receivable"))
 			{
 				TVInvoiceOrCreditNoteTransactionDetailPanel p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
-				VStateGrid batches = s.Form.BatchListPanel1.Grid, list = s.Form.VInvoiceOrCreditNoteTransactionListFrame1.Grid;
-				s.Execute("BackAction");
-				s.Execute("BackAction");
-				s.Run(() => batches.CurrentCell = batches.Rows[0].Cells[1]);
-				s.Execute("DetailAction");
-				s.Idle(500);
-				s.Run(() => list.CurrentCell = list.Rows[1].Cells[1]);
-				s.Execute("DetailAction");
+				OpenTransaction(s, 1);
 				s.Execute("NextAction");
 				Func<string> view = () => s.Get(() => p.ReferenceEdit.Text + " " + p.PageControl1.TabPages.Contains(p.InstalmentTabSheet) + " " + p.DueDateDateField.Visible);
 				Assert.Equal("RE26-0103 True False", view());

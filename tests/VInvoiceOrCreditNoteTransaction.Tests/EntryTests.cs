@@ -341,6 +341,78 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
+		[Fact]
+		public void DeletingOrCancellingAFinalInvoiceOpensItsDownPaymentsAgainUnlessItsLedgerItemIsAllocated()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				TVInvoiceOrCreditNoteTransactionDetailPanel p = Panel(s);
+				var allocation = s.Form.NLAccountOpenItemAllocationListPanel1;
+				string[] downPayments = { "AZ26-0011", "AZ26-0014" };
+				string before = EnterFinalInvoice(s, p);
+				// A new final invoice of the order: the account's balance as before the save, both down payments listed.
+				Action openAgain = () =>
+				{
+					s.Execute("NewAction");
+					Assert.Equal(before, EnterFinalInvoice(s, p));
+					Assert.Equal(downPayments, Column(s, FinalInvoiceList<TVOpenItemCallbackListFrame>(s, "Down Payments").Grid, "Reference Number"));
+				};
+				Func<bool, Record> saveAndOpen = allocate =>
+				{
+					Accept(s);
+					s.Execute("SaveAction");
+					Record saved = Store.Table("transactions").Last();
+					// On the allocation list the save opens, the down payment AZ26-0014 and the invoice's item on 1190 are allocated,
+					// the rate difference as adjustment.
+					if (allocate)
+					{
+						s.Run(() => { Click(allocation.Grid, 0, 1); Click(allocation.Grid, 0, 2); allocation.AllocateButton.PerformClick(); });
+						s.Idle();
+						s.Run(() => AppSession.Find<VNLAccountOpenItem.TVNLAccountAllocationAdjustmentDetailPanel>(s.Form).OkButton.PerformClick());
+						s.Idle();
+						s.Run(() => s.Form.NLAccountOpenItemAllocationDetailPanel1.BackButton.PerformClick());
+					}
+					s.Execute("BackAction");
+					s.Execute("BackAction");
+					OpenTransaction(s, s.Get(() => s.Form.VInvoiceOrCreditNoteTransactionListFrame1.Grid.Rows.Count) - 1);
+					Assert.Equal(saved.Get("SequenceNumber"), s.Get(() => p.SequenceNumberEdit.Text));
+					return saved;
+				};
+				Record first = saveAndOpen(false);
+				s.Execute("DeleteAction");
+				Assert.Null(Store.Get("transactions", first.Id));
+				Assert.Empty(Store.Where("nlopenitems", i => i.Get("TransactionId") == first.Id));
+				openAgain();
+
+				// A cancel reverses it: its down payments are open again too.
+				Record second = saveAndOpen(false);
+				s.AnswerWith(DialogResult.OK);
+				s.Run(() => s.Form.ReverseTransactionAction.DoExecute());
+				s.Idle();
+				Assert.True(Store.Get("transactions", second.Id).GetBool("Cancelled"));
+				s.Execute("BackAction");
+				openAgain();
+
+				Record third = saveAndOpen(true);
+				s.Execute("DeleteAction");
+				Assert.Equal("The transaction has allocated payments.", s.Questions.Last());
+				Assert.NotNull(Store.Get("transactions", third.Id));
+			}
+		}
+
+		[Fact]
+		public void LedgerItemsOfAEuroFinalInvoiceHoldTheBaseAmounts()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				EnterFinalInvoice(s, Panel(s));
+				Accept(s);
+				s.Execute("SaveAction");
+				// The allocation list the save opens: the received down payments and the invoice's line for AZ26-0014 (1850.14 EUR at 0.931), in CHF.
+				Assert.Equal(new[] { "-4347.83", "-1739.13", "1722.48" }, Column(s, s.Form.NLAccountOpenItemAllocationListPanel1.Grid, "Open"));
+			}
+		}
+
 		// ---- CheckValues: what a save refuses
 
 		[Fact]
@@ -367,6 +439,49 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 		}
 
 		// ---- helpers
+
+		/// <summary>A final invoice of Lumière SA (K1003) on order A-2026-17 whose down payments are reloaded; returns the account's balance shown.</summary>
+		private static string EnterFinalInvoice(AppSession s, TVInvoiceOrCreditNoteTransactionDetailPanel p)
+		{
+			s.Type(p.PersonalAccountEditPanel, "K1003");
+			s.Type(p.VForeignAmountRateBaseAmountPanel1.AmountEdit, "12000");
+			s.Run(() => { p.TransactionTypeComboBox.Focus(); p.TransactionTypeComboBox.SelectedIndex = 2; AppSession.Leave(p.TransactionTypeComboBox); });
+			s.Type(p.ProcessIdEdit, "A-2026-17");
+			s.Idle();
+			s.Run(() => FinalInvoiceList<TVOpenItemCallbackListFrame>(s, "Down Payments").ReloadBitBtn.PerformClick());
+			s.Idle();
+			return s.Get(() => p.PersonalAccountBalanceCurrencyAmountPanel.CaptionLabel.Text);
+		}
+
+		/// <summary>Ticks the down payment AZ26-0014 and the request AF26-0035 and accepts them into the split.</summary>
+		private static void Accept(AppSession s)
+		{
+			s.Run(() => Click(FinalInvoiceList<TVOpenItemCallbackListFrame>(s, "Down Payments").Grid, 13, 1));
+			TVDownPaymentRequestDataCallbackListFrame requests = FinalInvoiceList<TVDownPaymentRequestDataCallbackListFrame>(s, "Down Payment Request Data");
+			s.Run(() => requests.ReloadBitBtn.PerformClick());
+			s.Idle();
+			s.Run(() => Click(requests.Grid, 12, 1));
+			s.Run(() => FinalInvoiceList<TVOpenItemCallbackListFrame>(s, "Down Payments").AcceptButton.PerformClick());
+			s.Idle();
+		}
+
+		/// <summary>Clicks the split's tab and returns the list on it.</summary>
+		private static T FinalInvoiceList<T>(AppSession s, string tab) where T : Control
+		{
+			return s.Get(() =>
+			{
+				VarCom10.TVPageControl pages = Panel(s).NominalAccountSplitPanel1.PageControl1;
+				pages.SelectedTab = pages.TabPages.Cast<TabPage>().First(t => t.Text == tab);
+				return AppSession.Find<T>(pages.SelectedTab);
+			});
+		}
+
+		/// <summary>A left click on a grid cell, as a user ticks a row.</summary>
+		private static void Click(DataGridView grid, int col, int row)
+		{
+			typeof(DataGridView).GetMethod("OnCellMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+				.Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(col, row, 2, 2, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0)) });
+		}
 
 		private static TVInvoiceOrCreditNoteTransactionDetailPanel Panel(AppSession s)
 		{
