@@ -150,17 +150,20 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				EnterFinalInvoiceWithDownPayments(s);
 				s.Execute("SaveAction");
 				var list = s.Form.NLAccountOpenItemAllocationListPanel1;
-				// The received down payments credited 1190; the final invoice debits it again.
-				Assert.Equal(new[] { "-4625.35", "-1850.14", "4625.35", "1850.14" }, Column(s, list.Grid, 6));
+				// The received down payments credited 1190; the final invoice debits it again, in CHF at its own rate.
+				Assert.Equal(new[] { "-4347.83", "-1739.13", "4306.20", "1722.48" }, Column(s, list.Grid, 6));
 				Assert.False(s.Get(() => s.Form.OpenNLAllocationAction.Enabled));
 				s.Run(() => { for (int row = 0; row < 4; row++) ClickCell(list.Grid, 0, row); });
 				s.Run(() => list.AllocateButton.PerformClick());
 				s.Idle();
+				// The rate difference is allocated as an adjustment.
+				s.Run(() => AppSession.Find<VNLAccountOpenItem.TVNLAccountAllocationAdjustmentDetailPanel>(s.Form).OkButton.PerformClick());
+				s.Idle();
 
 				Record allocation = Assert.Single(Store.Table("nlallocations"));
-				Assert.Equal(0m, allocation.GetDecimal("Adjustment"));
+				Assert.Equal(58.28m, allocation.GetDecimal("Adjustment"));
 				Assert.All(Store.Table("nlopenitems"), i => Assert.Equal(0m, i.GetDecimal("OpenAmount")));
-				Assert.Contains("Adjustment: 0.00", s.Get(() => s.Form.NLAccountOpenItemAllocationDetailPanel1.Memo.Text));
+				Assert.Contains("Adjustment: 58.28", s.Get(() => s.Form.NLAccountOpenItemAllocationDetailPanel1.Memo.Text));
 
 				s.Run(() => s.Form.NLAccountOpenItemAllocationDetailPanel1.BackButton.PerformClick());
 				s.Run(() => s.Form.LoadOpenItemsToolButton.PerformClick());
