@@ -1,7 +1,7 @@
 // Replacement of the VNLAccountOpenItem library for this module: the open items of a nominal account that is kept by open items
 // (the company's intermediate account of its finance setup). Table nlopenitems (Id, CompanyId, AccountId, TransactionId, Date,
 // ReferenceNumber, Description, Amount in the base currency: debit positive, credit negative, OpenAmount); an allocation closes open items against each
-// other, table nlallocations (Id, CompanyId, AccountId, Date, Items: "id=amount;...", Adjustment, Description). Both start empty.
+// other, table nlallocations (Id, CompanyId, AccountId, Date, Items: "id=amount;...", Adjustment, Description). The items start from stubs/data/nlopenitems.tsv, the allocations empty.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
