@@ -6,6 +6,7 @@ using BaseWrapper;
 using FrameworkWrapper;
 using NomledgerWrapper;
 using Stubs;
+using VNLAccountOpenItem;
 
 namespace PersonalAccWrapper {
 	public partial class InvoiceOrCreditNoteTransaction {
@@ -153,9 +154,6 @@ namespace PersonalAccWrapper {
 			}
 		}
 
-		/// <summary>The items its lines wrote on the nominal account kept by open items.</summary>
-		private List<Record> NLOpenItems() { return Store.Where("nlopenitems", o => o.Get("TransactionId") == R.Id).ToList(); }
-
 		public void Delete() { Remove(false, null, ""); }
 		/// <summary>Deletes, or cancels at the date when one is given (for a journalized transaction); allocations stop it.</summary>
 		public void Delete(VDate cancelDate, ObjectID financialYearOid) { Remove(false, PaData.D(cancelDate), PaData.S(financialYearOid)); }
@@ -165,12 +163,12 @@ namespace PersonalAccWrapper {
 		private void Remove(bool resetAllocation, DateTime? cancelDate, string financialYearId) {
 			if (IsNew()) return;
 			List<Record> items = OpenItems();
-			if (!resetAllocation && (items.Any(IsAllocated) || NLOpenItems().Any(o => o.GetDecimal("OpenAmount") != o.GetDecimal("Amount")))) throw PaData.Error("Transaction", 326);
+			if (!resetAllocation && items.Concat(NLOpenItem.GetTransactionItems(R.Id)).Any(IsAllocated)) throw PaData.Error("Transaction", 326);
 			if (cancelDate.HasValue) { CancelAt(cancelDate.Value, financialYearId); return; }
 			if (IsJournalized()) throw PaData.Error("Transaction", 416);
 			ReleaseDownPayments();
 			foreach (Record o in items) Store.Delete("openitems", o.Id);
-			foreach (Record o in NLOpenItems()) Store.Delete("nlopenitems", o.Id);
+			foreach (Record o in NLOpenItem.GetTransactionItems(R.Id)) Store.Delete("nlopenitems", o.Id);
 			Store.Table("transactionentries").RemoveAll(e => e.Get("TransactionId") == R.Id);
 			Store.Delete("transactions", R.Id);
 			sKept.Remove(R.Id);
@@ -184,7 +182,7 @@ namespace PersonalAccWrapper {
 			FinancialYear year = FinancialYear.GetFinancialYear(financialYearId);
 			if (year == null || !year.Contains(new VDate(date)) || year.IsClosed()) throw PaData.Error("Transaction", 418);
 			foreach (Record o in OpenItems()) { o.Set("OpenAmount", 0m); o.Set("BaseOpenAmount", 0m); o.Set("Allocated", false); }
-			foreach (Record o in NLOpenItems()) o.Set("OpenAmount", 0m);
+			foreach (Record o in NLOpenItem.GetTransactionItems(R.Id)) o.Set("OpenAmount", 0m);
 			ReleaseDownPayments();
 			R.Set("Cancelled", true);
 			R.Set("CancelDate", date);

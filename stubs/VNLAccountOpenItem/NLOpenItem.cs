@@ -37,11 +37,16 @@ namespace VNLAccountOpenItem {
 			return GetOpenItems(account.Id).Count > 0 ? account : null;
 		}
 
+		/// <summary>The items the transaction's lines wrote on the open-item account.</summary>
+		public static List<Record> GetTransactionItems(string transactionId) {
+			return Store.Where("nlopenitems", r => r.Get("TransactionId") == transactionId).ToList();
+		}
+
 		/// <summary>Writes the open items of a saved transaction's lines on the open-item account; items already allocated stay.</summary>
 		public static void AddOpenItems(ITransaction transaction) {
 			NominalLedgerItemMedium account = GetOpenItemAccount(transaction.GetCompanyId());
 			string id = transaction.GetObjectID();
-			List<Record> old = Store.Where("nlopenitems", r => r.Get("TransactionId") == id).ToList();
+			List<Record> old = GetTransactionItems(id);
 			if (account == null || old.Any(r => r.GetDecimal("OpenAmount") != r.GetDecimal("Amount"))) return;
 			foreach (Record r in old) Store.Delete("nlopenitems", r.Id);
 			foreach (NominalLedgerEntry e in transaction.GetNominalLedgerEntries().Where(e => e.Data.Get("AccountId") == account.Id)) {
