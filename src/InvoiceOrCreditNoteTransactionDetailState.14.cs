@@ -185,7 +185,7 @@ namespace VInvoiceOrCreditNoteTransaction
                     // The split takes the currency and rates before its lines, so their base amounts follow them.
                     mSplitState.SetCurrency(GetSelectedCurrency());
                     mSplitState.SetForeignCurrencyRate(GetForeignCurrencyRate());
-                    ConversionRate taxRate = mBo.GetTaxConversionRate() ?? GetTaxConversionRateStruct(GetSelectedCurrency(), mStateHelper.GetBaseCurrency());
+                    ConversionRate taxRate = mTaxConversionRate = mBo.GetTaxConversionRate() ?? GetTaxConversionRateStruct(GetSelectedCurrency(), mStateHelper.GetBaseCurrency());
                     mFrame.TaxRateNumberField.SetFixed(taxRate.GetRate());
                     if (mTaxConversionRateIsEnabled)
                     {

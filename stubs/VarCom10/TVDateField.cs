@@ -28,17 +28,18 @@ namespace VarCom10 {
 		public VDate GetVDate() { return new VDate(VCellFormatter.ParseDate(mBox.Text)); }
 		/// <summary>The entered date; DateTime.MinValue when empty.</summary>
 		public DateTime GetDate() { return VCellFormatter.ParseDate(mBox.Text) ?? DateTime.MinValue; }
-		/// <summary>Whether the date differs from the one last set by code.</summary>
+		/// <summary>Whether the date differs from the one last set by code or left.</summary>
 		public bool IsChanged() { return VCellFormatter.ParseDate(mBox.Text) != mFilled; }
 
-		/// <summary>A date set by code that the field already shows leaves the field, and whether it is changed, as it is.</summary>
+		/// <summary>A date set by code that the field already shows leaves the field, and whether it is changed, as it is until the field is left.</summary>
 		private void Fill(DateTime? date) { if (date != VCellFormatter.ParseDate(mBox.Text)) Text = date == null ? "" : VCellFormatter.FormatDate(date.Value); }
 
-		/// <summary>A readable entry is shown in the standard form on leaving.</summary>
+		/// <summary>A readable entry is shown in the standard form on leaving; once the leave handlers have run, the date shown is the filled one.</summary>
 		protected override void OnLeave(EventArgs e) {
 			DateTime? d = VCellFormatter.ParseDate(mBox.Text);
 			if (d != null) mBox.Text = VCellFormatter.FormatDate(d.Value);
 			base.OnLeave(e);
+			mFilled = VCellFormatter.ParseDate(mBox.Text);
 		}
 	}
 }

@@ -300,5 +300,24 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.Equal("RE26-0102 False True", view());
 			}
 		}
+
+		/// <summary>A foreign-currency entry saved, reopened, dated anew and saved again keeps its VAT in CHF at the rate it shows.</summary>
+		[Fact]
+		public void ReopenedForeignCurrencyEntryKeepsItsVatInBaseCurrency()
+		{
+			using (AppSession s = new AppSession("receivable", "T5"))
+			{
+				var p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
+				foreach (string date in new[] { "07.12.2026", "08.12.2026" })
+				{
+					s.Type(p.VTransactionDateFinancialYearPanel1.TransactionDateField, date, p.ReferenceEdit);
+					s.Execute("SaveAction");
+					s.Execute("BackAction");
+					s.Execute("DetailAction");
+				}
+				Assert.Equal(new[] { "0.940000", "913.68 CHF" }, s.Get(() => new[] { p.TaxRateNumberField.Text, p.VatCurrencyAmountPanel.CaptionLabel.Text }));
+				Assert.Equal(913.68m, Stubs.Store.Where("transactionentries", e => e.Get("TransactionId") == "T5" && e.Get("Kind") == "T").Single().GetDecimal("BaseCredit"));
+			}
+		}
 	}
 }

@@ -251,7 +251,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
-		/// <summary>A tax date the user enters gives the tax-office rate of that date and the VAT in PLN at it.</summary>
+		/// <summary>Each tax date the user enters, also the first one again, gives the tax-office rate of that date and the VAT in PLN at it.</summary>
 		[Fact]
 		public void PolishTaxDateGivesTheTaxRateOfThatDate()
 		{
@@ -260,6 +260,8 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				var p = EnterPolishEuroInvoice(s);
 				s.Type(p.TaxDateField, "05.12.2026");
 				Assert.Equal(new[] { "4.258000", "4.250000", "979.34 PLN" }, Rates(s, p));
+				s.Type(p.TaxDateField, "14.12.2026");
+				Assert.Equal(new[] { "4.249000", "4.250000", "977.27 PLN" }, Rates(s, p));
 			}
 		}
 
