@@ -62,11 +62,13 @@ namespace NomledgerComponents {
 			}
 		}
 
-		/// <summary>Sets the currency without telling the state (the caller does the follow-up).</summary>
+		/// <summary>Sets the currency; outside an update a change of the set currency is told as a picked one (in an update the caller does the follow-up).</summary>
 		public void SetEnteredCurrency(VCurrency currency) {
+			bool changed = mEnteredCurrency != null && currency != null && !mEnteredCurrency.IsEqual(currency);
 			mEnteredCurrency = currency == null ? null : new VCurrency(currency);
 			CurrencyComboBox.SelectedItem = currency == null ? null : currency.Code;
 			UpdateRate();
+			if (changed && mState != null && !mState.GetDocumentController().IsInUpdate()) { mState.ForeignCurrencyChanged(mEnteredCurrency); OnChange(); }
 		}
 
 		/// <summary>The entered currency; null before any is set.</summary>

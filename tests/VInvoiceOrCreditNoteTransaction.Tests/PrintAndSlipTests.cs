@@ -142,6 +142,38 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
+		/// <summary>Currency, split header, tax rate and VAT in base currency of the entry on screen.</summary>
+		private static string[] Split(AppSession s)
+		{
+			TVInvoiceOrCreditNoteTransactionDetailPanel p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
+			return s.Get(() => new[] { p.VForeignAmountRateBaseAmountPanel1.CurrencyComboBox.Text, p.NominalAccountSplitPanel1.Grid.Columns[2].HeaderText,
+				p.TaxRateNumberField.Text, p.VatCurrencyAmountPanel.CaptionLabel.Text });
+		}
+
+		[Fact]
+		public void SlipInAnotherCurrencyThanTheSuppliersBringsSplitAndTaxRateAlong()
+		{
+			using (AppSession s = new AppSession("payable"))
+			{
+				// 500.00 EUR for the CHF supplier L2000: the VAT of 37.47 EUR is 34.88 CHF.
+				TInputESRDialog dialog = OpenDialog<TInputESRDialog>(s, s.Form.InputESRToolButton);
+				s.Run(() => { dialog.CodingLineEdit.Text = "2100000500003>210000000003139471430009017+ 010001628>"; dialog.OkButton.PerformClick(); });
+				s.Idle();
+				Assert.Equal(new[] { "EUR", "Debit EUR", "0.931000", "34.88 CHF" }, Split(s));
+				s.AnswerWith(DialogResult.No);
+				s.Execute("SaveAction");
+				Stubs.Record saved = Stubs.Store.Table("transactions").Last();
+				Assert.Equal(34.88m, Stubs.Store.Where("transactionentries", e => e.Get("TransactionId") == saved.Id && e.Get("Kind") == "T").Single().GetDecimal("BaseDebit"));
+
+				// A CHF bill for the EUR supplier L2002.
+				s.Type(s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0.PersonalAccountEditPanel, "L2002");
+				TInputSwissQRCodeDialog qr = OpenDialog<TInputSwissQRCodeDialog>(s, s.Form.InputSwissQRCodeToolButton);
+				s.Run(() => { qr.QRCodeMemo.Text = QRBill.Replace("1234.50", "500.00"); qr.OkButton.PerformClick(); });
+				s.Idle();
+				Assert.Equal(new[] { "CHF", "Debit CHF", "1.000000", "37.47 CHF" }, Split(s));
+			}
+		}
+
 		[Fact]
 		public void EInvoiceAndVatCheckStayDisabledWithoutTheirLicences()
 		{
