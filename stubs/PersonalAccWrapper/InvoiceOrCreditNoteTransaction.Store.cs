@@ -94,6 +94,7 @@ namespace PersonalAccWrapper {
 		/// <summary>The open items of this transaction (not the down-payment items it settles).</summary>
 		private List<Record> OpenItems() { return Store.Where("openitems", o => o.Get("TransactionId") == R.Id && R.Id.Length > 0).ToList(); }
 		private static bool IsAllocated(Record o) { return o.GetBool("Allocated") || o.GetDecimal("OpenAmount") != o.GetDecimal("Amount"); }
+		private bool HasAllocations() { return OpenItems().Concat(NLOpenItem.GetTransactionItems(R.Id)).Any(IsAllocated); }
 
 		/// <summary>One open item per instalment (or one for the total), signed: invoices positive, credit notes negative.</summary>
 		private void WriteOpenItems(PersonalAccountEntryOpenItem oi) {
@@ -157,15 +158,16 @@ namespace PersonalAccWrapper {
 		public void Delete() { Remove(false, null, ""); }
 		/// <summary>Deletes, or cancels at the date when one is given (for a journalized transaction); allocations stop it.</summary>
 		public void Delete(VDate cancelDate, ObjectID financialYearOid) { Remove(false, PaData.D(cancelDate), PaData.S(financialYearOid)); }
-		/// <summary>Like Delete, but resets the allocations of its open items first.</summary>
+		/// <summary>Like Delete, but resets the allocations of its open items and ledger items first.</summary>
 		public void DeleteWithResetAllocation(VDate date, ObjectID financialYearOid) { Remove(true, PaData.D(date), PaData.S(financialYearOid)); }
 
 		private void Remove(bool resetAllocation, DateTime? cancelDate, string financialYearId) {
 			if (IsNew()) return;
 			List<Record> items = OpenItems();
-			if (!resetAllocation && items.Concat(NLOpenItem.GetTransactionItems(R.Id)).Any(IsAllocated)) throw PaData.Error("Transaction", 326);
+			if (!resetAllocation && HasAllocations()) throw PaData.Error("Transaction", 326);
 			if (cancelDate.HasValue) { CancelAt(cancelDate.Value, financialYearId); return; }
 			if (IsJournalized()) throw PaData.Error("Transaction", 416);
+			NLOpenItem.ResetAllocations(R.Id);
 			ReleaseDownPayments();
 			foreach (Record o in items) Store.Delete("openitems", o.Id);
 			foreach (Record o in NLOpenItem.GetTransactionItems(R.Id)) Store.Delete("nlopenitems", o.Id);
@@ -175,12 +177,13 @@ namespace PersonalAccWrapper {
 			R.Id = "";
 		}
 
-		/// <summary>Cancels (reverses) the transaction at a date of an open financial year: it is marked cancelled, its open items are closed
-		/// and the down payments it settled are open again.</summary>
+		/// <summary>Cancels (reverses) the transaction at a date of an open financial year: it is marked cancelled, the allocations of its
+		/// ledger items are undone, its open items are closed and the down payments it settled are open again.</summary>
 		private void CancelAt(DateTime date, string financialYearId) {
 			if (IsCancelled()) throw PaData.Error("Transaction", 417);
 			FinancialYear year = FinancialYear.GetFinancialYear(financialYearId);
 			if (year == null || !year.Contains(new VDate(date)) || year.IsClosed()) throw PaData.Error("Transaction", 418);
+			NLOpenItem.ResetAllocations(R.Id);
 			foreach (Record o in OpenItems()) { o.Set("OpenAmount", 0m); o.Set("BaseOpenAmount", 0m); o.Set("Allocated", false); }
 			foreach (Record o in NLOpenItem.GetTransactionItems(R.Id)) o.Set("OpenAmount", 0m);
 			ReleaseDownPayments();
@@ -191,8 +194,9 @@ namespace PersonalAccWrapper {
 			if (sKept.ContainsKey(R.Id)) sKept[R.Id].R = new Record(R);
 		}
 
-		/// <summary>Cancels the transaction at the cancel data's date; with repost, a new unfinished copy of it is put into its batch.</summary>
+		/// <summary>Cancels the transaction at the cancel data's date (allocations stop it); with repost, a new unfinished copy of it is put into its batch.</summary>
 		public void Repost(CancelData cancelData, bool repost) {
+			if (HasAllocations()) throw PaData.Error("Transaction", 326);
 			VDate date = cancelData.GetDate();
 			CancelAt(PaData.D(date) ?? DateTime.Today, PaData.S(cancelData.GetOidFinancialYear()));
 			if (!repost) return;

@@ -81,12 +81,28 @@ namespace VNLAccountOpenItem {
 			return Store.Save("nlallocations", allocation);
 		}
 
+		/// <summary>Undoes the allocations that hold an item of the transaction: their items are open again by the allocated amounts.</summary>
+		public static void ResetAllocations(string transactionId) {
+			HashSet<string> ids = new HashSet<string>(GetTransactionItems(transactionId).Select(r => r.Id));
+			foreach (Record allocation in Store.Where("nlallocations", a => Parts(a).Any(p => ids.Contains(p[0]))).ToList()) {
+				foreach (string[] pair in Parts(allocation)) {
+					Record item = Store.Get("nlopenitems", pair[0]);
+					item?.Set("OpenAmount", item.GetDecimal("OpenAmount") + decimal.Parse(pair[1], CultureInfo.InvariantCulture));
+				}
+				Store.Delete("nlallocations", allocation.Id);
+			}
+		}
+
+		/// <summary>The items of an allocation: id and allocated amount.</summary>
+		private static IEnumerable<string[]> Parts(Record allocation) {
+			return allocation.Get("Items").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(part => part.Split('='));
+		}
+
 		/// <summary>The lines a detail page shows of an allocation.</summary>
 		public static List<string> Describe(Record allocation) {
 			List<string> lines = new List<string> { "Allocation " + allocation.Id + " of " + allocation.GetDate("Date")?.ToString("dd.MM.yyyy"),
 				"Account: " + (NominalLedgerItemMedium.Get(allocation.Get("AccountId"))?.ToString() ?? "") };
-			foreach (string part in allocation.Get("Items").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries)) {
-				string[] pair = part.Split('=');
+			foreach (string[] pair in Parts(allocation)) {
 				Record item = Store.Get("nlopenitems", pair[0]);
 				lines.Add("Item " + (item == null ? pair[0] : item.Get("ReferenceNumber") + " " + item.Get("Description")) + ": " + pair[1]);
 			}

@@ -397,6 +397,21 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				s.Execute("DeleteAction");
 				Assert.Equal("The transaction has allocated payments.", s.Questions.Last());
 				Assert.NotNull(Store.Get("transactions", third.Id));
+				// A cancel is refused the same way.
+				s.AnswerWith(DialogResult.OK);
+				s.Run(() => s.Form.ReverseTransactionAction.DoExecute());
+				s.Idle();
+				Assert.Equal("The transaction has allocated payments.", s.Questions.Last());
+				Assert.False(Store.Get("transactions", third.Id).GetBool("Cancelled"));
+
+				// On the list, OK to the question resets the allocation and deletes it: AZ26-0014's item is open again.
+				s.Execute("BackAction");
+				s.Execute("DeleteAction");
+				Assert.Null(Store.Get("transactions", third.Id));
+				openAgain();
+				Accept(s);
+				s.Execute("SaveAction");
+				Assert.Equal(new[] { "-4347.83", "-1739.13", "1722.48" }, Column(s, allocation.Grid, "Open"));
 			}
 		}
 
