@@ -13,6 +13,7 @@ namespace Nomledger {
 		private readonly TVBatchListPanel mPanel;
 		private bool mCloseWithoutCloseBatch;
 		private Batch mBatchToClose;
+		private Batch mUnsaved;
 		private PrintDocumentTypeEnum mPrintType = PrintDocumentTypeEnum.PDT_POSTINGS;
 
 		protected BatchListState(TVBatchListPanel panel, VDocumentController controller) : base(controller, panel.Grid) {
@@ -46,12 +47,15 @@ namespace Nomledger {
 			mBos = null;
 		}
 
-		/// <summary>Lists the batches anew (their counts and totals change) and keeps the selected one.</summary>
+		/// <summary>Lists the batches anew (their counts and totals change) and keeps the selected one; an unsaved one is also the new
+		/// batch an empty list gets.</summary>
 		public override void Initialize() {
 			Batch selected = IsValid() ? mBos[mPos] : null;
 			mGrid.Name = GetGridSettingsID();
 			using (BatchFilter filter = GetFilter()) mPanel.BatchListLabel.Text = filter.IsReceivable ? "Batches of invoices receivable" : "Batches of invoices payable";
+			mUnsaved = selected != null && selected.IsNew() ? selected : null;
 			Load();
+			mUnsaved = null;
 			if (selected != null) Select(selected);
 			UpdateActions();
 		}
@@ -94,7 +98,7 @@ namespace Nomledger {
 		/// <summary>A new open batch of today for the company and ledger, selected (stored with its first transaction).</summary>
 		public override void Create() {
 			if (mBos == null) Load();
-			using (BatchFilter filter = GetFilter()) Add(Batch.Create(CompanyId(), filter.IsReceivable));
+			using (BatchFilter filter = GetFilter()) Add(mUnsaved ?? Batch.Create(CompanyId(), filter.IsReceivable));
 		}
 
 		public override void Delete() {

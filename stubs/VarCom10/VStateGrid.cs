@@ -215,6 +215,12 @@ namespace VarCom10 {
 			mEditWritten = false;
 		}
 
+		/// <summary>The edited value is in the cell when the cell is reported validated (as the state reads it there).</summary>
+		protected override void OnCellValidated(DataGridViewCellEventArgs e) {
+			if (mEditRaw != null && !mEditWritten) Rows[e.RowIndex].Cells[e.ColumnIndex].Value = Parsed(e.ColumnIndex, e.RowIndex);
+			base.OnCellValidated(e);
+		}
+
 		protected override void OnCellEndEdit(DataGridViewCellEventArgs e) {
 			base.OnCellEndEdit(e);
 			if (mEditRaw == null) return;

@@ -330,6 +330,29 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 		}
 
 		[Fact]
+		public void DescriptionsTypedInTheBatchListAreStoredWithTheirBatches()
+		{
+			using (AppSession app = new AppSession("payable"))
+			{
+				app.Execute("BackAction");
+				app.Execute("BackAction");
+				VStateGrid grid = Batches(app);
+				// Typed into the description of the stored batch, then of the new one, each left for the next column.
+				foreach (var (row, text) in new[] { (0, "Kreditoren Januar"), (1, "Kreditoren Februar") })
+					app.Run(() => { grid.CurrentCell = grid.Rows[row].Cells[1]; grid.BeginEdit(true); grid.EditingControl.Text = text; grid.CurrentCell = grid.Rows[row].Cells[2]; });
+				app.Execute("DetailAction");
+				app.Execute("NewAction");
+				app.Type(Detail(app).PersonalAccountEditPanel, "L2000");
+				app.Type(Detail(app).VForeignAmountRateBaseAmountPanel1.AmountEdit, "1081");
+				app.Execute("SaveAction");
+				app.Execute("BackAction");
+				app.Execute("BackAction");
+				app.Execute("ReloadAction");
+				Assert.Equal(new[] { "Kreditoren Januar", "Kreditoren Februar" }, new[] { Cell(app, grid, 1, 0), Cell(app, grid, 1, 1) });
+			}
+		}
+
+		[Fact]
 		public void AfterTheLastBatchIsDeletedTheNewBatchOpens()
 		{
 			using (AppSession app = new AppSession("payable"))
@@ -347,6 +370,9 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.True(app.IsEnabled("DetailAction"));
 				app.Execute("DetailAction");
 				Assert.Equal(0, Page(app));
+				// Back shows the opened batch alone, selected.
+				app.Execute("BackAction");
+				Assert.Equal(new[] { 1, 0 }, new[] { Rows(app, Batches(app)), Selected(app, Batches(app)) });
 			}
 		}
 
