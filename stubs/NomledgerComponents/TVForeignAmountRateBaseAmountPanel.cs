@@ -68,7 +68,7 @@ namespace NomledgerComponents {
 			mEnteredCurrency = currency == null ? null : new VCurrency(currency);
 			CurrencyComboBox.SelectedItem = currency == null ? null : currency.Code;
 			UpdateRate();
-			if (changed && mState != null && !mState.GetDocumentController().IsInUpdate()) { mState.ForeignCurrencyChanged(mEnteredCurrency); OnChange(); }
+			if (changed && mState != null && !mState.GetDocumentController().IsInUpdate()) CurrencyChanged();
 		}
 
 		/// <summary>The entered currency; null before any is set.</summary>
@@ -124,6 +124,11 @@ namespace NomledgerComponents {
 			if (code == null || (mEnteredCurrency != null && mEnteredCurrency.Code == code)) return;
 			mEnteredCurrency = VCurrency.GetCurrency(code);
 			UpdateRate();
+			CurrencyChanged();
+		}
+
+		/// <summary>The state and the listeners follow a changed currency.</summary>
+		private void CurrencyChanged() {
 			if (mState != null) mState.ForeignCurrencyChanged(mEnteredCurrency);
 			OnChange();
 		}
