@@ -16,9 +16,9 @@ namespace FrameworkWrapper {
 		public VFixed GetRate() { return new VFixed(mRate); }
 		public bool IsInverseRate() { return mIsInverse; }
 
-		/// <summary>A foreign amount in the base currency (unrounded).</summary>
+		/// <summary>A foreign amount in the base currency (unrounded); an inverse rate of 0 gives 0.</summary>
 		public decimal ToBase(decimal foreignAmount) {
-			return mIsInverse ? foreignAmount / mRate.ToDecimal() : foreignAmount * mRate.ToDecimal();
+			return mIsInverse ? (mRate.ToDecimal() == 0m ? 0m : foreignAmount / mRate.ToDecimal()) : foreignAmount * mRate.ToDecimal();
 		}
 	}
 }

@@ -62,12 +62,13 @@ namespace NomledgerComponents {
 			}
 		}
 
-		/// <summary>Sets the currency; outside an update a change of the set currency is told as a picked one (in an update the caller does the follow-up).</summary>
+		/// <summary>Sets the currency (the one it has already keeps the rate shown); outside an update a change of the set currency is told as a picked one (in an update the caller does the follow-up).</summary>
 		public void SetEnteredCurrency(VCurrency currency) {
-			bool changed = mEnteredCurrency != null && currency != null && !mEnteredCurrency.IsEqual(currency);
+			bool same = mEnteredCurrency != null && currency != null && mEnteredCurrency.IsEqual(currency);
+			bool changed = mEnteredCurrency != null && currency != null && !same;
 			mEnteredCurrency = currency == null ? null : new VCurrency(currency);
 			CurrencyComboBox.SelectedItem = currency == null ? null : currency.Code;
-			UpdateRate();
+			if (!same) UpdateRate();
 			if (changed && mState != null && !mState.GetDocumentController().IsInUpdate()) CurrencyChanged();
 		}
 

@@ -119,6 +119,36 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
+		/// <summary>A rate of 0 where it is inverse (USD in GBP; a tax rate ticked inverse) gives base amounts of 0 and the entry stays on screen.</summary>
+		[Fact]
+		public void ZeroInverseRateGivesBaseAmountsOfZero()
+		{
+			using (AppSession s = new AppSession("payable", "T17"))
+			{
+				var p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
+				var amounts = p.VForeignAmountRateBaseAmountPanel1;
+				s.Execute("NewAction");
+				s.Type(p.PersonalAccountEditPanel, "L2000");
+				Pick(s, amounts.CurrencyComboBox, "USD");
+				s.Type(amounts.AmountEdit, "1200");
+				s.Type(amounts.RateEdit, "0");
+				Assert.Equal(new[] { "1200.00", "0.00", "", "" }, new[] { s.Get(() => amounts.AmountEdit.Text), s.Get(() => amounts.BaseAmountEdit.Text),
+					Cell(s, p.NominalAccountSplitPanel1.Grid, 6, 0), Cell(s, p.NominalAccountSplitPanel1.Grid, 6, 1) });
+			}
+			using (AppSession s = new AppSession("payable", "T15"))
+			{
+				var p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
+				s.Execute("NewAction");
+				s.Type(p.PersonalAccountEditPanel, "L2000");
+				Pick(s, p.VForeignAmountRateBaseAmountPanel1.CurrencyComboBox, "EUR");
+				s.Type(p.VForeignAmountRateBaseAmountPanel1.AmountEdit, "1230");
+				s.Type(p.TaxRateNumberField, "0");
+				s.Run(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p.TaxRateIsInverseCheckBox, new object[] { EventArgs.Empty }));
+				Assert.Equal(new[] { "True", "1230.00", "0.00 PLN" }, s.Get(() => new[] { p.TaxRateIsInverseCheckBox.Checked.ToString(),
+					p.VForeignAmountRateBaseAmountPanel1.AmountEdit.Text, p.VatCurrencyAmountPanel.CaptionLabel.Text }));
+			}
+		}
+
 		[Fact]
 		public void DocumentDateRefreshesTheRateOfHeaderAndSplitLines()
 		{
@@ -301,7 +331,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
-		/// <summary>A foreign-currency entry saved, reopened, dated anew and saved again keeps its VAT in CHF at the rate it shows.</summary>
+		/// <summary>A foreign-currency entry saved, reopened, dated anew and saved again keeps its VAT in CHF at the rate it shows; a currency picked then takes the rate of its tax date.</summary>
 		[Fact]
 		public void ReopenedForeignCurrencyEntryKeepsItsVatInBaseCurrency()
 		{
@@ -317,6 +347,8 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				}
 				Assert.Equal(new[] { "0.940000", "913.68 CHF" }, s.Get(() => new[] { p.TaxRateNumberField.Text, p.VatCurrencyAmountPanel.CaptionLabel.Text }));
 				Assert.Equal(913.68m, Stubs.Store.Where("transactionentries", e => e.Get("TransactionId") == "T5" && e.Get("Kind") == "T").Single().GetDecimal("BaseCredit"));
+				Pick(s, p.VForeignAmountRateBaseAmountPanel1.CurrencyComboBox, "USD");
+				Assert.Equal("0.875000", s.Get(() => p.VForeignAmountRateBaseAmountPanel1.RateEdit.Text));
 			}
 		}
 	}

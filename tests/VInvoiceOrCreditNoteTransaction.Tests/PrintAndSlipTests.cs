@@ -174,6 +174,26 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			}
 		}
 
+		/// <summary>A QR bill in the currency the entry already has leaves the entry's rate as its split has it.</summary>
+		[Fact]
+		public void SlipInTheEntrysOwnCurrencyKeepsItsRate()
+		{
+			using (AppSession s = new AppSession("payable", "T10"))
+			{
+				var amounts = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0.VForeignAmountRateBaseAmountPanel1;
+				TInputSwissQRCodeDialog qr = OpenDialog<TInputSwissQRCodeDialog>(s, s.Form.InputSwissQRCodeToolButton);
+				s.Run(() => { qr.QRCodeMemo.Text = QRBill.Replace("1234.50\nCHF", "9080.40\nEUR"); qr.OkButton.PerformClick(); });
+				s.Idle();
+				// The panel shows the rate of the split (EUR 9080.40 at 0.94 is 8535.58 CHF).
+				Assert.Equal(new[] { "0.940000", "8535.58", "8535.58" }, s.Get(() => new[] { amounts.RateEdit.Text, amounts.BaseAmountEdit.Text,
+					s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0.NominalAccountSplitPanel1.Grid.GetCellValueAsString(6, 0) }));
+				s.AnswerWith(DialogResult.No);
+				s.Execute("SaveAction");
+				Stubs.Record saved = Stubs.Store.Table("transactions").Single(t => t.Id == "T10");
+				Assert.Equal(new[] { 0.94m, 8535.58m }, new[] { saved.GetDecimal("Rate"), saved.GetDecimal("BaseTotal") });
+			}
+		}
+
 		[Fact]
 		public void EInvoiceAndVatCheckStayDisabledWithoutTheirLicences()
 		{
