@@ -161,9 +161,11 @@ namespace Nomledger {
 		public void EnableDiscountSelection(bool enable) { if (!enable) SetAllDiscount(mDiscountable); }
 
 		// ---- lines
-		/// <summary>The contra lines; a stored final invoice's down-payment lines among them go to theirs, its tax lines (with a tax code) apart.</summary>
+		/// <summary>The contra lines; a stored final invoice's down-payment lines among them go to theirs, its tax lines (with a tax code) apart;
+		/// the first line takes the description of the personal account's line among them.</summary>
 		public void SetEntries(object entries) {
 			List<NominalLedgerEntry> lines = Copy(entries as IEnumerable<NominalLedgerEntry>);
+			mFirst.SetDescription(lines.Where(e => e.GetPAEntry() != 0 && !e.IsDownPayment()).Select(e => e.GetDescription()).FirstOrDefault() ?? "");
 			mEntries = lines.Where(e => e.GetPAEntry() == 0 && !e.IsDownPayment()).ToList();
 			mDownPayments = lines.Where(e => e.IsDownPayment() && e.GetTaxCode() == null).ToList();
 			mDownPaymentTaxes = lines.Where(e => e.IsDownPayment() && e.GetTaxCode() != null).ToList();
@@ -178,8 +180,8 @@ namespace Nomledger {
 		/// <summary>With down-payment requests the final invoice needs no down-payment lines of its own to balance.</summary>
 		public void SetDownPaymentRequest(bool request) { mDownPaymentRequest = request; }
 
-		/// <summary>The contra lines and the down-payment lines (the first line is the personal account's and not among them).</summary>
-		public List<NominalLedgerEntry> GetEntries() { return Copy(mEntries.Concat(mDownPayments)); }
+		/// <summary>The first line (the personal account's, marked as such), the contra lines and the down-payment lines.</summary>
+		public List<NominalLedgerEntry> GetEntries() { mFirst.SetPAEntry(1); return Copy(new[] { mFirst }.Concat(mEntries).Concat(mDownPayments)); }
 		public List<NominalLedgerEntry> GetTaxEntries() { return Copy(mTaxEntries.Concat(mDownPaymentTaxes)); }
 
 		public NominalLedgerEntry GetSelected() {

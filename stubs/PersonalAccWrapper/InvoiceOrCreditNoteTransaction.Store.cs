@@ -110,11 +110,16 @@ namespace PersonalAccWrapper {
 			int step = instalmentTerm == null ? 0 : instalmentTerm.GetInt("InstalmentDays");
 			// The down payments this final invoice settled were paid already: their amount is not owed again (first items first).
 			decimal settled = Store.Where("openitems", o => R.Id.Length > 0 && o.Get("SettledBy") == R.Id).Sum(o => Math.Abs(o.GetDecimal("Amount") - o.GetDecimal("OpenAmount")));
+			decimal amounts = 0m, baseAmounts = 0m;
 			foreach (OpenItemData item in items) {
 				Record o = new Record();
 				decimal paid = Math.Min(settled, Math.Abs(item.Amount));
 				settled -= paid;
 				decimal amount = sign * (item.Amount - Math.Sign(item.Amount) * paid), baseAmount = total == 0m ? 0m : Math.Round(amount * baseTotal / total, 2);
+				// The last item takes the rest of the base: together the items make the base of their amounts, not a rounding cent less or more.
+				amounts += amount;
+				if (total != 0m && item == items[items.Count - 1]) baseAmount = Math.Round(amounts * baseTotal / total, 2) - baseAmounts;
+				baseAmounts += baseAmount;
 				o.Set("CompanyId", R.Get("CompanyId")); o.Set("AccountId", R.Get("AccountId")); o.Set("TransactionId", R.Id);
 				o.Set("ReferenceNumber", R.Get("ReferenceNumber")); o.Set("DocumentDate", R.GetDate("DocumentDate"));
 				o.Set("DueDate", PaData.D(item.DueDate) ?? oi.DueDate?.AddDays(step * items.IndexOf(item))); o.Set("Currency", R.Get("Currency").Length > 0 ? R.Get("Currency") : PaData.BaseCurrency(R.Get("CompanyId")));

@@ -189,7 +189,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Record saved = Store.Table("transactions").Single(t => t.Get("SequenceNumber") == "RE26-0105");
 				Assert.Equal("B1|PA1|1081.00|0", saved.Get("BatchId") + "|" + saved.Get("AccountId") + "|" + saved.GetDecimal("Total").ToString("0.00") + "|" + saved.Get("Unfinished"));
 				List<Record> lines = Store.Where("transactionentries", e => e.Get("TransactionId") == saved.Id).ToList();
-				Assert.Equal(1081m, lines.Sum(e => e.GetDecimal("Credit") - e.GetDecimal("Debit")));
+				Assert.Equal(1081m, lines.Where(e => e.GetInt("PAEntry") == 0).Sum(e => e.GetDecimal("Credit") - e.GetDecimal("Debit")));
 				Assert.Contains(lines, e => e.Get("Kind") == "T" && e.GetDecimal("Credit") == 81m);
 				Assert.Equal(asked + 1, s.Questions.Count);
 				Assert.Equal("|0.00", s.Get(() => p.PersonalAccountEditPanel.Text + "|" + p.VForeignAmountRateBaseAmountPanel1.AmountEdit.Text));
@@ -212,6 +212,8 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				s.Type(p.PersonalAccountEditPanel, "L2001");
 				Key(s, p.ReferenceEdit, "OFFEN-1");
 				s.Type(p.VForeignAmountRateBaseAmountPanel1.AmountEdit, "1081");
+				VarCom10.VStateGrid split = p.NominalAccountSplitPanel1.Grid;
+				s.Run(() => { split.CurrentCell = split.Rows[0].Cells[1]; split.BeginEdit(true); split.EditingControl.Text = "Bueromaterial Dez"; split.EndEdit(); });
 				s.Run(() => s.Form.SaveUnfinishedAction.DoExecute());
 				s.Idle();
 				Record saved = Store.Table("transactions").Single(t => t.Get("ReferenceNumber") == "OFFEN-1");
@@ -220,6 +222,27 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				DataGridView grid = s.Form.VInvoiceOrCreditNoteTransactionListFrame1.Grid;
 				int row = Column(s, grid, "Reference Number").IndexOf("OFFEN-1");
 				Assert.Equal("", Column(s, grid, "Finished")[row]);
+				// Opened again, the first split line shows the description typed into it.
+				OpenTransaction(s, row);
+				Assert.Equal("Bueromaterial Dez", s.Get(() => split.GetCellValueAsString(1, 0)));
+			}
+		}
+
+		[Fact]
+		public void SavedInstalmentsAddUpToTheBaseTotalAndTheLastTakesTheRest()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				// K1003 pays EUR in three instalments: 3 x 4324.00 EUR at 0.931 make 12076.93 CHF.
+				TVInvoiceOrCreditNoteTransactionDetailPanel p = Panel(s);
+				s.Type(p.PersonalAccountEditPanel, "K1003");
+				s.Type(p.VForeignAmountRateBaseAmountPanel1.AmountEdit, "12972");
+				s.Run(() => p.PageControl1.SelectedTab = p.InstalmentTabSheet);
+				s.Type(p.NumberOfRatesNumberField, "3", p.InstalmentListFrame.Grid);
+				s.Execute("SaveAction");
+				Record saved = Store.Table("transactions").Last();
+				Assert.Equal(12076.93m, saved.GetDecimal("BaseTotal"));
+				Assert.Equal(new[] { 4025.64m, 4025.64m, 4025.65m }, Store.Where("openitems", o => o.Get("TransactionId") == saved.Id).Select(o => o.GetDecimal("BaseAmount")));
 			}
 		}
 
