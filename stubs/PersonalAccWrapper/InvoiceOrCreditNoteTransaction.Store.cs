@@ -109,7 +109,7 @@ namespace PersonalAccWrapper {
 			Record instalmentTerm = Store.Get("termsofpayment", oi.OidInstalmentTermOfPayment);
 			int step = instalmentTerm == null ? 0 : instalmentTerm.GetInt("InstalmentDays");
 			// The down payments this final invoice settled were paid already: their amount is not owed again (first items first).
-			decimal settled = Store.Where("openitems", o => R.Id.Length > 0 && o.Get("SettledBy") == R.Id).Sum(o => Math.Abs(o.GetDecimal("Amount") - o.GetDecimal("OpenAmount")));
+			decimal settled = SettledLines().Sum(e => e.GetDecimal("Debit") + e.GetDecimal("Credit"));
 			foreach (OpenItemData item in items) {
 				Record o = new Record();
 				decimal paid = Math.Min(settled, Math.Abs(item.Amount));
@@ -122,6 +122,11 @@ namespace PersonalAccWrapper {
 				o.Set("ProcessId", R.Get("ProcessId")); o.Set("DownPayment", false);
 				Store.Save("openitems", o);
 			}
+		}
+
+		/// <summary>The customer's or supplier's lines of the down payments this final invoice settled: each names the item and the amount settled.</summary>
+		private List<Record> SettledLines() {
+			return Store.Where("transactionentries", e => R.Id.Length > 0 && e.Get("TransactionId") == R.Id && e.Get("Kind") == "D" && e.GetInt("PAEntry") == 1).ToList();
 		}
 
 		/// <summary>Reduces the settled down-payment open items and requests of a final invoice by their settlement amounts.</summary>
@@ -142,12 +147,15 @@ namespace PersonalAccWrapper {
 			}
 		}
 
-		/// <summary>Undoes SettleDownPayments: the down-payment open items and requests this final invoice settled are open again.</summary>
+		/// <summary>Undoes SettleDownPayments: what this final invoice settled of the down-payment open items is open again, and its requests.</summary>
 		private void ReleaseDownPayments() {
-			foreach (Record o in Store.Where("openitems", o => o.Get("SettledBy") == R.Id)) {
-				o.Set("OpenAmount", o.GetDecimal("Amount"));
-				o.Set("BaseOpenAmount", o.GetDecimal("BaseAmount"));
-				o.Set("SettledBy", "");
+			foreach (Record e in SettledLines()) {
+				Record o = Store.Get("openitems", e.Get("DownPaymentItemId"));
+				if (o == null) continue;
+				decimal rate = o.GetDecimal("Amount") == 0m ? 1m : o.GetDecimal("BaseAmount") / o.GetDecimal("Amount");
+				o.Set("OpenAmount", o.GetDecimal("OpenAmount") + Math.Sign(o.GetDecimal("Amount")) * (e.GetDecimal("Debit") + e.GetDecimal("Credit")));
+				o.Set("BaseOpenAmount", Math.Round(o.GetDecimal("OpenAmount") * rate, 2));
+				if (o.Get("SettledBy") == R.Id) o.Set("SettledBy", "");
 			}
 			foreach (Record q in Store.Where("downpaymentrequests", q => q.Get("FinalInvoiceId") == R.Id)) {
 				q.Set("OpenAmount", q.GetDecimal("OriginalAmount"));

@@ -106,8 +106,9 @@ namespace VarCom10 {
 			Rows[row].Cells[col].Value = value;
 			if (CurrentCell == null || CurrentCell.RowIndex != row || CurrentCell.ColumnIndex != col || !IsCurrentCellInEditMode) return;
 			// The cell being edited: while it is left the state's value wins, else the editor shows the new value.
+			mEditOld = value;
 			if (mEditRaw != null) mEditWritten = true;
-			else { mEditOld = value; RefreshEdit(); }
+			else RefreshEdit();
 		}
 
 		private void Quiet(Action action) { mUpdate++; try { action(); } finally { mUpdate--; } }
@@ -224,7 +225,7 @@ namespace VarCom10 {
 		protected override void OnCellEndEdit(DataGridViewCellEventArgs e) {
 			base.OnCellEndEdit(e);
 			if (mEditRaw == null) return;
-			if (!mEditWritten) Rows[e.RowIndex].Cells[e.ColumnIndex].Value = Parsed(e.ColumnIndex, e.RowIndex);
+			Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mEditWritten ? mEditOld : Parsed(e.ColumnIndex, e.RowIndex);
 			bool changed = mEditText != null && mEditValid;
 			mEditRaw = mEditText = null;
 			if (changed) mState?.GridCellChanged(e.ColumnIndex, e.RowIndex);

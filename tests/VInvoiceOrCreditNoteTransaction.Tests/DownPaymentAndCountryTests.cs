@@ -36,12 +36,18 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			return s.Get(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Text.StartsWith(title)));
 		}
 
+		/// <summary>Types text into a grid cell as a user does and moves on to the next column.</summary>
+		private static void TypeCell(AppSession s, VarCom10.VStateGrid grid, int col, int row, string text)
+		{
+			s.Run(() => { grid.CurrentCell = grid.Rows[row].Cells[col]; grid.BeginEdit(true); grid.EditingControl.Text = text; grid.CurrentCell = grid.Rows[row].Cells[col + 1]; });
+		}
+
 		/// <summary>
 		/// A final invoice with down payments as a user enters it: Lumière SA (K1003), 12000 EUR, type final invoice, order A-2026-17; on the Down Payments
-		/// tab Reload lists the order's two received down payments, both are ticked; on the request tab the second request is
-		/// ticked; Accept makes the split lines. Returns the split's account column after Accept.
+		/// tab Reload lists the order's two received down payments, AZ26-0011's settlement is typed over when one is given, both are ticked; on the request
+		/// tab the second request is ticked; Accept makes the split lines. Returns the split's account column after Accept.
 		/// </summary>
-		private static string[] EnterFinalInvoiceWithDownPayments(AppSession s)
+		private static string[] EnterFinalInvoiceWithDownPayments(AppSession s, string settlement = null)
 		{
 			var p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
 			Assert.Null(SplitPage(s, "Down Payments"));
@@ -61,6 +67,8 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			s.Run(() => items.ReloadBitBtn.PerformClick());
 			s.Idle();
 			Assert.Equal(new[] { "AZ26-0011", "AZ26-0014" }, Column(s, items.Grid, 2));
+			if (settlement != null)
+				TypeCell(s, items.Grid, (int)PersonalAccWrapper.DownPaymentOpenItemDataDSRow.SetAmount, 0, settlement);
 			s.Run(() => { ClickCell(items.Grid, 13, 0); ClickCell(items.Grid, 13, 1); });
 
 			s.Run(() => p.NominalAccountSplitPanel1.PageControl1.SelectedTab = requestsPage);
@@ -100,6 +108,59 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.Equal("", Store.Get("downpaymentrequests", "DPR1").Get("FinalInvoiceId"));
 				// What the customer still owes: the invoice less the 7000 paid in advance.
 				Assert.Equal(5000m, Store.Where("openitems", o => o.Get("TransactionId") == saved.Id).Single().GetDecimal("OpenAmount"));
+			}
+		}
+
+		/// <summary>A settlement typed without its sign shows, as a number, with the sign it settles the down payment with.</summary>
+		[Fact]
+		public void SettlementTypedWithoutItsSignShowsTheSignItIsSettledWith()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				EnterFinalInvoiceWithDownPayments(s, "1500");
+				TVOpenItemCallbackListFrame items = s.Get(() => AppSession.Find<TVOpenItemCallbackListFrame>(SplitPage(s, "Down Payments")));
+				Assert.Equal(-1500m, s.Get(() => items.Grid.GetCellValue((int)PersonalAccWrapper.DownPaymentOpenItemDataDSRow.SetAmount, 0)));
+				Assert.Equal("-1500.00", Column(s, items.Grid, (int)PersonalAccWrapper.DownPaymentOpenItemDataDSRow.SetAmount)[0]);
+			}
+		}
+
+		/// <summary>
+		/// The rest of a partly settled down payment: the next final invoice of the order is offered AZ26-0011's open 3500 and settles it; deleting the
+		/// first final invoice opens again only what it settled.
+		/// </summary>
+		[Fact]
+		public void NextFinalInvoiceSettlesTheRestOfAPartlySettledDownPayment()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				var p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
+				EnterFinalInvoiceWithDownPayments(s, "1500");
+				s.Execute("SaveAction");
+				string first = Store.Table("transactions").Last().Get("SequenceNumber");
+				s.Execute("BackAction");
+				s.Type(p.PersonalAccountEditPanel, "K1003");
+				s.Type(p.VForeignAmountRateBaseAmountPanel1.AmountEdit, "12000");
+				s.Run(() => { p.TransactionTypeComboBox.Focus(); p.TransactionTypeComboBox.SelectedIndex = 2; AppSession.Leave(p.TransactionTypeComboBox); });
+				s.Type(p.ProcessIdEdit, "A-2026-17");
+				s.Idle();
+				TabPage page = SplitPage(s, "Down Payments");
+				TVOpenItemCallbackListFrame items = s.Get(() => AppSession.Find<TVOpenItemCallbackListFrame>(page));
+				s.Run(() => { p.NominalAccountSplitPanel1.PageControl1.SelectedTab = page; items.ReloadBitBtn.PerformClick(); });
+				s.Idle();
+				Assert.Equal(new[] { "AZ26-0011", "-3500.00" }, new[] { Column(s, items.Grid, 2).Single(), Column(s, items.Grid, 7).Single() });
+				s.Run(() => { ClickCell(items.Grid, 13, 0); items.AcceptButton.PerformClick(); });
+				s.Idle();
+				s.Execute("SaveAction");
+				// The customer owes the second 12000 less the 3500 it settled.
+				Record second = Store.Table("transactions").Last();
+				Assert.Equal(8500m, Store.Where("openitems", o => o.Get("TransactionId") == second.Id).Single().GetDecimal("OpenAmount"));
+
+				s.Execute("BackAction");
+				s.Execute("PreviousAction");
+				s.Execute("PreviousAction");
+				Assert.Equal(first, s.Get(() => p.SequenceNumberEdit.Text));
+				s.Execute("DeleteAction");
+				Assert.Equal(new[] { -1500m, -2000m }, new[] { "OI521", "OI522" }.Select(i => Store.Get("openitems", i).GetDecimal("OpenAmount")));
 			}
 		}
 
