@@ -13,6 +13,8 @@ namespace PersonalAccWrapper {
 		/// <summary>Stores the transaction in its batch: a new one gets an id and its creator, a finished one without a number gets the
 		/// next number of its series; its split lines and open items (none while unfinished) are written anew, settled down payments reduced.</summary>
 		public void Save() {
+			// A stored one deleted meanwhile (in another list) is not stored again.
+			if (!IsNew() && Store.Get("transactions", R.Id) == null) throw PaData.Error("Transaction", 404);
 			Record batch = Store.Get("batches", GetOidBatch());
 			if (batch == null) throw PaData.Error("Batch", 1);
 			if (batch.GetBool("Closed")) throw PaData.Error("Batch", 2);

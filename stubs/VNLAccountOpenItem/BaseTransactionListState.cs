@@ -83,8 +83,10 @@ namespace VNLAccountOpenItem {
 		public override void ItemDeleted(object bo) {
 			if (!(bo is TBo)) return;
 			int pos = mPos;
-			LoadAll("");
-			if (mBos.Count > 0) SelectPos(System.Math.Min(pos, mBos.Count - 1));
+			// Deleted in another list, the selected transaction may still be stored: it stays selected then.
+			string id = IsValid() ? (string)GetSelected().GetObjectID() : "";
+			LoadAll(id);
+			if (mBos.Count > 0 && (string)GetSelected().GetObjectID() != id) SelectPos(System.Math.Min(pos, mBos.Count - 1));
 		}
 	}
 }

@@ -60,5 +60,12 @@ namespace VNLAccountOpenItem {
 			if (bo is TBo saved) UpdateTotals(saved);
 			if (bo is TBoWithBatchTotals data) UpdateTotals(data);
 		}
+
+		/// <summary>A transaction deleted here or on the search detail: its row goes, and the document's lists of a batch drop it too.</summary>
+		public override void ItemDeleted(object bo) {
+			base.ItemDeleted(bo);
+			foreach (VState state in mDocumentController.GetStates())
+				if (state is IBatchNavigator && !(state is BaseTransactionSearchListState<TBo, TBoWithBatchTotals, TCallback, TFrame>)) state.ItemDeleted(bo);
+		}
 	}
 }

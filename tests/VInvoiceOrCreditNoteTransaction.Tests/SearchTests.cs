@@ -170,6 +170,54 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 		}
 
 		[Fact]
+		public void AnEntryDeletedInOneListIsNotShownOrSavedAgainFromTheOther()
+		{
+			using (AppSession s = new AppSession("receivable"))
+			{
+				TVInvoiceOrCreditNoteTransactionDetailPanel p = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_0;
+				TVTransactionSearchListFrame f = s.Form.VTransactionSearchListFrame1;
+				// A new entry is saved and found.
+				Action saveAndFind = () =>
+				{
+					s.Type(p.PersonalAccountEditPanel, "K1002");
+					s.Type(p.VCustSuppAddressPanel1.ShortAddressEdit, "MEIER");
+					s.Type(p.VCustSuppAddressPanel1.VAddressPanel1.DataNameMemo, "Hans Meier");
+					s.Type(p.VCustSuppAddressPanel1.VAddressPanel1.DataTownEdit, "Bern");
+					s.Type(p.VForeignAmountRateBaseAmountPanel1.AmountEdit, "100");
+					s.Run(() => p.ReferenceEdit.Focus());
+					s.Type(p.ReferenceEdit, "VD23-T", p.NoteMemo);
+					s.Execute("SaveAction");
+					OpenSearch(s);
+					s.Type(f.ReferenceNumberEdit, "VD23-T");
+					Assert.Equal(new[] { "VD23-T" }, Search(s));
+				};
+				// Deleted from the result's context menu: Back shows the new entry the detail had, and the batch's list lost its row.
+				saveAndFind();
+				s.AnswerWith(DialogResult.Yes);
+				s.Run(() => f.Delete1.PerformClick());
+				s.Idle();
+				s.AnswerWith(DialogResult.No);
+				s.Execute("BackAction");
+				Assert.Equal("|", s.Get(() => p.ReferenceEdit.Text + "|" + p.SequenceNumberEdit.Text));
+				Assert.Empty(References(s.Form.VInvoiceOrCreditNoteTransactionListFrame1.Grid, s));
+				// Deleted on the detail while the result still lists it: edited and saved on the search detail, it is refused.
+				saveAndFind();
+				s.Execute("BackAction");
+				s.Execute("DeleteAction");
+				OpenSearch(s);
+				s.Execute("DetailAction");
+				TVInvoiceOrCreditNoteTransactionDetailPanel detail = s.Form.InvoiceOrCreditNoteTransactionDetailFrame_1;
+				s.Run(() => detail.NoteMemo.Focus());
+				s.Type(detail.NoteMemo, "noch einmal");
+				s.Execute("SaveAction");
+				Assert.Equal("The transaction does not exist.", s.Questions.Last());
+				Assert.DoesNotContain(Stubs.Store.Table("transactions"), t => t.Get("ReferenceNumber") == "VD23-T");
+				// Back without saving drops the changes (the message says again that the entry is gone).
+				s.Execute("BackAction");
+			}
+		}
+
+		[Fact]
 		public void StartWithAReferenceNumberOpensTheFilteredSearch()
 		{
 			using (AppSession s = new AppSession("receivable", "ReferenceNumber=RE26-0103"))
