@@ -141,9 +141,7 @@ namespace PersonalAccWrapper {
 			foreach (DownPaymentOpenItemData d in (FinalDownPayments ?? new List<DownPaymentData>()).SelectMany(f => f.Items)) {
 				Record o = Store.Get("openitems", d.ObjectID);
 				if (o == null) continue;
-				decimal rate = o.GetDecimal("Amount") == 0m ? 1m : o.GetDecimal("BaseAmount") / o.GetDecimal("Amount");
-				o.Set("OpenAmount", o.GetDecimal("OpenAmount") - d.SettlementAmount);
-				o.Set("BaseOpenAmount", Math.Round(o.GetDecimal("OpenAmount") * rate, 2));
+				AddToOpenAmount(o, -d.SettlementAmount);
 				o.Set("SettledBy", R.Id);
 			}
 			foreach (DownPaymentRequestData d in DownPaymentRequests ?? new List<DownPaymentRequestData>()) {
@@ -154,14 +152,19 @@ namespace PersonalAccWrapper {
 			}
 		}
 
+		/// <summary>Adds to a down-payment open item's open amount, and to its base open amount at the item's own rate.</summary>
+		private static void AddToOpenAmount(Record o, decimal amount) {
+			decimal rate = o.GetDecimal("Amount") == 0m ? 1m : o.GetDecimal("BaseAmount") / o.GetDecimal("Amount");
+			o.Set("OpenAmount", o.GetDecimal("OpenAmount") + amount);
+			o.Set("BaseOpenAmount", Math.Round(o.GetDecimal("OpenAmount") * rate, 2));
+		}
+
 		/// <summary>Undoes SettleDownPayments: what this final invoice settled of the down-payment open items is open again, and its requests.</summary>
 		private void ReleaseDownPayments() {
 			foreach (Record e in SettledLines()) {
 				Record o = Store.Get("openitems", e.Get("DownPaymentItemId"));
 				if (o == null) continue;
-				decimal rate = o.GetDecimal("Amount") == 0m ? 1m : o.GetDecimal("BaseAmount") / o.GetDecimal("Amount");
-				o.Set("OpenAmount", o.GetDecimal("OpenAmount") + Math.Sign(o.GetDecimal("Amount")) * (e.GetDecimal("Debit") + e.GetDecimal("Credit")));
-				o.Set("BaseOpenAmount", Math.Round(o.GetDecimal("OpenAmount") * rate, 2));
+				AddToOpenAmount(o, Math.Sign(o.GetDecimal("Amount")) * (e.GetDecimal("Debit") + e.GetDecimal("Credit")));
 				if (o.Get("SettledBy") == R.Id) o.Set("SettledBy", "");
 			}
 			foreach (Record q in Store.Where("downpaymentrequests", q => q.Get("FinalInvoiceId") == R.Id)) {
