@@ -522,8 +522,8 @@ namespace VInvoiceOrCreditNoteTransaction
 			TaxRateIsInverseCheckBox.Click += TaxRateIsInverseCheckBoxClick;
 			TypeOfPaymentComboBox.SelectedIndexChanged += TypeOfPaymentComboBoxChange;
 			TypeOfPayment1ComboBox.SelectedIndexChanged += TypeOfPaymentComboBoxChange;
-			BankComboBox.SelectedIndexChanged += BankComboBoxChange;
-			Bank1ComboBox.SelectedIndexChanged += BankComboBoxChange;
+			BankComboBox.SelectionChangeCommitted += BankComboBoxChange;
+			Bank1ComboBox.SelectionChangeCommitted += BankComboBoxChange;
 			CountryComboBox.SelectedIndexChanged += CountryComboBoxChange;
 			SwiftVEdit.BoChange += SwiftVEditBoChange;
 			BankCodeNumberField1.BoChange += BankCodeNumberField1BoChange;

@@ -38,6 +38,13 @@ namespace VarCom10 {
 			AfterReload?.Invoke(this, EventArgs.Empty);
 		}
 
+		/// <summary>As in Windows, a selection changed by the user's keys is committed like one picked with the mouse.</summary>
+		protected override void OnKeyDown(KeyEventArgs e) {
+			int index = SelectedIndex;
+			base.OnKeyDown(e);
+			if (SelectedIndex != index) OnSelectionChangeCommitted(EventArgs.Empty);
+		}
+
 		private void Fill() {
 			BeginUpdate();
 			Items.Clear();

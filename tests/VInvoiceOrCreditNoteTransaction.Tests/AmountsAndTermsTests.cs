@@ -189,6 +189,26 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 		}
 
 		[Fact]
+		public void ChangedSupplierBringsItsOwnBankAsOnAFirstPick()
+		{
+			TVInvoiceOrCreditNoteTransactionDetailPanel p;
+			using (AppSession s = Enter("payable", "L2000", "1081", out p))
+			{
+				Func<string[]> bank = () => s.Get(() => new[] { p.TypeOfPayment1ComboBox.Text, p.Bank1ComboBox.Text, p.IbanVEdit.Text, p.BanknameEdit.Text });
+				string[] first = bank();
+				s.Type(p.PersonalAccountEditPanel, "L2001");
+				s.Idle();
+				Assert.Equal("UBS Switzerland AG", s.Get(() => p.BanknameEdit.Text));
+				s.Type(p.PersonalAccountEditPanel, "L2000");
+				s.Idle();
+				Assert.Equal(first, bank());
+				// A bank chosen by key is taken as one picked in the list: the slip entry has no bank data.
+				s.Run(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p.Bank1ComboBox, new object[] { new KeyEventArgs(Keys.Up) }));
+				Assert.Equal(new[] { "PC payments", "" }, s.Get(() => new[] { p.Bank1ComboBox.Text, p.IbanVEdit.Text }));
+			}
+		}
+
+		[Fact]
 		public void SplitLinesKeepVatAndSumsInBalance()
 		{
 			TVInvoiceOrCreditNoteTransactionDetailPanel p;
