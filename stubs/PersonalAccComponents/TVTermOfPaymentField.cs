@@ -7,7 +7,7 @@ using VPersonalAccStringLists;
 namespace PersonalAccComponents {
 	/// <summary>A combo box of the company's terms of payment ("code - description", entry 0 none); Change is raised when the user picks one.</summary>
 	public partial class TVTermOfPaymentField : UserControl {
-		public ComboBox TermOfPaymentComboBox = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList };
+		public ComboBox TermOfPaymentComboBox = new VarCom10.TVComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList };
 		public event EventHandler Change;
 		private readonly TermOfPaymentStringListBase mTerms = new TermOfPaymentStringListBase(true, true);
 

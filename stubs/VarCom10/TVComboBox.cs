@@ -38,10 +38,16 @@ namespace VarCom10 {
 			AfterReload?.Invoke(this, EventArgs.Empty);
 		}
 
-		/// <summary>As in Windows, a selection changed by the user's keys is committed like one picked with the mouse.</summary>
+		/// <summary>As in Windows, a selection changed by the user's keys (a typed first letter too) is committed like one picked with the mouse.</summary>
 		protected override void OnKeyDown(KeyEventArgs e) {
 			int index = SelectedIndex;
 			base.OnKeyDown(e);
+			if (SelectedIndex != index) OnSelectionChangeCommitted(EventArgs.Empty);
+		}
+
+		protected override void OnKeyPress(KeyPressEventArgs e) {
+			int index = SelectedIndex;
+			base.OnKeyPress(e);
 			if (SelectedIndex != index) OnSelectionChangeCommitted(EventArgs.Empty);
 		}
 

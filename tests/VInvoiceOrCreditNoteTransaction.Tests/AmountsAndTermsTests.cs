@@ -203,8 +203,28 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				s.Idle();
 				Assert.Equal(first, bank());
 				// A bank chosen by key is taken as one picked in the list: the slip entry has no bank data.
-				s.Run(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(p.Bank1ComboBox, new object[] { new KeyEventArgs(Keys.Up) }));
+				s.Press(Keys.Up, null, p.Bank1ComboBox);
 				Assert.Equal(new[] { "PC payments", "" }, s.Get(() => new[] { p.Bank1ComboBox.Text, p.IbanVEdit.Text }));
+			}
+		}
+
+		[Fact]
+		public void AChoiceByKeyIsTakenAsAMousePick()
+		{
+			TVInvoiceOrCreditNoteTransactionDetailPanel p;
+			using (AppSession s = Enter("receivable", "K1003", "1000", out p))
+			{
+				// Up in the term box leaves K1003's instalments ("3R") for "30": its due date replaces the instalment page.
+				s.Press(Keys.Up, null, p.TermOfPaymentField1.TermOfPaymentComboBox);
+				Assert.Equal(new[] { "30 - 30 days net", "False", "13.01.2027" }, s.Get(() => new[] { p.TermOfPaymentField1.TermOfPaymentComboBox.Text,
+					p.PageControl1.TabPages.Contains(p.InstalmentTabSheet).ToString(), p.DueDateDateField.Text }));
+				// A typed first letter chooses the base currency and its rate, and a bank with its data.
+				s.Press(Keys.C, 'c', p.VForeignAmountRateBaseAmountPanel1.CurrencyComboBox);
+				Assert.Equal(new[] { "CHF", "1.000000" }, s.Get(() => new[] { p.VForeignAmountRateBaseAmountPanel1.CurrencyComboBox.Text, p.VForeignAmountRateBaseAmountPanel1.RateEdit.Text }));
+				s.Press(Keys.Up, null, p.BankComboBox);
+				Assert.Equal("", s.Get(() => p.BanknameEdit.Text));
+				s.Press(Keys.R, 'r', p.BankComboBox);
+				Assert.Equal("Raiffeisen Schweiz", s.Get(() => p.BanknameEdit.Text));
 			}
 		}
 

@@ -117,6 +117,18 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			});
 		}
 
+		/// <summary>A key pressed where the focus is, on the form or in target (key down, then the character if it has one).</summary>
+		public void Press(Keys key, char? character = null, Control target = null)
+		{
+			Run(() =>
+			{
+				typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(target ?? Form, new object[] { new KeyEventArgs(key) });
+				if (character != null)
+					typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(target ?? Form, new object[] { new KeyPressEventArgs(character.Value) });
+			});
+			Idle();
+		}
+
 		/// <summary>Leaves a field as a user does by moving the focus on.</summary>
 		public static void Leave(Control field)
 		{

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using VarCom10;
 using Xunit;
@@ -45,19 +44,6 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 		{
 			app.Run(() => field.Focus());
 			app.Type(field, text);
-		}
-
-		/// <summary>A key pressed while the form has the focus (key down, then the character if it has one).</summary>
-		private static void Press(AppSession app, Keys key, char? character = null)
-		{
-			app.Run(() =>
-			{
-				MethodInfo down = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
-				down.Invoke(app.Form, new object[] { new KeyEventArgs(key) });
-				if (character != null)
-					typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Form, new object[] { new KeyPressEventArgs(character.Value) });
-			});
-			app.Idle();
 		}
 
 		/// <summary>The file the status bar says was printed, read.</summary>
@@ -266,7 +252,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 					form.InvoiceLoopDocumentDateAction, form.InvoiceLoopReferenceNumberAction, form.InvoiceLoopTransactionTypeAction });
 				Assert.Equal(new[] { false, true, false, false, false, false }, app.Get(() => loops.Select(a => a.Checked).ToArray()));
 				app.Run(() => Detail(app).TransactionTypeComboBox.Focus());
-				Press(app, Keys.Add, '+');
+				app.Press(Keys.Add, '+');
 				Assert.True(app.Get(() => Detail(app).PersonalAccountEditPanel.ContainsFocus));
 				app.Run(() => app.Form.Close());
 				app.Run(() => app.Main.OpenDocument());
@@ -285,7 +271,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				app.Idle(500);
 				app.Execute("DetailAction");
 				app.Execute("DetailAction");
-				Press(app, Keys.F12);
+				app.Press(Keys.F12);
 				Assert.Contains("Sequence number: FS/26/00055", Printed(app));
 			}
 		}
