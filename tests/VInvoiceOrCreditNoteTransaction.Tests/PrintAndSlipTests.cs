@@ -58,6 +58,10 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.Equal("PDT_POSTINGS", posting[0]);
 				Assert.Contains("ReferenceNumber: 210000000003139471430009017", posting);
 				Assert.Contains(posting, l => l.StartsWith("Posting: 6500\t3653.79"));
+				// The supplier's line is printed once, so the postings balance.
+				Assert.Single(posting, l => l.StartsWith("Posting: 2000\t"));
+				Func<int, decimal> sum = c => posting.Where(l => l.StartsWith("Posting:")).Sum(l => decimal.Parse(l.Split('\t')[c], System.Globalization.CultureInfo.InvariantCulture));
+				Assert.Equal(sum(1), sum(2));
 
 				s.Run(() => f.PrintInternDocument1.PerformClick());
 				string intern = Path.Combine(folder, "PDT_INTERN_T9.txt");
