@@ -114,7 +114,7 @@ namespace PersonalAccWrapper {
 			}
 			Entry.OpenItem = oi;
 			Entry.Line = ControlLine();
-			Entries.Insert(0, ControlLine());
+			Entries.Insert(0, new NominalLedgerEntry(Entry.Line));
 		}
 
 		/// <summary>The line of the personal account on its control account: debit for customer invoices and supplier credit notes.</summary>
