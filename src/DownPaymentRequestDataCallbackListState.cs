@@ -166,7 +166,7 @@ namespace VInvoiceOrCreditNoteTransaction
             {
                 mSelectAll = true;
             }
-            else
+            else if (mBos != null)
             {
                 for (int i = 0; i < mBos.Count; i++)
                 {

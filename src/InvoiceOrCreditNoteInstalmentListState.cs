@@ -472,6 +472,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			finally
 			{
 				((IDisposable)total)?.Dispose();
+				((IDisposable)amount)?.Dispose();
 			}
 		}
 
@@ -727,8 +728,9 @@ namespace VInvoiceOrCreditNoteTransaction
 					VFixed amount = new VFixed(FixedHelper.GetDbFixed(value));
 					try
 					{
-						// Amounts above the base amount are rejected before the sign is checked.
-						if (amount > baseAmount)
+						// Amounts larger than the base amount, whatever their sign, are rejected
+						// before the sign is checked.
+						if (Math.Abs(amount.ToDecimal()) > Math.Abs(baseAmount.ToDecimal()))
 						{
 							valid = false;
 						}

@@ -98,8 +98,8 @@ namespace VInvoiceOrCreditNoteTransaction
                             openItemData.BankAddress = bankAddress;
                         }
                         // This runs after the ESR selection. When no ESR payment was chosen and
-                        // sorting code, bank name and account number are all empty, the ESR data
-                        // is cleared and the address from the branch above stays as it is.
+                        // sorting code, bank name and account number are all empty, the open
+                        // item's bank address is cleared.
                         // Otherwise the edited address replaces whatever that branch set,
                         // including an address taken from the list.
                         if (!supplierSpecificData.HasEsrPayment)
@@ -108,7 +108,7 @@ namespace VInvoiceOrCreditNoteTransaction
                             // null account number does not count as empty here.
                             if (string.IsNullOrEmpty(bank.SortingCode) && string.IsNullOrEmpty(bank.Name) && string.Empty == bankAddress.AccountNumber)
                             {
-                                supplierSpecificData.EsrPayment = (EsrPayment)null;
+                                openItemData.BankAddress = (BankAddress)null;
                             }
                             else
                             {

@@ -250,6 +250,7 @@ namespace VInvoiceOrCreditNoteTransaction
 										mFrame.DiscountTypeComboBox.SelectedIndex=0;
 										DiscountComboBoxChange();
 									}
+									percentDiscount.Dispose();
 								}
 								else
 								{

@@ -410,9 +410,9 @@ namespace VInvoiceOrCreditNoteTransaction
                                 catch (BaseWrapper.VException rateException)
                                 {
                                     // With mOnlyOneRateException set, only the first lookup
-                                    // failure is shown. Later failures are ignored, and
-                                    // conversionRate keeps the rate of 1 set above.
-                                    if (mOnlyOneRateException && !mRateExceptionThrown)
+                                    // failure is shown, else each one. conversionRate keeps the
+                                    // rate of 1 set above.
+                                    if (!mOnlyOneRateException || !mRateExceptionThrown)
                                     {
                                         mDocumentController.ShowException(rateException);
                                         mRateExceptionThrown = true;

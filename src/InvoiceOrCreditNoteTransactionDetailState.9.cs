@@ -60,8 +60,8 @@ namespace VInvoiceOrCreditNoteTransaction
           else
           {
             // The list is rebuilt only when its input/output setting no longer matches the tax
-            // type combo: an input-tax list with index 1 (input) selected, or an output-tax list
-            // with index 0 selected, counts as a mismatch. If they match, only the tax date is
+            // type combo: an input-tax list with index 1 (output) selected, or an output-tax list
+            // with index 0 (input) selected, counts as a mismatch. If they match, only the tax date is
             // moved forward.
             if ((mTaxCodeStringList.IsInputTax () ? 1 : 0) == (mFrame.TaxTypeComboBox.SelectedIndex == 1 ? 1 : 0))
             {
@@ -532,9 +532,8 @@ namespace VInvoiceOrCreditNoteTransaction
 
           try
           {
-            // The emptiness check looks at BankComboBox while the selection is set on
-            // Bank1ComboBox.
-            if (mFrame.BankComboBox.Items.Count > 0)
+            // Selection is skipped when the combo is empty.
+            if (mFrame.Bank1ComboBox.Items.Count > 0)
             {
               mFrame.Bank1ComboBox.SelectedIndex = liBankIndex;
             }

@@ -55,9 +55,8 @@ namespace VInvoiceOrCreditNoteTransaction
             }
             else if (mFrame.TypeOfPayment1ComboBox.SelectedIndex == mState.mPASupplierPaymentTypeStringList.GetIndex(PaymentTypeEnum.PERCentCASH) || mFrame.TypeOfPayment1ComboBox.SelectedIndex == mState.mPASupplierPaymentTypeStringList.GetIndex(PaymentTypeEnum.PERCentDIFFERENCE) || mFrame.TypeOfPayment1ComboBox.SelectedIndex == mState.mPASupplierPaymentTypeStringList.GetIndex(PaymentTypeEnum.PERCentPAYPAL))
             {
-                // The guard tests BankComboBox while the selection is made on Bank1ComboBox; for
-                // purchase entries the difference payment type is also included.
-                if (mFrame.BankComboBox.Items.Count > 0)
+                // For purchase entries the difference payment type is also included.
+                if (mFrame.Bank1ComboBox.Items.Count > 0)
                 {
                     mFrame.Bank1ComboBox.SelectedIndex = 0;
                     BankChanged();

@@ -231,7 +231,7 @@ namespace VInvoiceOrCreditNoteTransaction
 				case 0:
 				case 1:
 				case 2:
-					Format = VFormatType.NoEdit;
+					Format = VFormatType.F_DATE;
 					break;
 				case 3:
 				{
@@ -280,7 +280,7 @@ namespace VInvoiceOrCreditNoteTransaction
 				case 8:
 				case 9:
 				case 10:
-					Format = VFormatType.DateShort;
+					Format = VFormatType.F_BOOLEAN;
 					break;
 			}
 		}
@@ -288,9 +288,9 @@ namespace VInvoiceOrCreditNoteTransaction
 		public void SetInvoiceReceivable(bool b)
 		{
 			mIsInvoiceReceivable = b;
-			// While the search flag is set, SetInvoiceReceivable stores the value but leaves the
+			// While the search flag is on, SetInvoiceReceivable stores the value but leaves the
 			// captions alone.
-			if (!(mSearchPuraIva.IsSet()))
+			if (!(mSearchPuraIva.IsSet() && mSearchPuraIva.op_Implicit()))
 			{
 				if (IsInvoiceReceivable())
 				{
@@ -337,7 +337,7 @@ namespace VInvoiceOrCreditNoteTransaction
 				mGrid.SetHeaderText(0, mStringList.Strings[4]);
 				mFrame.PersonalAccountLabel.Text = mStringList.Strings[4];
 			}
-			else if (mIsInvoiceReceivable)
+			else if (IsInvoiceReceivable())
 			{
 				mGrid.SetHeaderText(0, mPATypeStringList.GetString(PersonalAccWrapper.PersonalAccountTypeEnum.CUSTOMER));
 				mFrame.PersonalAccountLabel.Text = mPATypeStringList.GetString(PersonalAccWrapper.PersonalAccountTypeEnum.CUSTOMER);

@@ -372,7 +372,7 @@ namespace VInvoiceOrCreditNoteTransaction
                     // position is saved before the loop and restored afterwards.
                     mPos = mBos.Count - 1;
                     FillData();
-                    mGrid.SetCellValue(13, i, true);
+                    mGrid.SetCellValue(13, mPos, true);
                 }
 
                 if(mDownPaymentOpenItems!=aBos)

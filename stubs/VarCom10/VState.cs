@@ -102,10 +102,8 @@ namespace VarCom10 {
 			F_DATE = 1,
 			F_DECIMAL = 2,
 			F_BOOLEAN = 3,
-			DateShort = 4,
 			AllowNegative = 5,
 			Standard = 6,
-			NoEdit = 7,
 		}
 	}
 }

@@ -127,8 +127,7 @@ namespace VarCom10 {
 			int places = 2;
 			mState.GridGetFormat(col, row, ref type, ref places);
 			switch (type) {
-				case VState.VFormatType.F_DATE:
-				case VState.VFormatType.DateShort: return new VDateCellFormatter();
+				case VState.VFormatType.F_DATE: return new VDateCellFormatter();
 				case VState.VFormatType.F_BOOLEAN: return new VBoolCellFormatter();
 				case VState.VFormatType.F_DECIMAL:
 				case VState.VFormatType.AllowNegative:

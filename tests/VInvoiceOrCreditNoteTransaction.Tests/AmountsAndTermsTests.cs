@@ -209,6 +209,23 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 		}
 
 		[Fact]
+		public void InstalmentAmountTypedWithoutTheSignOfANegativeBaseTakesItsSign()
+		{
+			TVInvoiceOrCreditNoteTransactionDetailPanel p;
+			using (AppSession s = Enter("receivable", "K1003", "-500", out p))
+			{
+				s.Run(() => p.PageControl1.SelectedTab = p.InstalmentTabSheet);
+				VStateGrid grid = p.InstalmentListFrame.Grid;
+				s.Type(p.NumberOfRatesNumberField, "2", grid);
+				EditCell(s, grid, 1, 0, "200");
+				Assert.Equal(new[] { "-200.00", "40.00" }, new[] { Cell(s, grid, 1, 0), Cell(s, grid, 0, 0) });
+				// More than the base, in its direction, is refused.
+				EditCell(s, grid, 1, 0, "-600");
+				Assert.Equal("-200.00", Cell(s, grid, 1, 0));
+			}
+		}
+
+		[Fact]
 		public void AChoiceByKeyIsTakenAsAMousePick()
 		{
 			TVInvoiceOrCreditNoteTransactionDetailPanel p;

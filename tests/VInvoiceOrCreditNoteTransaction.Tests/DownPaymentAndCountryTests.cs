@@ -323,6 +323,10 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 				Assert.Equal(new[] { "4.258000", "4.250000", "979.34 PLN" }, Rates(s, p));
 				s.Type(p.TaxDateField, "14.12.2026");
 				Assert.Equal(new[] { "4.249000", "4.250000", "977.27 PLN" }, Rates(s, p));
+				// A date before the first tax-office rate says that it has none.
+				int asked = s.Questions.Count;
+				s.Type(p.TaxDateField, "01.11.2026");
+				Assert.Equal(new[] { "No conversion rate from EUR to PLN on 2026-11-01 in table TAXOFFICE." }, s.Questions.Skip(asked));
 			}
 		}
 
