@@ -9,7 +9,7 @@ namespace VPersonalAccStringLists {
 		public DiscountTypeStringList() : base(new[] { "No discount", "Discount on the total amount", "Discount on selected splits" },
 			new[] { NoDiscount, DiscountTypeEnum.DISCOUNT_TOTAL_AMOUNT, DiscountTypeEnum.DISCOUNT_SOME_SPLITS }) { }
 
-		/// <summary>INCL_VAT and EXCL_VAT (DS.4) are the other spellings of a discount on the total amount and on some splits (DS.12).</summary>
+		/// <summary>INCL_VAT and EXCL_VAT are the other spellings of a discount on the total amount and on some splits.</summary>
 		public new int GetIndex(DiscountTypeEnum type) {
 			return base.GetIndex(type == DiscountTypeEnum.INCL_VAT ? DiscountTypeEnum.DISCOUNT_TOTAL_AMOUNT : type == DiscountTypeEnum.EXCL_VAT ? DiscountTypeEnum.DISCOUNT_SOME_SPLITS : type);
 		}
