@@ -91,7 +91,7 @@ namespace VInvoiceOrCreditNoteTransaction
 
 		public void PageControl1Change()
 		{
-			if ((object)mFrame.PageControl1.ActivePage == mFrame.InstalmentTabSheet)
+			if (mFrame.PageControl1.ActivePage == mFrame.InstalmentTabSheet)
 			{
 				mInstalmentListState.UpdateHeadline();
 			}
@@ -287,7 +287,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			// Recurring transactions keep their dates and dated fields locked whatever enable
 			// says; the account, type and sum panels are always enabled.
 			mFrame.VTransactionDateFinancialYearPanel1.Enabled = !mIsRecurring;
-			((Control)mFrame.PersonalAccountEditPanel).Enabled = true;
+			mFrame.PersonalAccountEditPanel.Enabled = true;
 			mFrame.PersonalAccountDetailEditPanel.Enabled = true;
 			mFrame.TransactionTypeComboBox.Enabled = true;
 			mFrame.VTransactionSumPanel1.Enabled = true;

@@ -25,7 +25,7 @@ namespace VInvoiceOrCreditNoteTransaction
     public void EInvoiceActionExecute()
     {
       EInvoice selectedEInvoice = null;
-      if (((TVForm)GetSelectEInvoiceForm()).ShowDialog() == DialogResult.OK && !IsInvoiceReceivable())
+      if (GetSelectEInvoiceForm().ShowDialog() == DialogResult.OK && !IsInvoiceReceivable())
       {
         try
         {

@@ -411,7 +411,7 @@ namespace VInvoiceOrCreditNoteTransaction
             this.mFrame.ChartOfAccountsObjectDetails.OIDCompany = this.mStateHelper.GetCompanyShort().ObjectID;
             this.mFrame.ChartOfAccountsObjectDetails.ObjectID = this.mStateHelper.GetFinanceSetup().GetLedger().GetObjectID();
             this.mFrame.ChartOfAccountsObjectDetails.ShowObjectDetails();
-            this.mFrame.ChartOfAccountsObjectDetails.SendMsg(ObjectDetailsMsg.ODMSG_USER + 1, (object)null);
+            this.mFrame.ChartOfAccountsObjectDetails.SendMsg(ObjectDetailsMsg.ODMSG_USER + 1, null);
         }
 
         public void ShowPersonalAccObjectDetails()
@@ -430,7 +430,7 @@ namespace VInvoiceOrCreditNoteTransaction
                 this.mFrame.CustomerObjectDetails.OIDCompany = this.mStateHelper.GetCompanyShort().ObjectID;
                 this.mFrame.CustomerObjectDetails.ObjectID = objectId;
                 this.mFrame.CustomerObjectDetails.ShowObjectDetails();
-                this.mFrame.CustomerObjectDetails.SendMsg(ObjectDetailsMsg.ODMSG_USER + 1, (object)objectId);
+                this.mFrame.CustomerObjectDetails.SendMsg(ObjectDetailsMsg.ODMSG_USER + 1, objectId);
                 this.mFrame.CustomerObjectDetails.ShowObjectDetails();
             }
         }

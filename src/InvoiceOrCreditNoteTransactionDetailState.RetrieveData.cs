@@ -23,13 +23,13 @@ namespace VInvoiceOrCreditNoteTransaction
             {
                 // A recurring transaction whose account is still new is left untouched; nothing on
                 // the screen is copied into the record.
-                if ((this.mIsRecurring && ((PersonalAccountShort)this.mPersonalAccountShort).IsNew()))
+                if ((this.mIsRecurring && this.mPersonalAccountShort.IsNew()))
                 {
                     return;
                 }
                 // Works on a copy of the record's account entry; the copy is written back near the
                 // end and disposed in the outer finally.
-                PersonalAccountEntry VlocalPersonalAccountEntry = new PersonalAccountEntry(((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.GetPersonalAccountEntry());
+                PersonalAccountEntry VlocalPersonalAccountEntry = new PersonalAccountEntry(this.mBo.GetPersonalAccountEntry());
                 try
                 {
                     // Starts from an empty open item and copies the existing one into it only when
@@ -39,7 +39,7 @@ namespace VInvoiceOrCreditNoteTransaction
                     {
                         if (VlocalPersonalAccountEntry.HasPersonalAccountEntryOpenItem())
                         {
-                            VlocalPersonalAccountEntryOpenItem.Assign((BWBoInterface)VlocalPersonalAccountEntry.GetPersonalAccountEntryOpenItem());
+                            VlocalPersonalAccountEntryOpenItem.Assign(VlocalPersonalAccountEntry.GetPersonalAccountEntryOpenItem());
                         }
                         int tempCmpChoice2;
                         // Indexes 0 and 2 of the transaction type list are marked as invoices and
@@ -56,50 +56,50 @@ namespace VInvoiceOrCreditNoteTransaction
                                 break;
                         }
                         VlocalPersonalAccountEntryOpenItem.SetAnalysisCodes(this.mFrame.AnalysisFilterPanel1.GetAnalysisCodesStringList());
-                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetPayment(!this.IsInvoiceReceivable());
-                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetTransactionDate(this.mFrame.VTransactionDateFinancialYearPanel1.GetDate());
+                        this.mBo.SetPayment(!this.IsInvoiceReceivable());
+                        this.mBo.SetTransactionDate(this.mFrame.VTransactionDateFinancialYearPanel1.GetDate());
                         // The panel fills this value through the ref parameter; it is disposed in
                         // the finally once the record has been given it.
                         FinancialYear tempOut_VfinYear = default(FinancialYear);
                         this.mFrame.VTransactionDateFinancialYearPanel1.GetFinancialYear(ref tempOut_VfinYear);
                         try
                         {
-                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetFinancialYear(tempOut_VfinYear);
+                            this.mBo.SetFinancialYear(tempOut_VfinYear);
                         }
                         finally
                         {
                             if (tempOut_VfinYear != null)
                                 ((IDisposable)tempOut_VfinYear).Dispose();
                         }
-                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetDocumentDate(this.mFrame.DocumentDateDateField.GetVDate());
-                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetValueDate(this.mFrame.DocumentDateDateField.GetVDate());
-                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetTaxDate(this.mFrame.TaxDateField.GetVDate());
-                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetDeliveryDate(this.mFrame.DeliveryDateField.GetVDate());
-                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetDateOfReceipt(this.mFrame.DateOfReceiptDateField.GetVDate());
+                        this.mBo.SetDocumentDate(this.mFrame.DocumentDateDateField.GetVDate());
+                        this.mBo.SetValueDate(this.mFrame.DocumentDateDateField.GetVDate());
+                        this.mBo.SetTaxDate(this.mFrame.TaxDateField.GetVDate());
+                        this.mBo.SetDeliveryDate(this.mFrame.DeliveryDateField.GetVDate());
+                        this.mBo.SetDateOfReceipt(this.mFrame.DateOfReceiptDateField.GetVDate());
                         // Each text field is wrapped in a temporary VString that is disposed as
                         // soon as the setter returns.
-                        VString tempRefVar_VReferenceNumber = new VString(((TextBox)this.mFrame.ReferenceEdit).Text);
+                        VString tempRefVar_VReferenceNumber = new VString(this.mFrame.ReferenceEdit.Text);
                         try
                         {
-                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetReferenceNumber(tempRefVar_VReferenceNumber);
+                            this.mBo.SetReferenceNumber(tempRefVar_VReferenceNumber);
                         }
                         finally
                         {
                             ((IDisposable)tempRefVar_VReferenceNumber).Dispose();
                         }
-                        VString tempRefVar_VSequenceNumber = new VString(((TextBox)this.mFrame.SequenceNumberEdit).Text);
+                        VString tempRefVar_VSequenceNumber = new VString(this.mFrame.SequenceNumberEdit.Text);
                         try
                         {
-                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetSequenceNumber(tempRefVar_VSequenceNumber);
+                            this.mBo.SetSequenceNumber(tempRefVar_VSequenceNumber);
                         }
                         finally
                         {
                             ((IDisposable)tempRefVar_VSequenceNumber).Dispose();
                         }
-                        VString tempRefVar_VProcessId = new VString(((TextBox)this.mFrame.ProcessIdEdit).Text);
+                        VString tempRefVar_VProcessId = new VString(this.mFrame.ProcessIdEdit.Text);
                         try
                         {
-                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetProcessId(tempRefVar_VProcessId);
+                            this.mBo.SetProcessId(tempRefVar_VProcessId);
                         }
                         finally
                         {
@@ -110,22 +110,22 @@ namespace VInvoiceOrCreditNoteTransaction
                         VString tempRefVar_VOpenItemNote = new VString(this.mFrame.NoteMemo.Text);
                         try
                         {
-                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetNote(tempRefVar_VOpenItemNote);
+                            this.mBo.SetNote(tempRefVar_VOpenItemNote);
                         }
                         finally
                         {
                             ((IDisposable)tempRefVar_VOpenItemNote).Dispose();
                         }
-                        VString tempRefVar_KsefNumber = new VString(((TextBox)this.mFrame.KsefNumberEdit).Text);
+                        VString tempRefVar_KsefNumber = new VString(this.mFrame.KsefNumberEdit.Text);
                         try
                         {
-                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetKsefNumber(tempRefVar_KsefNumber);
+                            this.mBo.SetKsefNumber(tempRefVar_KsefNumber);
                         }
                         finally
                         {
                             ((IDisposable)tempRefVar_KsefNumber).Dispose();
                         }
-                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetKsefNumberType(this.mKsefNumberTypeStringList.GetEnum(this.mFrame.KsefNumberTypeComboBox.SelectedIndex));
+                        this.mBo.SetKsefNumberType(this.mKsefNumberTypeStringList.GetEnum(this.mFrame.KsefNumberTypeComboBox.SelectedIndex));
                         VString tempRefVar_OpenItemNote = new VString(this.mFrame.NoteMemo.Text);
                         try
                         {
@@ -136,15 +136,15 @@ namespace VInvoiceOrCreditNoteTransaction
                             ((IDisposable)tempRefVar_OpenItemNote).Dispose();
                         }
                         VlocalPersonalAccountEntryOpenItem.SetDiscountType(this.mDiscountTypeStringList.GetEnum(this.mFrame.DiscountTypeComboBox.SelectedIndex));
-                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetNoNetBalance(((CheckBox)this.mFrame.NoNetBalanceVCheckBox).Checked);
+                        this.mBo.SetNoNetBalance(this.mFrame.NoNetBalanceVCheckBox.Checked);
                         ForeignCurrencyRate Varea = this.GetForeignCurrencyRate();
                         if (Varea == null)
                         {
-                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.ClearForeignCurrencyRate();
+                            this.mBo.ClearForeignCurrencyRate();
                         }
                         else
                         {
-                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetForeignCurrencyRate(Varea);
+                            this.mBo.SetForeignCurrencyRate(Varea);
                         }
 
                         int tempCmpChoice11 = this.mFrame.TaxCodeComboBox.SelectedIndex;
@@ -154,12 +154,12 @@ namespace VInvoiceOrCreditNoteTransaction
                         if (tempCmpChoice11 > 0)
                         {
                             TaxCode tempOut_Vcode = null;
-                            ((ValidTaxCodeWithAccountStringList)this.mTaxCodeStringList).GetTaxCode(ref tempOut_Vcode, tempCmpChoice11);
+                            this.mTaxCodeStringList.GetTaxCode(ref tempOut_Vcode, tempCmpChoice11);
                             try
                             {
                                 List<ObjectID> listFixTaxCodes = new List<ObjectID>();
                                 listFixTaxCodes.Add(new ObjectID(tempOut_Vcode.GetObjectID()));
-                                ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetOidFixTaxCodes(listFixTaxCodes);
+                                this.mBo.SetOidFixTaxCodes(listFixTaxCodes);
                                 // The temporary list is released once the record has been given
                                 // it.
                                 NetHelpers.delVec(ref listFixTaxCodes);
@@ -172,14 +172,14 @@ namespace VInvoiceOrCreditNoteTransaction
                         }
                         else
                         {
-                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetOidFixTaxCodes(null);
+                            this.mBo.SetOidFixTaxCodes(null);
                         }
 
                         VFixed tempOut_VTotal = default(VFixed);
                         this.mFrame.VForeignAmountRateBaseAmountPanel1.GetAmount(ref tempOut_VTotal);
                         try
                         {
-                            ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetTotal(tempOut_VTotal);
+                            this.mBo.SetTotal(tempOut_VTotal);
                         }
                         finally
                         {
@@ -213,9 +213,9 @@ namespace VInvoiceOrCreditNoteTransaction
                         this.mTaxConversionRate.SetRate(this.mFrame.TaxRateNumberField.GetFixed());
                         if (this.mTaxConversionRateIsEnabled)
                         {
-                            this.mTaxConversionRate.SetIsInverseRate(((CheckBox)this.mFrame.TaxRateIsInverseCheckBox).Checked);
+                            this.mTaxConversionRate.SetIsInverseRate(this.mFrame.TaxRateIsInverseCheckBox.Checked);
                         }
-                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetTaxConversionRate(this.mTaxConversionRate);
+                        this.mBo.SetTaxConversionRate(this.mTaxConversionRate);
 
                         VlocalPersonalAccountEntry.SetPersonalAccountShort(this.mPersonalAccountShort);
                         VlocalPersonalAccountEntryOpenItem.SetInvoiceValueDate(this.mFrame.ValueDateDateField.GetVDate());
@@ -272,12 +272,12 @@ namespace VInvoiceOrCreditNoteTransaction
 
                         //---- zapis transaction detail bo & open item bo
                         VlocalPersonalAccountEntry.SetPersonalAccountEntryOpenItem(VlocalPersonalAccountEntryOpenItem);
-                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetPersonalAccountEntry(VlocalPersonalAccountEntry);
+                        this.mBo.SetPersonalAccountEntry(VlocalPersonalAccountEntry);
 
                         // Customer or supplier specific data is read in every case except one: an
                         // open item that is new while the record itself already exists and is not
                         // recurring.
-                        if (!(VlocalPersonalAccountEntryOpenItem.IsNew() && !((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.IsNew() && !this.mIsRecurring))
+                        if (!(VlocalPersonalAccountEntryOpenItem.IsNew() && !this.mBo.IsNew() && !this.mIsRecurring))
                         {
                             if (this.IsInvoiceReceivable())
                             {
@@ -308,7 +308,7 @@ namespace VInvoiceOrCreditNoteTransaction
                             }
                         }
 
-                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetNominalLedgerEntries(Ventries);
+                        this.mBo.SetNominalLedgerEntries(Ventries);
                         Ventries = this.mSplitState.GetTaxEntries();
                         // Same backward walk for the tax entries, so down-payment tax lines never
                         // reach the record either.
@@ -322,8 +322,8 @@ namespace VInvoiceOrCreditNoteTransaction
                             }
                         }
 
-                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetNominalLedgerTaxEntries(Ventries);
-                        NominalTransactionBase tempRefVar_VNominalTransactionBase = new NominalTransactionBase(((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.GetNominalTransactionBase());
+                        this.mBo.SetNominalLedgerTaxEntries(Ventries);
+                        NominalTransactionBase tempRefVar_VNominalTransactionBase = new NominalTransactionBase(this.mBo.GetNominalTransactionBase());
                         try
                         {
                             // Tax type index 1 means output tax; every other index means input
@@ -345,9 +345,9 @@ namespace VInvoiceOrCreditNoteTransaction
                                 {
                                     tempRefVar_VNominalTransactionBase.ClearDocumentType();
                                 }
-                                tempRefVar_VNominalTransactionBase.SetCostingAlreadyPosted(((CheckBox)this.mFrame.CostingAlreadyPostedCheckBox).Checked);
+                                tempRefVar_VNominalTransactionBase.SetCostingAlreadyPosted(this.mFrame.CostingAlreadyPostedCheckBox.Checked);
 
-                                ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetNominalTransactionBase(tempRefVar_VNominalTransactionBase);
+                                this.mBo.SetNominalTransactionBase(tempRefVar_VNominalTransactionBase);
 
                                 // A correction document is linked only when the jurisdiction uses
                                 // correction documents and a corrected transaction id has been
@@ -360,12 +360,12 @@ namespace VInvoiceOrCreditNoteTransaction
                                         // Starts from the record's existing correction document so
                                         // its other fields are kept, then points it at the
                                         // corrected transaction.
-                                        if (((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.HasCorrectionDocument())
+                                        if (this.mBo.HasCorrectionDocument())
                                         {
-                                            VcorDoc.Assign((BWBoInterface)((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.GetCorrectionDocument());
+                                            VcorDoc.Assign(this.mBo.GetCorrectionDocument());
                                         }
                                         VcorDoc.SetOidInvoiceOrCreditNote(this.mOidCorrectionDocumentTransaction);
-                                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetCorrectionDocument(VcorDoc);
+                                        this.mBo.SetCorrectionDocument(VcorDoc);
                                     }
                                     finally
                                     {
@@ -375,16 +375,16 @@ namespace VInvoiceOrCreditNoteTransaction
                                 }
                                 else
                                 {
-                                    ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.ClearCorrectionDocument();
+                                    this.mBo.ClearCorrectionDocument();
                                 }
 
                                 if (this.mStateHelper.GetJurisdiction().UsesCorrectionDocument)
                                 {
-                                    ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetIsCorrectionDocument(((CheckBox)this.mFrame.HasCorrectionDocumentVCheckBox).Checked);
+                                    this.mBo.SetIsCorrectionDocument(this.mFrame.HasCorrectionDocumentVCheckBox.Checked);
                                 }
                                 else
                                 {
-                                    ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetIsCorrectionDocument(false);
+                                    this.mBo.SetIsCorrectionDocument(false);
                                 }
 
                                 // Transaction types 2 and 3 carry the down-payment data of a final
@@ -393,17 +393,17 @@ namespace VInvoiceOrCreditNoteTransaction
                                 {
                                     case 2:
                                     case 3:
-                                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetFinalDownPaymentInvoice(this.mDownPaymentDatas);
+                                        this.mBo.SetFinalDownPaymentInvoice(this.mDownPaymentDatas);
                                         break;
                                     default:
-                                        ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.ClearFinalDownPaymentInvoice();
+                                        this.mBo.ClearFinalDownPaymentInvoice();
                                         break;
                                 }
                                 List<DownPaymentRequestData> DownPaymentRequestDatas = this.mDownPaymentRequestDataCallbackListState.GetSelectedBos();
-                                ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetDownPaymentRequestDatas(DownPaymentRequestDatas);
+                                this.mBo.SetDownPaymentRequestDatas(DownPaymentRequestDatas);
                                 NetHelpers.delVec(ref DownPaymentRequestDatas);
 
-                                RetrieveJurisdictionDependentData(((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo);
+                                RetrieveJurisdictionDependentData(this.mBo);
                                 // Instalments are rebuilt only for a term that pays in instalments
                                 // by amount.
                                 if (this.IsTermOfPaymentSelected() && this.GetSelectedTermOfPayment().IsInstalmentByAmountPaymentCondition())
@@ -411,11 +411,11 @@ namespace VInvoiceOrCreditNoteTransaction
                                     this.mInstalmentListState.SetInstalments();
                                 }
 
-                                ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetIsEinvoice(((CheckBox)this.mFrame.IsEInvoiceCheckBox).Checked);
-                                VString tempRefVar_EInvoiceFileName = new VString(((TextBox)this.mFrame.EInvoiceFileNameEdit).Text);
+                                this.mBo.SetIsEinvoice(this.mFrame.IsEInvoiceCheckBox.Checked);
+                                VString tempRefVar_EInvoiceFileName = new VString(this.mFrame.EInvoiceFileNameEdit.Text);
                                 try
                                 {
-                                    ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.SetEInvoiceFileName(tempRefVar_EInvoiceFileName);
+                                    this.mBo.SetEInvoiceFileName(tempRefVar_EInvoiceFileName);
                                 }
                                 finally
                                 {
@@ -457,10 +457,10 @@ namespace VInvoiceOrCreditNoteTransaction
             PostalAddress VpostalAddress = null;
 
             // An account that is still new means no account has been chosen.
-            if (((PersonalAccountShort)this.mPersonalAccountShort).IsNew())
+            if (this.mPersonalAccountShort.IsNew())
             {
                 this.mFrame.PageControl1.ActivePage = this.mFrame.DetailTabSheet;
-                ((Control)this.mFrame.PersonalAccountEditPanel).Focus();
+                this.mFrame.PersonalAccountEditPanel.Focus();
                 VExceptionMgr.ThrowException("InvoiceOrCreditNote", 10011);
             }
             // A one-off account needs a short address, a name and a town, checked in that order.
@@ -471,21 +471,21 @@ namespace VInvoiceOrCreditNoteTransaction
                 if (string.IsNullOrEmpty(VAddress.ShortAddress))
                 {
                     this.mFrame.PageControl1.ActivePage = this.mFrame.AddressTabSheet;
-                    ((Control)this.mFrame.VCustSuppAddressPanel1.ShortAddressEditPanel).Focus();
+                    this.mFrame.VCustSuppAddressPanel1.ShortAddressEditPanel.Focus();
                     VExceptionMgr.ThrowException("InvoiceOrCreditNote", 10012);
                 }
 
                 if (string.IsNullOrEmpty(VpostalAddress.Name))
                 {
                     this.mFrame.PageControl1.ActivePage = this.mFrame.AddressTabSheet;
-                    ((Control)this.mFrame.VCustSuppAddressPanel1.VAddressPanel1.DataNameMemo).Focus();
+                    this.mFrame.VCustSuppAddressPanel1.VAddressPanel1.DataNameMemo.Focus();
                     VExceptionMgr.ThrowException("InvoiceOrCreditNote", 10013);
                 }
 
                 if (string.IsNullOrEmpty(VpostalAddress.Town))
                 {
                     this.mFrame.PageControl1.ActivePage = this.mFrame.AddressTabSheet;
-                    ((Control)this.mFrame.VCustSuppAddressPanel1.VAddressPanel1.DataTownEdit).Focus();
+                    this.mFrame.VCustSuppAddressPanel1.VAddressPanel1.DataTownEdit.Focus();
                     VExceptionMgr.ThrowException("InvoiceOrCreditNote", 10014);
                 }
             }
@@ -536,7 +536,7 @@ namespace VInvoiceOrCreditNoteTransaction
                         this.UpdateSums();
                     }
                     else
-                    if ((tempCmpChoice13 == NominalLedgerSplitState.DESCRIPTION_CHANGED && ((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).mBo.IsNew()))
+                    if ((tempCmpChoice13 == NominalLedgerSplitState.DESCRIPTION_CHANGED && this.mBo.IsNew()))
                     {
                         // A new description is copied into the note only while the record is new,
                         // so the note of a saved record is never overwritten.
@@ -576,7 +576,7 @@ namespace VInvoiceOrCreditNoteTransaction
 
         public bool IsSearchActionEnabled()
         {
-            bool tempReturn = (((VDetailState<InvoiceOrCreditNoteTransaction, SumTotals>)this).GetState(StateNavigation.SEARCH_STATE) != null) ? true : false;
+            bool tempReturn = (this.GetState(StateNavigation.SEARCH_STATE) != null) ? true : false;
             return tempReturn;
         }
 
