@@ -311,12 +311,12 @@ namespace VInvoiceOrCreditNoteTransaction
                         }
                         finally
                         {
-                            ((IDisposable)financialYear).Dispose();
+                            financialYear.Dispose();
                         }
                     }
                     finally
                     {
-                        ((IDisposable)documentType).Dispose();
+                        documentType.Dispose();
                     }
                 }
                 catch (VException vException1)

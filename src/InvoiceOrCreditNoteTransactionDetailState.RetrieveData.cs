@@ -69,7 +69,7 @@ namespace VInvoiceOrCreditNoteTransaction
                         finally
                         {
                             if (tempOut_VfinYear != null)
-                                ((IDisposable)tempOut_VfinYear).Dispose();
+                                tempOut_VfinYear.Dispose();
                         }
                         this.mBo.SetDocumentDate(this.mFrame.DocumentDateDateField.GetVDate());
                         this.mBo.SetValueDate(this.mFrame.DocumentDateDateField.GetVDate());
@@ -85,7 +85,7 @@ namespace VInvoiceOrCreditNoteTransaction
                         }
                         finally
                         {
-                            ((IDisposable)tempRefVar_VReferenceNumber).Dispose();
+                            tempRefVar_VReferenceNumber.Dispose();
                         }
                         VString tempRefVar_VSequenceNumber = new VString(this.mFrame.SequenceNumberEdit.Text);
                         try
@@ -94,7 +94,7 @@ namespace VInvoiceOrCreditNoteTransaction
                         }
                         finally
                         {
-                            ((IDisposable)tempRefVar_VSequenceNumber).Dispose();
+                            tempRefVar_VSequenceNumber.Dispose();
                         }
                         VString tempRefVar_VProcessId = new VString(this.mFrame.ProcessIdEdit.Text);
                         try
@@ -103,7 +103,7 @@ namespace VInvoiceOrCreditNoteTransaction
                         }
                         finally
                         {
-                            ((IDisposable)tempRefVar_VProcessId).Dispose();
+                            tempRefVar_VProcessId.Dispose();
                         }
                         // The note text is sent twice: once to the record here and again to the
                         // open item further down.
@@ -114,7 +114,7 @@ namespace VInvoiceOrCreditNoteTransaction
                         }
                         finally
                         {
-                            ((IDisposable)tempRefVar_VOpenItemNote).Dispose();
+                            tempRefVar_VOpenItemNote.Dispose();
                         }
                         VString tempRefVar_KsefNumber = new VString(this.mFrame.KsefNumberEdit.Text);
                         try
@@ -123,7 +123,7 @@ namespace VInvoiceOrCreditNoteTransaction
                         }
                         finally
                         {
-                            ((IDisposable)tempRefVar_KsefNumber).Dispose();
+                            tempRefVar_KsefNumber.Dispose();
                         }
                         this.mBo.SetKsefNumberType(this.mKsefNumberTypeStringList.GetEnum(this.mFrame.KsefNumberTypeComboBox.SelectedIndex));
                         VString tempRefVar_OpenItemNote = new VString(this.mFrame.NoteMemo.Text);
@@ -133,7 +133,7 @@ namespace VInvoiceOrCreditNoteTransaction
                         }
                         finally
                         {
-                            ((IDisposable)tempRefVar_OpenItemNote).Dispose();
+                            tempRefVar_OpenItemNote.Dispose();
                         }
                         VlocalPersonalAccountEntryOpenItem.SetDiscountType(this.mDiscountTypeStringList.GetEnum(this.mFrame.DiscountTypeComboBox.SelectedIndex));
                         this.mBo.SetNoNetBalance(this.mFrame.NoNetBalanceVCheckBox.Checked);
@@ -167,7 +167,7 @@ namespace VInvoiceOrCreditNoteTransaction
                             finally
                             {
                                 if (tempOut_Vcode != null)
-                                    ((IDisposable)tempOut_Vcode).Dispose();
+                                    tempOut_Vcode.Dispose();
                             }
                         }
                         else
@@ -184,7 +184,7 @@ namespace VInvoiceOrCreditNoteTransaction
                         finally
                         {
                             if (tempOut_VTotal != null)
-                                ((IDisposable)tempOut_VTotal).Dispose();
+                                tempOut_VTotal.Dispose();
                         }
                         // The tax conversion rate is created once with a rate of 1 and then kept
                         // and reused on later calls.
@@ -198,7 +198,7 @@ namespace VInvoiceOrCreditNoteTransaction
                             finally
                             {
                                 if (tempRefVar_TaxConvRate != null)
-                                    ((IDisposable)tempRefVar_TaxConvRate).Dispose();
+                                    tempRefVar_TaxConvRate.Dispose();
                             }
                         }
                         // Without a foreign currency rate the inverse flag is switched off first;
@@ -267,7 +267,7 @@ namespace VInvoiceOrCreditNoteTransaction
                         finally
                         {
                             if (VoidServiceTypeAWV != null)
-                                ((IDisposable)VoidServiceTypeAWV).Dispose();
+                                VoidServiceTypeAWV.Dispose();
                         }
 
                         //---- zapis transaction detail bo & open item bo
@@ -370,7 +370,7 @@ namespace VInvoiceOrCreditNoteTransaction
                                     finally
                                     {
                                         if (VcorDoc != null)
-                                            ((IDisposable)VcorDoc).Dispose();
+                                            VcorDoc.Dispose();
                                     }
                                 }
                                 else
@@ -419,30 +419,30 @@ namespace VInvoiceOrCreditNoteTransaction
                                 }
                                 finally
                                 {
-                                    ((IDisposable)tempRefVar_EInvoiceFileName).Dispose();
+                                    tempRefVar_EInvoiceFileName.Dispose();
                                 }
                             }
                             finally
                             {
                                 if (tempOut_VdocType != null)
-                                    ((IDisposable)tempOut_VdocType).Dispose();
+                                    tempOut_VdocType.Dispose();
                             }
                         }
                         finally
                         {
-                            ((IDisposable)tempRefVar_VNominalTransactionBase).Dispose();
+                            tempRefVar_VNominalTransactionBase.Dispose();
                         }
                     }
                     finally
                     {
                         if (VlocalPersonalAccountEntryOpenItem != null)
-                            ((IDisposable)VlocalPersonalAccountEntryOpenItem).Dispose();
+                            VlocalPersonalAccountEntryOpenItem.Dispose();
                     }
                 }
                 finally
                 {
                     if (VlocalPersonalAccountEntry != null)
-                        ((IDisposable)VlocalPersonalAccountEntry).Dispose();
+                        VlocalPersonalAccountEntry.Dispose();
                 }
             }
         }
@@ -545,7 +545,7 @@ namespace VInvoiceOrCreditNoteTransaction
                 }
                 finally
                 {
-                    ((IDisposable)temp_Guard).Dispose();
+                    temp_Guard.Dispose();
                 }
             }
         }
