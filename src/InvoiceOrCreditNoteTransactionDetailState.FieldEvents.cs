@@ -261,14 +261,12 @@ namespace VInvoiceOrCreditNoteTransaction
     public List<string> GetOpenItemOids()
     {
       int i;
-      NominalLedgerEntry selectedEntry = null;
       List<DownPaymentOpenItemData> selectedOpenItemDatas = null;
       List<string> list = new List<string>();
       if (mSplitState != null && mDownPaymentDatas != null)
       {
-        using (NominalLedgerEntry selectedNominalLedgerEntry = new NominalLedgerEntry(mSplitState.GetSelected()))
+        using (NominalLedgerEntry selectedEntry = new NominalLedgerEntry(mSplitState.GetSelected()))
         {
-          selectedEntry = selectedNominalLedgerEntry;
           i = 0;
           while (i < mDownPaymentDatas.Count)
           {
@@ -620,10 +618,8 @@ namespace VInvoiceOrCreditNoteTransaction
       // receivable and 0 otherwise, then applied as if the user had left the field.
       if (mFrame.TransactionTypeComboBox.SelectedIndex == 3 || mFrame.TransactionTypeComboBox.SelectedIndex == 2)
       {
-        int taxTypeIndex;
         InitializeFinalDownPayment(true, false);
-        taxTypeIndex = IsInvoiceReceivable() ? 1 : 0;
-        mFrame.TaxTypeComboBox.SelectedIndex = taxTypeIndex;
+        mFrame.TaxTypeComboBox.SelectedIndex = IsInvoiceReceivable() ? 1 : 0;
         TaxTypeComboBoxExit();
       }
       else
@@ -676,11 +672,9 @@ namespace VInvoiceOrCreditNoteTransaction
     public void KsefNumberEditExit()
     {
       string ksefNumber;
-      int numberLenght;
 
       ksefNumber = mFrame.KsefNumberEdit.Text;
-      numberLenght = ksefNumber.Length;
-      if (numberLenght > 0)
+      if (ksefNumber.Length > 0)
       {
         mFrame.KsefNumberTypeComboBox.Enabled = true;
         if (mFrame.KsefNumberTypeComboBox.SelectedIndex == 0)
@@ -704,7 +698,6 @@ namespace VInvoiceOrCreditNoteTransaction
     {
       List<DownPaymentOpenItemData> selectedOpenItemDatas = null;
       ConversionRate conversionRate = null;
-      VException exception = null;
       selectedOpenItemDatas = mOpenItemCallbackListState.GetSelectedBos();
       try
       {
@@ -766,8 +759,7 @@ namespace VInvoiceOrCreditNoteTransaction
       }
       catch (VException e)
       {
-        exception = e;
-        mDocumentController.ShowException(exception);
+        mDocumentController.ShowException(e);
       }
     }
   }

@@ -367,11 +367,9 @@ namespace VInvoiceOrCreditNoteTransaction
                     mFrame.VCustSuppAddressPanel1.SetPersonalAccountAddress(new PersonalAccountAddress());
                     if (jurisdiction.UsesDeliveryAddress)
                     {
-                        PostalAddress delpsa = new PostalAddress();
-                        mFrame.DeliveryAddressPanel.SetPostalAddress(delpsa);
+                        mFrame.DeliveryAddressPanel.SetPostalAddress(new PostalAddress());
                         mFrame.DeliveryEcTaxNumberEdit.Text = "";
-                        VATCheck delvatCheck = new VATCheck();
-                        FillVATCheck(delvatCheck);
+                        FillVATCheck(new VATCheck());
                     }
                     enableView = true;
                 }
@@ -384,11 +382,9 @@ namespace VInvoiceOrCreditNoteTransaction
                     mFrame.VCustSuppAddressPanel1.SetPersonalAccountAddress(pPAc);
                     if (jurisdiction.UsesDeliveryAddress)
                     {
-                        PostalAddress delpsa = new PostalAddress(pPAc.PostalAddress);
-                        mFrame.DeliveryAddressPanel.SetPostalAddress(delpsa);
+                        mFrame.DeliveryAddressPanel.SetPostalAddress(new PostalAddress(pPAc.PostalAddress));
                         mFrame.DeliveryEcTaxNumberEdit.Text = "";
-                        VATCheck delvatCheck = new VATCheck();
-                        FillVATCheck(delvatCheck);
+                        FillVATCheck(new VATCheck());
                         UpdateEcData();
                     }
                 }
@@ -399,11 +395,9 @@ namespace VInvoiceOrCreditNoteTransaction
 
                 if (jurisdiction.UsesDeliveryAddress)
                 {
-                    PostalAddress delpsa = new PostalAddress();
-                    mFrame.DeliveryAddressPanel.SetPostalAddress(delpsa);
+                    mFrame.DeliveryAddressPanel.SetPostalAddress(new PostalAddress());
                     mFrame.DeliveryEcTaxNumberEdit.Text = "";
-                    VATCheck delvatCheck = new VATCheck();
-                    FillVATCheck(delvatCheck);
+                    FillVATCheck(new VATCheck());
                 }
             }
 
@@ -472,7 +466,6 @@ namespace VInvoiceOrCreditNoteTransaction
             // false means the company switch is blocked: InternalException ends it without a
             // message, and a VException is shown to the user first.
             bool result = false;
-            VException ex = null;
 
             try
             {
@@ -484,8 +477,7 @@ namespace VInvoiceOrCreditNoteTransaction
             }
             catch (VException e)
             {
-                ex = e;
-                mDocumentController.ShowException(ex);
+                mDocumentController.ShowException(e);
             }
 
             return result;
@@ -660,7 +652,6 @@ namespace VInvoiceOrCreditNoteTransaction
                         if (mPersonalAccount == null || mPersonalAccount.IsNew())
                         {
                             CompanyShort csh = mDocumentController.GetCurrentCompany();
-                            PersonalAccount account = null;
                             using (PersonalAccountFilter filter = new PersonalAccountFilter())
                             {
                                 using (VString memberNumber = new VString(ocrb.GetUserNumber()))
@@ -672,8 +663,7 @@ namespace VInvoiceOrCreditNoteTransaction
                                 filter.SetFillMemberNumber(true);
                                 if (GetSelectPersonalAccountForm().ShowForm(filter, false, false) == DialogResult.OK)
                                 {
-                                    account = GetSelectPersonalAccountForm().GetSelectedAccount();
-                                    SetAndUpdatePersonalAccount(account);
+                                    SetAndUpdatePersonalAccount(GetSelectPersonalAccountForm().GetSelectedAccount());
                                 }
                             }
                         }

@@ -122,25 +122,17 @@ namespace VInvoiceOrCreditNoteTransaction
         /// </summary>
         public virtual ConversionRate GetRateStruct(VCurrency fromCurrency, VCurrency toCurrency)
         {
-            VFixed varFixed;
-            VDate varDate;
-            ConversionTable varConversionTable;
             ConversionRate conversionRate = null;
-            varDate = null;
-            varConversionTable = null;
-            VException vExceptions = null;
-            using (VFixed varFixed1 = new VFixed(1))
+            using (VFixed varFixed = new VFixed(1))
             {
-                varFixed = varFixed1;
                 conversionRate = new ConversionRate(varFixed, false);
             }
             // The table lookup and the rate date are only needed when the currencies differ; the
             // same currency keeps the 1:1 rate built above.
             if (!fromCurrency.IsEqual(toCurrency))
             {
-                using (VDate varDate1 = new VDate())
+                using (VDate varDate = new VDate())
                 {
-                    varDate = varDate1;
                     // The rate date depends on configuration: the transaction date, the value
                     // date, the document date or, by default, the tax date. Changing one of these
                     // fields can therefore change the rate.
@@ -160,9 +152,8 @@ namespace VInvoiceOrCreditNoteTransaction
                     {
                         varDate.op_Assign(this.mFrame.TaxDateField.GetVDate());
                     }
-                    using (ConversionTable conversionTable = new ConversionTable())
+                    using (ConversionTable varConversionTable = new ConversionTable())
                     {
-                        varConversionTable = conversionTable;
                         // Sales invoices read their rates from a separate table in the finance
                         // setup. All other documents use the invoice rates table.
                         if (this.mImpl.IsSalesInvoice())
@@ -179,14 +170,13 @@ namespace VInvoiceOrCreditNoteTransaction
                         }
                         catch (VException vException)
                         {
-                            vExceptions = vException;
                             // With mOnlyOneRateException set, only the first failed lookup is
                             // shown. Later failures stay silent until mRateExceptionThrown is
                             // cleared through SetRateExceptionThrown. Without the flag, failures
                             // are swallowed and the 1:1 rate is returned.
                             if (this.mOnlyOneRateException && !this.mRateExceptionThrown)
                             {
-                                this.mDocumentController.ShowException(vExceptions);
+                                this.mDocumentController.ShowException(vException);
                                 this.mRateExceptionThrown = true;
                             }
                         }
@@ -251,7 +241,7 @@ namespace VInvoiceOrCreditNoteTransaction
                 this.mFrame.TaxRateNumberField.Enabled = false;
                 if (this.mFrame.VForeignAmountRateBaseAmountPanel1.GetEnteredCurrency() != null)
                 {
-                    this.mFrame.TaxRateNumberField.Enabled = !string.Equals(this.mStateHelper.GetBaseCurrency().Code, this.mFrame.VForeignAmountRateBaseAmountPanel1.GetEnteredCurrency().Code) && this.mTaxConversionRateIsEnabled ? true : false;
+                    this.mFrame.TaxRateNumberField.Enabled = !string.Equals(this.mStateHelper.GetBaseCurrency().Code, this.mFrame.VForeignAmountRateBaseAmountPanel1.GetEnteredCurrency().Code) && this.mTaxConversionRateIsEnabled;
                 }
                 this.mFrame.TaxRateIsInverseCheckBox.Enabled = this.mFrame.TaxRateNumberField.Enabled;
             }
@@ -293,7 +283,6 @@ namespace VInvoiceOrCreditNoteTransaction
             string sequenceNumber;
             FinancialYear financialYear = default(FinancialYear);
             DocumentType documentType = default(DocumentType);
-            VException vException = null;
             sequenceNumber = this.mFrame.SequenceNumberEdit.Text;
             if (string.IsNullOrEmpty(sequenceNumber) && this.mBo != null && this.mBo.IsNew())
             {
@@ -319,11 +308,10 @@ namespace VInvoiceOrCreditNoteTransaction
                         documentType.Dispose();
                     }
                 }
-                catch (VException vException1)
+                catch (VException vException)
                 {
                     // On failure the error is shown, and the field is still written back. It keeps
                     // its previous empty text, so the user can type a number by hand.
-                    vException = vException1;
                     this.mDocumentController.ShowException(vException);
                 }
                 this.mFrame.SequenceNumberEdit.Text = sequenceNumber;
@@ -338,7 +326,7 @@ namespace VInvoiceOrCreditNoteTransaction
         public void EnableEcTax(bool enable)
         {
             string taxCode = null;
-            this.mWithEcSale = enable && this.mIsInvoiceReceivable.op_Implicit() ? true : false;
+            this.mWithEcSale = enable && this.mIsInvoiceReceivable.op_Implicit();
             if (this.mTaxCodeStringList != null)
             {
                 taxCode = " ";
@@ -370,7 +358,6 @@ namespace VInvoiceOrCreditNoteTransaction
         public void EnableEcTax(string number, CountryShort country)
         {
             bool flag;
-            VException vException = null;
             try
             {
                 if (string.IsNullOrEmpty(number) || country.IsEqual(this.mStateHelper.GetCompany().ECCountry))
@@ -383,9 +370,8 @@ namespace VInvoiceOrCreditNoteTransaction
                 }
                 this.EnableEcTax(flag);
             }
-            catch (VException vException1)
+            catch (VException vException)
             {
-                vException = vException1;
                 this.EnableEcTax(false);
                 this.mDocumentController.ShowException(vException);
             }
@@ -495,14 +481,12 @@ namespace VInvoiceOrCreditNoteTransaction
         /// </summary>
         public bool IsESRActionEnabled()
         {
-            bool flag = this.IsInvoiceReceivable() ? false : true;
-            return flag;
+            return !this.IsInvoiceReceivable();
         }
 
         public bool IsSwissQRCodeActionEnabled()
         {
-            bool flag = this.IsInvoiceReceivable() ? false : true;
-            return flag;
+            return !this.IsInvoiceReceivable();
         }
 
         public bool IsEInvoiceActionEnabled()
@@ -554,15 +538,13 @@ namespace VInvoiceOrCreditNoteTransaction
         /// </summary>
         public void ValueDateDateFieldExit()
         {
-            VDate varDate = null;
             if (!this.mDocumentController.IsInUpdate() && this.mFrame.ValueDateDateField.IsChanged())
             {
                 this.CalculateAndSetDueDate();
                 using (VDate valueDate = new VDate(this.mFrame.ValueDateDateField.GetVDate()))
                 {
-                    varDate = valueDate;
-                    this.mFrame.ValueDateField.SetDate(varDate);
-                    this.UpdateValueDate(varDate);
+                    this.mFrame.ValueDateField.SetDate(valueDate);
+                    this.UpdateValueDate(valueDate);
                 }
             }
         }
@@ -573,9 +555,6 @@ namespace VInvoiceOrCreditNoteTransaction
         /// </summary>
         public void ReferenceEditExit()
         {
-            ReferenceNumberUnique referenceNumberUnique;
-            referenceNumberUnique = null;
-            VException vException = null;
             if (!this.mDocumentController.IsInUpdate() && !string.IsNullOrEmpty(this.mFrame.ReferenceEdit.Text) && this.mFrame.ReferenceEdit.IsChanged())
             {
                 if (this.mImpl.IsSalesInvoice())
@@ -600,9 +579,8 @@ namespace VInvoiceOrCreditNoteTransaction
                 }
                 try
                 {
-                    using (ReferenceNumberUnique referenceNumberUnique1 = new ReferenceNumberUnique())
+                    using (ReferenceNumberUnique referenceNumberUnique = new ReferenceNumberUnique())
                     {
-                        referenceNumberUnique = referenceNumberUnique1;
                         using (VString referenceNumber = new VString(this.mFrame.ReferenceEdit.Text))
                         {
                             referenceNumberUnique.SetReferenceNumber(referenceNumber);
@@ -627,9 +605,8 @@ namespace VInvoiceOrCreditNoteTransaction
                         InvoiceOrCreditNoteTransaction.IsReferenceNumberUnique(referenceNumberUnique);
                     }
                 }
-                catch (VException vException1)
+                catch (VException vException)
                 {
-                    vException = vException1;
                     this.mDocumentController.ShowException(vException);
                 }
                 this.mFrame.ReferenceNumberEdit.Text = this.mFrame.ReferenceEdit.Text;
@@ -638,8 +615,7 @@ namespace VInvoiceOrCreditNoteTransaction
 
         public bool IsChartOfAccountsActionEnabled()
         {
-            bool flag = !this.mPreconditionsFailed ? true : false;
-            return flag;
+            return !this.mPreconditionsFailed;
         }
 
         /// <summary>

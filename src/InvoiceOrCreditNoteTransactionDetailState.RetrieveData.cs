@@ -41,11 +41,10 @@ namespace VInvoiceOrCreditNoteTransaction
                         {
                             VlocalPersonalAccountEntryOpenItem.Assign(VlocalPersonalAccountEntry.GetPersonalAccountEntryOpenItem());
                         }
-                        int tempCmpChoice2;
                         // Indexes 0 and 2 of the transaction type list are marked as invoices and
                         // every other index as not an invoice. Index 2 is also treated as a final
                         // down-payment document further down.
-                        switch (tempCmpChoice2 = this.mFrame.TransactionTypeComboBox.SelectedIndex)
+                        switch (this.mFrame.TransactionTypeComboBox.SelectedIndex)
                         {
                             case 0:
                             case 2:
@@ -500,8 +499,7 @@ namespace VInvoiceOrCreditNoteTransaction
         {
             // Purchase register invoices get their own id, which is the normal id with a prefix in
             // front of it.
-            string tempReturn = this.mIsPurchaseRegisterInvoice ? "PurchaseRegister" + STATE_ID : STATE_ID;
-            return tempReturn;
+            return this.mIsPurchaseRegisterInvoice ? "PurchaseRegister" + STATE_ID : STATE_ID;
         }
 
         /// <summary>
@@ -519,15 +517,14 @@ namespace VInvoiceOrCreditNoteTransaction
                 Guard temp_Guard = new Guard(this.mDocumentController);
                 try
                 {
-                    int tempCmpChoice13;
                     // UPDATE_ALL recalculates VAT and the totals.
-                    if ((tempCmpChoice13 = A_0) == NominalLedgerSplitState.UPDATE_ALL)
+                    if (A_0 == NominalLedgerSplitState.UPDATE_ALL)
                     {
                         this.mImpl.UpdateVat();
                         this.UpdateSums();
                     }
                     else
-                    if (tempCmpChoice13 == NominalLedgerSplitState.UPDATE_TAXAMOUNT_IN_BASECURRENCY)
+                    if (A_0 == NominalLedgerSplitState.UPDATE_TAXAMOUNT_IN_BASECURRENCY)
                     {
                         // Copies the tax entry's rate into the rate field before the base-currency
                         // VAT is worked out again, so the field and the calculation stay in step.
@@ -536,7 +533,7 @@ namespace VInvoiceOrCreditNoteTransaction
                         this.UpdateSums();
                     }
                     else
-                    if ((tempCmpChoice13 == NominalLedgerSplitState.DESCRIPTION_CHANGED && this.mBo.IsNew()))
+                    if ((A_0 == NominalLedgerSplitState.DESCRIPTION_CHANGED && this.mBo.IsNew()))
                     {
                         // A new description is copied into the note only while the record is new,
                         // so the note of a saved record is never overwritten.
@@ -554,37 +551,32 @@ namespace VInvoiceOrCreditNoteTransaction
         {
             // Recurring transactions, and screens opened without a navigator, never allow the
             // company to be changed.
-            bool tempReturn = (!this.mIsRecurring && this.mNavigator != null) ? true : false;
-            return tempReturn;
+            return !this.mIsRecurring && this.mNavigator != null;
         }
 
         public override bool IsCreateable()
         {
-            bool tempReturn;
             if ((this.mNavigator != null && !this.mIsRecurring))
             {
                 // New records can be created only when there is a navigator that allows it, the
                 // transaction is not recurring and the view is not disabled.
-                tempReturn = (this.mNavigator.IsCreateable() && !this.mViewDisabled) ? true : false;
+                return this.mNavigator.IsCreateable() && !this.mViewDisabled;
             }
             else
             {
-                tempReturn = false;
+                return false;
             }
-            return tempReturn;
         }
 
         public bool IsSearchActionEnabled()
         {
-            bool tempReturn = (this.GetState(StateNavigation.SEARCH_STATE) != null) ? true : false;
-            return tempReturn;
+            return this.GetState(StateNavigation.SEARCH_STATE) != null;
         }
 
         public bool IsSaveUnfinishedEnabled()
         {
             // Saving an unfinished document is offered only after something has changed.
-            bool tempReturn = this.mChanged;
-            return tempReturn;
+            return this.mChanged;
         }
     }
 }

@@ -25,11 +25,6 @@ namespace VInvoiceOrCreditNoteTransaction
         {
             VString
                 seqNum = null;
-            PersonalAccountEntry
-                pae = null;
-            pae = null;
-            PersonalAccountShort
-                personalAccountShort = null;
             PersonalAccountAddress
                 oneOffAddress = null;
             if (mIsRecurring && null != mNavigator)
@@ -64,12 +59,10 @@ namespace VInvoiceOrCreditNoteTransaction
                 // base.Save() can replace the selected object, so mBo is read again before the
                 // saved values are used.
                 mBo = mDataSource.GetSelected();
-                using (PersonalAccountEntry pae2 = new PersonalAccountEntry(mBo.GetPersonalAccountEntry()))
+                using (PersonalAccountEntry pae = new PersonalAccountEntry(mBo.GetPersonalAccountEntry()))
                 {
-                    pae = pae2;
-                    using (PersonalAccountShort pas = new PersonalAccountShort(pae.GetPersonalAccountShort()))
+                    using (PersonalAccountShort personalAccountShort = new PersonalAccountShort(pae.GetPersonalAccountShort()))
                     {
-                        personalAccountShort = pas;
                         if (personalAccountShort.IsOneOffAccount())
                         {
                             if (pae.HasPersonalAccountEntryOpenItem())
@@ -274,9 +267,7 @@ namespace VInvoiceOrCreditNoteTransaction
         }
         public bool IsInvoiceReceivable()
         {
-            bool
-                ret_val = mIsInvoiceReceivable.op_Implicit();
-            return ret_val;
+            return mIsInvoiceReceivable.op_Implicit();
         }
         /// <summary>
         /// Goes only by the combo position. Entries 1 and 3 of the translated transaction type list
@@ -287,9 +278,7 @@ namespace VInvoiceOrCreditNoteTransaction
         {
             bool
                 ret_val = false;
-            int
-                x = mFrame.TransactionTypeComboBox.SelectedIndex;
-            switch (x)
+            switch (mFrame.TransactionTypeComboBox.SelectedIndex)
             {
                 case 1:
                 case 3:
