@@ -333,9 +333,9 @@ namespace VInvoiceOrCreditNoteTransaction
 			mFrame.DetailsForPaymentEdit.Enabled = enable;
 			// Centralized payment exclusion makes sense only when the finance setup has companies;
 			// with none it stays locked.
-			bool flag = mStateHelper.GetFinanceSetup().GetCompanies().Count == 0;
-			mFrame.ExcludeCentralizedPaymentCheckBox.Enabled = !flag && enable;
-			mFrame.ExcludeCentralizedPayment1CheckBox.Enabled = !flag && enable;
+			bool hasNoCompanies = mStateHelper.GetFinanceSetup().GetCompanies().Count == 0;
+			mFrame.ExcludeCentralizedPaymentCheckBox.Enabled = !hasNoCompanies && enable;
+			mFrame.ExcludeCentralizedPayment1CheckBox.Enabled = !hasNoCompanies && enable;
 			// Forcing is offered only for the first transaction type in the list.
 			if (mFrame.TransactionTypeComboBox.SelectedIndex == 0)
 			{

@@ -639,10 +639,10 @@ namespace VInvoiceOrCreditNoteTransaction
     public void ProcessIdEditExit()
     {
       string orderNumber;
-      int type = mFrame.TransactionTypeComboBox.SelectedIndex;
+      int transactionTypeIndex = mFrame.TransactionTypeComboBox.SelectedIndex;
       if (mOpenItemCallbackListState != null)
       {
-        if (type == 3 || type == 2)
+        if (transactionTypeIndex == 3 || transactionTypeIndex == 2)
         {
           orderNumber = mFrame.ProcessIdEdit.Text;
           if (!string.IsNullOrEmpty(orderNumber) && !mOpenItemCallbackListState.IsEmpty())

@@ -33,7 +33,7 @@ namespace VInvoiceOrCreditNoteTransaction
                         // Captured before the Assign below overwrites mPersonalAccount; it tells
                         // whether a previous account was set, which decides later whether an
                         // existing entry's bank address must be cleared.
-                        bool isNewPA = mPersonalAccount.IsNew();
+                        bool previousAccountIsNew = mPersonalAccount.IsNew();
 
                         EnableSave();
                         mImpl.PersonalAccountChanged();
@@ -99,7 +99,7 @@ namespace VInvoiceOrCreditNoteTransaction
                         if (account.IsOneOffAccount())
                         {
                             EnableEcTax(false);
-                            if (!isNewPA)
+                            if (!previousAccountIsNew)
                             {
                                 PersonalAccountEntry pae = mBo.GetPersonalAccountEntry();
                                 PersonalAccountEntryOpenItem paeoi = pae.GetPersonalAccountEntryOpenItem();
@@ -158,21 +158,21 @@ namespace VInvoiceOrCreditNoteTransaction
 
                         if (mBo.IsNew() && account.HasDefaultTermOfPayment())
                         {
-                            using (TermOfPayment paym = new TermOfPayment(account.GetDefaultTermOfPayment()))
+                            using (TermOfPayment termOfPayment = new TermOfPayment(account.GetDefaultTermOfPayment()))
                             {
                                 try
                                 {
-                                    mFrame.TermOfPaymentField1.SetTermOfPayment(paym);
-                                    mFrame.TermOfPaymentDescriptionPanel.Text = paym.GetLocalizedDescription();
+                                    mFrame.TermOfPaymentField1.SetTermOfPayment(termOfPayment);
+                                    mFrame.TermOfPaymentDescriptionPanel.Text = termOfPayment.GetLocalizedDescription();
                                 }
                                 catch (InternalException)
                                 {
-                                    TVMessageDialog.ShowMessage(mStringList.Strings[6] + " (" + paym.GetCode() + ")"); //Zahlungsbedingung nicht vorhanden.
+                                    TVMessageDialog.ShowMessage(mStringList.Strings[6] + " (" + termOfPayment.GetCode() + ")"); //Zahlungsbedingung nicht vorhanden.
                                 }
-                                PaymentTypeEnum PaymentType = account.GetDefaultTermOfPayment().GetPaymentType();
-                                if (PaymentType != PaymentTypeEnum.NONE)
+                                PaymentTypeEnum termPaymentType = account.GetDefaultTermOfPayment().GetPaymentType();
+                                if (termPaymentType != PaymentTypeEnum.NONE)
                                 {
-                                    SetPaymentType(PaymentType, false);
+                                    SetPaymentType(termPaymentType, false);
                                 }
 
                             }
@@ -206,12 +206,12 @@ namespace VInvoiceOrCreditNoteTransaction
                                         // During a slip booking the slip payment entry is
                                         // preferred over the account's default bank whenever it is
                                         // present in the list.
-                                        int SelectionBank0 = mFrame.Bank1ComboBox.Items.IndexOf(mStringList.Strings[5]); //PC-Zahlungen
+                                        int slipPaymentIndex = mFrame.Bank1ComboBox.Items.IndexOf(mStringList.Strings[5]); //PC-Zahlungen
                       
 
-                                        if (SelectionBank0 != -1)
+                                        if (slipPaymentIndex != -1)
                                         {
-                                            mFrame.Bank1ComboBox.SelectedIndex = SelectionBank0;
+                                            mFrame.Bank1ComboBox.SelectedIndex = slipPaymentIndex;
                                         }
                                     }
                                 }
@@ -224,10 +224,10 @@ namespace VInvoiceOrCreditNoteTransaction
                                 mFrame.Bank1ComboBox.SelectedIndex = 0;
                                 if (mEsrBooking)
                                 {
-                                    int SelectionBank0 = mFrame.Bank1ComboBox.Items.IndexOf(mStringList.Strings[5]); //PC-Zahlungen
-                                    if (SelectionBank0 != -1)
+                                    int slipPaymentIndex = mFrame.Bank1ComboBox.Items.IndexOf(mStringList.Strings[5]); //PC-Zahlungen
+                                    if (slipPaymentIndex != -1)
                                     {
-                                        mFrame.Bank1ComboBox.SelectedIndex = SelectionBank0;
+                                        mFrame.Bank1ComboBox.SelectedIndex = slipPaymentIndex;
                                     }
                                 }
                                 BankComboBoxChange();
@@ -241,10 +241,10 @@ namespace VInvoiceOrCreditNoteTransaction
                             mFrame.Bank1ComboBox.SelectedIndex = 0;
                             if (mEsrBooking)
                             {
-                                int SelectionBank0 = mFrame.Bank1ComboBox.Items.IndexOf(mStringList.Strings[5]); //PC-Zahlungen
-                                if (SelectionBank0 != -1)
+                                int slipPaymentIndex = mFrame.Bank1ComboBox.Items.IndexOf(mStringList.Strings[5]); //PC-Zahlungen
+                                if (slipPaymentIndex != -1)
                                 {
-                                    mFrame.Bank1ComboBox.SelectedIndex = SelectionBank0;
+                                    mFrame.Bank1ComboBox.SelectedIndex = slipPaymentIndex;
                                 }
                             }
                             BankComboBoxChange();
@@ -378,11 +378,11 @@ namespace VInvoiceOrCreditNoteTransaction
 
 
 
-                    PersonalAccountAddress pPAc = account.GetPersonalAccountAddress();
-                    mFrame.VCustSuppAddressPanel1.SetPersonalAccountAddress(pPAc);
+                    PersonalAccountAddress accountAddress = account.GetPersonalAccountAddress();
+                    mFrame.VCustSuppAddressPanel1.SetPersonalAccountAddress(accountAddress);
                     if (jurisdiction.UsesDeliveryAddress)
                     {
-                        mFrame.DeliveryAddressPanel.SetPostalAddress(new PostalAddress(pPAc.PostalAddress));
+                        mFrame.DeliveryAddressPanel.SetPostalAddress(new PostalAddress(accountAddress.PostalAddress));
                         mFrame.DeliveryEcTaxNumberEdit.Text = "";
                         FillVATCheck(new VATCheck());
                         UpdateEcData();
@@ -445,10 +445,10 @@ namespace VInvoiceOrCreditNoteTransaction
                 EnableView(false);
             }
         }
-        public void GetPersonalAccountShort(ref PersonalAccountShort b)
+        public void GetPersonalAccountShort(ref PersonalAccountShort personalAccountShort)
         {
             // Hands out a copy, so the caller cannot change the state's own object.
-            b = new PersonalAccountShort(mPersonalAccountShort);
+            personalAccountShort = new PersonalAccountShort(mPersonalAccountShort);
         }
 
 

@@ -123,50 +123,50 @@ namespace VInvoiceOrCreditNoteTransaction
         public virtual ConversionRate GetRateStruct(VCurrency fromCurrency, VCurrency toCurrency)
         {
             ConversionRate conversionRate = null;
-            using (VFixed varFixed = new VFixed(1))
+            using (VFixed rateOfOne = new VFixed(1))
             {
-                conversionRate = new ConversionRate(varFixed, false);
+                conversionRate = new ConversionRate(rateOfOne, false);
             }
             // The table lookup and the rate date are only needed when the currencies differ; the
             // same currency keeps the 1:1 rate built above.
             if (!fromCurrency.IsEqual(toCurrency))
             {
-                using (VDate varDate = new VDate())
+                using (VDate rateDate = new VDate())
                 {
                     // The rate date depends on configuration: the transaction date, the value
                     // date, the document date or, by default, the tax date. Changing one of these
                     // fields can therefore change the rate.
                     if (this.mIsIxtalin)
                     {
-                        varDate.op_Assign(this.mFrame.VTransactionDateFinancialYearPanel1.GetDate());
+                        rateDate.op_Assign(this.mFrame.VTransactionDateFinancialYearPanel1.GetDate());
                     }
                     else if (this.mIsDorleBex)
                     {
-                        varDate.op_Assign(this.mFrame.ValueDateDateField.GetVDate());
+                        rateDate.op_Assign(this.mFrame.ValueDateDateField.GetVDate());
                     }
                     else if (this.IsDocumentDateBaseDateForRateForBelvono())
                     {
-                        varDate.op_Assign(this.mFrame.DocumentDateDateField.GetVDate());
+                        rateDate.op_Assign(this.mFrame.DocumentDateDateField.GetVDate());
                     }
                     else
                     {
-                        varDate.op_Assign(this.mFrame.TaxDateField.GetVDate());
+                        rateDate.op_Assign(this.mFrame.TaxDateField.GetVDate());
                     }
-                    using (ConversionTable varConversionTable = new ConversionTable())
+                    using (ConversionTable conversionTable = new ConversionTable())
                     {
                         // Sales invoices read their rates from a separate table in the finance
                         // setup. All other documents use the invoice rates table.
                         if (this.mImpl.IsSalesInvoice())
                         {
-                            varConversionTable.Assign(this.mStateHelper.GetFinanceSetup().GetSalesInvoiceRatesTable());
+                            conversionTable.Assign(this.mStateHelper.GetFinanceSetup().GetSalesInvoiceRatesTable());
                         }
                         else
                         {
-                            varConversionTable.Assign(this.mStateHelper.GetFinanceSetup().GetInvoiceRatesTable());
+                            conversionTable.Assign(this.mStateHelper.GetFinanceSetup().GetInvoiceRatesTable());
                         }
                         try
                         {
-                            conversionRate = ExchangeRate.GetConversionRateStruct(varConversionTable, fromCurrency, toCurrency, varDate);
+                            conversionRate = ExchangeRate.GetConversionRateStruct(conversionTable, fromCurrency, toCurrency, rateDate);
                         }
                         catch (VException vException)
                         {
@@ -357,18 +357,18 @@ namespace VInvoiceOrCreditNoteTransaction
         /// </summary>
         public void EnableEcTax(string number, CountryShort country)
         {
-            bool flag;
+            bool enable;
             try
             {
                 if (string.IsNullOrEmpty(number) || country.IsEqual(this.mStateHelper.GetCompany().ECCountry))
                 {
-                    flag = false;
+                    enable = false;
                 }
                 else
                 {
-                    flag = true;
+                    enable = true;
                 }
-                this.EnableEcTax(flag);
+                this.EnableEcTax(enable);
             }
             catch (VException vException)
             {
@@ -377,19 +377,19 @@ namespace VInvoiceOrCreditNoteTransaction
             }
         }
 
-        public void SetDueDateChanged(bool b)
+        public void SetDueDateChanged(bool changed)
         {
-            this.mDueDateChanged = b;
+            this.mDueDateChanged = changed;
         }
 
-        public void SetTaxDateChanged(bool b)
+        public void SetTaxDateChanged(bool changed)
         {
-            this.mTaxDateChanged = b;
+            this.mTaxDateChanged = changed;
         }
 
-        public void SetValueDateChanged(bool b)
+        public void SetValueDateChanged(bool changed)
         {
-            this.mValueDateChanged = b;
+            this.mValueDateChanged = changed;
         }
 
         public void ShowChartOfAccountsObjectDetails()
@@ -432,13 +432,13 @@ namespace VInvoiceOrCreditNoteTransaction
         /// </summary>
         public override void Reload()
         {
-            Guard varGuard;
-            bool flag = this.mViewDisabled;
+            Guard guard;
+            bool viewWasDisabled = this.mViewDisabled;
             try
             {
                 using (VWaitCursor waitCursor = new VWaitCursor())
                 {
-                    using (varGuard = new Guard(this.mDocumentController))
+                    using (guard = new Guard(this.mDocumentController))
                     {
                         this.ReloadComboBoxes();
                         this.mSplitState.Reload();
@@ -450,9 +450,9 @@ namespace VInvoiceOrCreditNoteTransaction
             catch (VAccountingStateHelperException)
             {
             }
-            if (flag)
+            if (viewWasDisabled)
             {
-                this.mViewDisabled = flag;
+                this.mViewDisabled = viewWasDisabled;
                 this.DisableView();
             }
         }
@@ -464,9 +464,9 @@ namespace VInvoiceOrCreditNoteTransaction
 
         public void VCustSuppAddressPanel1Change()
         {
-            PersonalAccountAddress personalAccountAddre = null;
-            personalAccountAddre = new PersonalAccountAddress(this.mFrame.VCustSuppAddressPanel1.GetPersonalAccountAddress());
-            this.EnableEcTax(personalAccountAddre.EcTaxNumber, personalAccountAddre.PostalAddress.Country);
+            PersonalAccountAddress personalAccountAddress = null;
+            personalAccountAddress = new PersonalAccountAddress(this.mFrame.VCustSuppAddressPanel1.GetPersonalAccountAddress());
+            this.EnableEcTax(personalAccountAddress.EcTaxNumber, personalAccountAddress.PostalAddress.Country);
             this.mFrame.CountryComboBox.VItems = this.mCountryShortStringList;
             this.EnableSave();
         }

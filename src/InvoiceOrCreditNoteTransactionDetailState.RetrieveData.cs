@@ -106,14 +106,14 @@ namespace VInvoiceOrCreditNoteTransaction
                         }
                         // The note text is sent twice: once to the record here and again to the
                         // open item further down.
-                        VString tempRefVar_VOpenItemNote = new VString(this.mFrame.NoteMemo.Text);
+                        VString tempRefVar_VNote = new VString(this.mFrame.NoteMemo.Text);
                         try
                         {
-                            this.mBo.SetNote(tempRefVar_VOpenItemNote);
+                            this.mBo.SetNote(tempRefVar_VNote);
                         }
                         finally
                         {
-                            tempRefVar_VOpenItemNote.Dispose();
+                            tempRefVar_VNote.Dispose();
                         }
                         VString tempRefVar_KsefNumber = new VString(this.mFrame.KsefNumberEdit.Text);
                         try
@@ -136,24 +136,24 @@ namespace VInvoiceOrCreditNoteTransaction
                         }
                         VlocalPersonalAccountEntryOpenItem.SetDiscountType(this.mDiscountTypeStringList.GetEnum(this.mFrame.DiscountTypeComboBox.SelectedIndex));
                         this.mBo.SetNoNetBalance(this.mFrame.NoNetBalanceVCheckBox.Checked);
-                        ForeignCurrencyRate Varea = this.GetForeignCurrencyRate();
-                        if (Varea == null)
+                        ForeignCurrencyRate foreignCurrencyRate = this.GetForeignCurrencyRate();
+                        if (foreignCurrencyRate == null)
                         {
                             this.mBo.ClearForeignCurrencyRate();
                         }
                         else
                         {
-                            this.mBo.SetForeignCurrencyRate(Varea);
+                            this.mBo.SetForeignCurrencyRate(foreignCurrencyRate);
                         }
 
-                        int tempCmpChoice11 = this.mFrame.TaxCodeComboBox.SelectedIndex;
+                        int taxCodeIndex = this.mFrame.TaxCodeComboBox.SelectedIndex;
                         // Index 0 of the tax code list means no fixed tax code, so the record's
                         // fixed tax code list is set to null; any higher index stores a one-item
                         // list holding that code's id.
-                        if (tempCmpChoice11 > 0)
+                        if (taxCodeIndex > 0)
                         {
                             TaxCode tempOut_Vcode = null;
-                            this.mTaxCodeStringList.GetTaxCode(ref tempOut_Vcode, tempCmpChoice11);
+                            this.mTaxCodeStringList.GetTaxCode(ref tempOut_Vcode, taxCodeIndex);
                             try
                             {
                                 List<ObjectID> listFixTaxCodes = new List<ObjectID>();
@@ -203,7 +203,7 @@ namespace VInvoiceOrCreditNoteTransaction
                         // Without a foreign currency rate the inverse flag is switched off first;
                         // it is switched on again below only when the rate controls are enabled
                         // and the box is ticked.
-                        if (Varea == null)
+                        if (foreignCurrencyRate == null)
                         {
                             this.mTaxConversionRate.SetIsInverseRate(false);
                         }
@@ -507,24 +507,24 @@ namespace VInvoiceOrCreditNoteTransaction
         /// controller is updating or while another state is current, so changes made by code are
         /// not handled as user edits.
         /// </summary>
-        public virtual void DataChanged(int A_0)
+        public virtual void DataChanged(int change)
         {
             if ((!this.mDocumentController.IsInUpdate() && this.IsCurrentState()))
             {
                 this.EnableSave();
                 // The guard holds the controller in its update state while the totals are
                 // recalculated, so changes made here do not start this handler again.
-                Guard temp_Guard = new Guard(this.mDocumentController);
+                Guard guard = new Guard(this.mDocumentController);
                 try
                 {
                     // UPDATE_ALL recalculates VAT and the totals.
-                    if (A_0 == NominalLedgerSplitState.UPDATE_ALL)
+                    if (change == NominalLedgerSplitState.UPDATE_ALL)
                     {
                         this.mImpl.UpdateVat();
                         this.UpdateSums();
                     }
                     else
-                    if (A_0 == NominalLedgerSplitState.UPDATE_TAXAMOUNT_IN_BASECURRENCY)
+                    if (change == NominalLedgerSplitState.UPDATE_TAXAMOUNT_IN_BASECURRENCY)
                     {
                         // Copies the tax entry's rate into the rate field before the base-currency
                         // VAT is worked out again, so the field and the calculation stay in step.
@@ -533,7 +533,7 @@ namespace VInvoiceOrCreditNoteTransaction
                         this.UpdateSums();
                     }
                     else
-                    if ((A_0 == NominalLedgerSplitState.DESCRIPTION_CHANGED && this.mBo.IsNew()))
+                    if ((change == NominalLedgerSplitState.DESCRIPTION_CHANGED && this.mBo.IsNew()))
                     {
                         // A new description is copied into the note only while the record is new,
                         // so the note of a saved record is never overwritten.
@@ -542,7 +542,7 @@ namespace VInvoiceOrCreditNoteTransaction
                 }
                 finally
                 {
-                    temp_Guard.Dispose();
+                    guard.Dispose();
                 }
             }
         }

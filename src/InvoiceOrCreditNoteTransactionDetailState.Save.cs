@@ -201,11 +201,11 @@ namespace VInvoiceOrCreditNoteTransaction
         /// Does nothing when the flag is already set to the same value, so repeated calls do not
         /// reset the layout or the changed flag.
         /// </summary>
-        public void SetInvoiceReceivable(bool b)
+        public void SetInvoiceReceivable(bool receivable)
         {
-            if (!mIsInvoiceReceivable.IsSet() || b != mIsInvoiceReceivable.op_Implicit())
+            if (!mIsInvoiceReceivable.IsSet() || receivable != mIsInvoiceReceivable.op_Implicit())
             {
-                mIsInvoiceReceivable.op_Assign(b);
+                mIsInvoiceReceivable.op_Assign(receivable);
                 if (mIsInvoiceReceivable.op_Implicit())
                 {
                     mSplitState.PostDescriptionArea = NomledgerWrapper.PostDescriptionAreaEnum.PostDescriptionAreaEnum_Invoice;
@@ -227,7 +227,7 @@ namespace VInvoiceOrCreditNoteTransaction
                     lidx = mPATypeStringList.GetIndex(PersonalAccountTypeEnum.PersonalAccountType_Sup);
                 }
                 mFrame.PersonalAccountLabel.Text = mPATypeStringList.Strings[lidx];
-                if (b)
+                if (receivable)
                 {
                     // The visible panel is docked to the top each time because both panels share
                     // the same area.
@@ -247,7 +247,7 @@ namespace VInvoiceOrCreditNoteTransaction
                 }
                 AdjustJPKVAT();
                 InitializePresetStringLists();
-                GetSearchTransactionDialog().SetInvoiceReceivable(b);
+                GetSearchTransactionDialog().SetInvoiceReceivable(receivable);
                 // A VException from the tax register panel is swallowed, so the switch of layout
                 // still finishes and the changed flag is still cleared.
                 try
