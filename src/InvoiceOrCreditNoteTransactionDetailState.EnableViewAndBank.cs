@@ -121,8 +121,7 @@ namespace VInvoiceOrCreditNoteTransaction
 		public void DisableSearchDetailView()
 		{
 			InvoiceOrCreditNoteTransactionSearchListState invoiceOrCreditNoteTransactionSearchListState = null;
-			VState state = GetState(StateNavigation.SEARCH_STATE);
-			invoiceOrCreditNoteTransactionSearchListState = state as InvoiceOrCreditNoteTransactionSearchListState;
+			invoiceOrCreditNoteTransactionSearchListState = GetState(StateNavigation.SEARCH_STATE) as InvoiceOrCreditNoteTransactionSearchListState;
 			if (invoiceOrCreditNoteTransactionSearchListState != null)
 			{
 				invoiceOrCreditNoteTransactionSearchListState.DisableDetailState();
