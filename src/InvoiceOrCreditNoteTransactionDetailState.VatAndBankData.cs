@@ -18,15 +18,13 @@ namespace VInvoiceOrCreditNoteTransaction
             if (!mPageControl1Initialized)
             {
                 mOpenItemSheet = new System.Windows.Forms.TabPage("Down Payments");
-                // Module1.cb is a shared counter. It is bumped once per sheet, and the sheet and
+                // TabSheetCounter.Count is a shared counter. It is bumped once per sheet, and the sheet and
                 // its frame reuse the same number so each pair gets a unique control name.
-                Module1.cb = Module1.cb + 1;
-                int openItemSheetNumber = Module1.cb;
-                mOpenItemSheet.Name = "DownPaymentTabSheet_" + openItemSheetNumber.ToString();
+                TabSheetCounter.Count = TabSheetCounter.Count + 1;
+                mOpenItemSheet.Name = "DownPaymentTabSheet_" + TabSheetCounter.Count.ToString();
                 mOpenItemCallbackListFrame = new TVOpenItemCallbackListFrame();
                 mOpenItemSheet.Controls.Add(mOpenItemCallbackListFrame);
-                int openItemFrameNumber = Module1.cb;
-                mOpenItemCallbackListFrame.Name = "OpenItemCallbackListFrame_" + openItemFrameNumber.ToString();
+                mOpenItemCallbackListFrame.Name = "OpenItemCallbackListFrame_" + TabSheetCounter.Count.ToString();
                 mOpenItemCallbackListFrame.Dock = System.Windows.Forms.DockStyle.Fill;
                 mOpenItemCallbackListState = new OpenItemCallbackListState(mOpenItemCallbackListFrame, mDocumentController, this);
                 mDocumentController.AddState(mOpenItemCallbackListState);
@@ -34,13 +32,11 @@ namespace VInvoiceOrCreditNoteTransaction
                 GuiHelper.TranslateComponent(mOpenItemCallbackListFrame);
 
                 mDownPaymentRequestDataSheet = new System.Windows.Forms.TabPage("Down Payment Request Data");
-                Module1.cb = Module1.cb + 1;
-                int requestDataSheetNumber = Module1.cb;
-                mDownPaymentRequestDataSheet.Name = "DownPaymentRequestDataTabSheet_" + requestDataSheetNumber.ToString();
+                TabSheetCounter.Count = TabSheetCounter.Count + 1;
+                mDownPaymentRequestDataSheet.Name = "DownPaymentRequestDataTabSheet_" + TabSheetCounter.Count.ToString();
                 mDownPaymentRequestDataCallbackListFrame = new TVDownPaymentRequestDataCallbackListFrame();
                 mDownPaymentRequestDataSheet.Controls.Add(mDownPaymentRequestDataCallbackListFrame);
-                int requestDataFrameNumber = Module1.cb;
-                mDownPaymentRequestDataCallbackListFrame.Name = "DownPaymentRequestDataCallbackListFrame_" + requestDataFrameNumber.ToString();
+                mDownPaymentRequestDataCallbackListFrame.Name = "DownPaymentRequestDataCallbackListFrame_" + TabSheetCounter.Count.ToString();
                 mDownPaymentRequestDataCallbackListFrame.Dock = System.Windows.Forms.DockStyle.Fill;
                 mDownPaymentRequestDataCallbackListState = new DownPaymentRequestDataCallbackListState(mDownPaymentRequestDataCallbackListFrame, mDocumentController, this);
                 mDocumentController.AddState(mDownPaymentRequestDataCallbackListState);

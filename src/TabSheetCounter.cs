@@ -3,8 +3,8 @@ namespace VInvoiceOrCreditNoteTransaction
 	/// <summary>
 	/// Counts the down-payment tab sheets made, so that each gets a name of its own.
 	/// </summary>
-	internal static class Module1
+	internal static class TabSheetCounter
 	{
-		public static int cb = 0;
+		public static int Count = 0;
 	}
 }
