@@ -416,7 +416,7 @@ namespace VInvoiceOrCreditNoteTransaction
         /// </summary>
         private void SetPaymentType(PaymentTypeEnum paymentType, bool accountDefault)
         {
-            ComboBox comboBox = IsInvoiceReceivable() ? (ComboBox)mFrame.TypeOfPaymentComboBox : mFrame.TypeOfPayment1ComboBox;
+            ComboBox comboBox = IsInvoiceReceivable() ? mFrame.TypeOfPaymentComboBox : mFrame.TypeOfPayment1ComboBox;
             int index = IsInvoiceReceivable() ? mPACustomerPaymentTypeStringList.GetIndex(paymentType) : mPASupplierPaymentTypeStringList.GetIndex(paymentType);
             if (index < 0 && accountDefault && comboBox.Items.Count > 0)
             {

@@ -51,7 +51,7 @@ namespace VInvoiceOrCreditNoteTransaction
             // SelectedIndex is passed by reference to the string list lookup, so the local copy
             // keeps the combo box selection untouched.
             int index = mFrame.LanguageComboBox.SelectedIndex;
-            tmpBank.Language = (Language)mLanguageStringList.GetObject(ref index);
+            tmpBank.Language = mLanguageStringList.GetObject(ref index);
             
             // The bank is assigned back to the bank address after all field updates.
             bankAddress.BankOfBankAddress = tmpBank;

@@ -32,7 +32,7 @@ namespace VInvoiceOrCreditNoteTransaction
                     // empty, so only what this screen sets is saved.
                     if (personalAccountEntry.HasPersonalAccountEntryOpenItem())
                     {
-                        ((PersonalAccountEntryOpenItem_BaseWrapper)personalAccountEntryOpenItem).Assign((BWBoInterface)(object)personalAccountEntry.GetPersonalAccountEntryOpenItem());
+                        personalAccountEntryOpenItem.Assign(personalAccountEntry.GetPersonalAccountEntryOpenItem());
                         openItemData = new OpenItemData(personalAccountEntryOpenItem.GetFirstOpenItem());
                     }
                     SupplierSpecificData supplierSpecificData = new SupplierSpecificData();
@@ -43,9 +43,9 @@ namespace VInvoiceOrCreditNoteTransaction
                     // These three values are taken from the screen on every path, whatever account
                     // type or payment method applies below.
                     personalAccountEntryOpenItem.SetWithholdToDate(mFrame.WithholdPaymentDateField.GetVDate());
-                    openItemData.Details = ((Control)(object)mFrame.DetailsForPaymentEdit).Text;
-                    personalAccountEntryOpenItem.SetExcludeFromCentralizedPayment(((CheckBox)(object)mFrame.ExcludeCentralizedPayment1CheckBox).Checked);
-                    supplierSpecificData.ForcedPayment = ((CheckBox)(object)mFrame.ForcedCheckBox).Checked;
+                    openItemData.Details = mFrame.DetailsForPaymentEdit.Text;
+                    personalAccountEntryOpenItem.SetExcludeFromCentralizedPayment(mFrame.ExcludeCentralizedPayment1CheckBox.Checked);
+                    supplierSpecificData.ForcedPayment = mFrame.ForcedCheckBox.Checked;
                     // In ESR jurisdictions, index 0 means a bank or postal cheque account entered
                     // by hand and index 1 means an ESR reference. Higher indexes pick a stored
                     // bank address. Outside ESR, index 0 means no bank address.
@@ -76,13 +76,13 @@ namespace VInvoiceOrCreditNoteTransaction
                             else if (selectedIndex == 1)
                             {
                                 EsrPayment esrPayment = new EsrPayment();
-                                esrPayment.ESRNumber = ((Control)(object)mFrame.ESRNumberEdit).Text;
-                                esrPayment.UserNumber = ((Control)(object)mFrame.UserNumberEdit).Text;
+                                esrPayment.ESRNumber = mFrame.ESRNumberEdit.Text;
+                                esrPayment.UserNumber = mFrame.UserNumberEdit.Text;
                                 // Only the one-off path sets UpdatePACode; the regular-account ESR
                                 // branch leaves it at its default.
                                 esrPayment.UpdatePACode = true;
                                 supplierSpecificData.EsrPayment = esrPayment;
-                                openItemData.BankAddress = (BankAddress)null;
+                                openItemData.BankAddress = null;
                             }
                             else
                             {
@@ -108,7 +108,7 @@ namespace VInvoiceOrCreditNoteTransaction
                             // null account number does not count as empty here.
                             if (string.IsNullOrEmpty(bank.SortingCode) && string.IsNullOrEmpty(bank.Name) && string.Empty == bankAddress.AccountNumber)
                             {
-                                openItemData.BankAddress = (BankAddress)null;
+                                openItemData.BankAddress = null;
                             }
                             else
                             {
@@ -123,9 +123,9 @@ namespace VInvoiceOrCreditNoteTransaction
                             // Index 0 on a regular account only stores a postal cheque account
                             // number. An empty field clears the ESR data and leaves the open
                             // item's bank address untouched.
-                            if (string.IsNullOrEmpty(((Control)(object)mFrame.PCCodeEdit).Text))
+                            if (string.IsNullOrEmpty(mFrame.PCCodeEdit.Text))
                             {
-                                supplierSpecificData.EsrPayment = (EsrPayment)null;
+                                supplierSpecificData.EsrPayment = null;
                             }
                             else
                             {
@@ -138,7 +138,7 @@ namespace VInvoiceOrCreditNoteTransaction
                                 postalAddress2.Country = GetCountryShort();
                                 bank2.Country = GetCountryShort();
                                 bank2.PostalAddress = postalAddress2;
-                                bankAddress2.PostChequeAccountNumber = ((Control)(object)mFrame.PCCodeEdit).Text;
+                                bankAddress2.PostChequeAccountNumber = mFrame.PCCodeEdit.Text;
                                 bankAddress2.BankOfBankAddress = bank2;
                                 openItemData.BankAddress = bankAddress2;
                             }
@@ -146,10 +146,10 @@ namespace VInvoiceOrCreditNoteTransaction
                         else if (selectedIndex == 1)
                         {
                             EsrPayment esrPayment2 = new EsrPayment();
-                            esrPayment2.ESRNumber = ((Control)(object)mFrame.ESRNumberEdit).Text;
-                            esrPayment2.UserNumber = ((Control)(object)mFrame.UserNumberEdit).Text;
+                            esrPayment2.ESRNumber = mFrame.ESRNumberEdit.Text;
+                            esrPayment2.UserNumber = mFrame.UserNumberEdit.Text;
                             supplierSpecificData.EsrPayment = esrPayment2;
-                            openItemData.BankAddress = (BankAddress)null;
+                            openItemData.BankAddress = null;
                         }
                         else
                         {
@@ -166,8 +166,8 @@ namespace VInvoiceOrCreditNoteTransaction
                         }
                         else
                         {
-                            openItemData.BankAddress = (BankAddress)null;
-                            supplierSpecificData.EsrPayment = (EsrPayment)null;
+                            openItemData.BankAddress = null;
+                            supplierSpecificData.EsrPayment = null;
                         }
                     }
                     // The OCR-B string is read from the ESR input dialog on every save, not only
@@ -203,82 +203,82 @@ namespace VInvoiceOrCreditNoteTransaction
                 // Only one document-type box can end up checked, since each is compared with the
                 // single stored enum value.
                 DocumentTypeJPKVATEnum documentTypeJPKVAT = jPKVAT.DocumentTypeJPKVAT;
-                ((CheckBox)(object)mFrame.WEWCheckBox).Checked = documentTypeJPKVAT == DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_WEW;
-                ((CheckBox)(object)mFrame.ROCheckBox).Checked = documentTypeJPKVAT == DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_RO;
-                ((CheckBox)(object)mFrame.FPCheckBox).Checked = documentTypeJPKVAT == DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_FP;
-                ((CheckBox)(object)mFrame.MKCheckBox).Checked = documentTypeJPKVAT == DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_MK;
-                ((CheckBox)(object)mFrame.VATRRCheckBox).Checked = documentTypeJPKVAT == DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_VATRR;
+                mFrame.WEWCheckBox.Checked = documentTypeJPKVAT == DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_WEW;
+                mFrame.ROCheckBox.Checked = documentTypeJPKVAT == DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_RO;
+                mFrame.FPCheckBox.Checked = documentTypeJPKVAT == DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_FP;
+                mFrame.MKCheckBox.Checked = documentTypeJPKVAT == DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_MK;
+                mFrame.VATRRCheckBox.Checked = documentTypeJPKVAT == DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_VATRR;
                 GTU gTU = jPKVAT.GTU;
-                ((CheckBox)(object)mFrame.GTU01CheckBox).Checked = gTU.IsGtu01;
-                ((CheckBox)(object)mFrame.GTU02CheckBox).Checked = gTU.IsGtu02;
-                ((CheckBox)(object)mFrame.GTU03CheckBox).Checked = gTU.IsGtu03;
-                ((CheckBox)(object)mFrame.GTU04CheckBox).Checked = gTU.IsGtu04;
-                ((CheckBox)(object)mFrame.GTU05CheckBox).Checked = gTU.IsGtu05;
-                ((CheckBox)(object)mFrame.GTU06CheckBox).Checked = gTU.IsGtu06;
-                ((CheckBox)(object)mFrame.GTU07CheckBox).Checked = gTU.IsGtu07;
-                ((CheckBox)(object)mFrame.GTU08CheckBox).Checked = gTU.IsGtu08;
-                ((CheckBox)(object)mFrame.GTU09CheckBox).Checked = gTU.IsGtu09;
-                ((CheckBox)(object)mFrame.GTU10CheckBox).Checked = gTU.IsGtu10;
-                ((CheckBox)(object)mFrame.GTU11CheckBox).Checked = gTU.IsGtu11;
-                ((CheckBox)(object)mFrame.GTU12CheckBox).Checked = gTU.IsGtu12;
-                ((CheckBox)(object)mFrame.GTU13CheckBox).Checked = gTU.IsGtu13;
-                ((CheckBox)(object)mFrame.TaxcorrectionCheckBox).Checked = jPKVAT.IsTaxCorrection;
+                mFrame.GTU01CheckBox.Checked = gTU.IsGtu01;
+                mFrame.GTU02CheckBox.Checked = gTU.IsGtu02;
+                mFrame.GTU03CheckBox.Checked = gTU.IsGtu03;
+                mFrame.GTU04CheckBox.Checked = gTU.IsGtu04;
+                mFrame.GTU05CheckBox.Checked = gTU.IsGtu05;
+                mFrame.GTU06CheckBox.Checked = gTU.IsGtu06;
+                mFrame.GTU07CheckBox.Checked = gTU.IsGtu07;
+                mFrame.GTU08CheckBox.Checked = gTU.IsGtu08;
+                mFrame.GTU09CheckBox.Checked = gTU.IsGtu09;
+                mFrame.GTU10CheckBox.Checked = gTU.IsGtu10;
+                mFrame.GTU11CheckBox.Checked = gTU.IsGtu11;
+                mFrame.GTU12CheckBox.Checked = gTU.IsGtu12;
+                mFrame.GTU13CheckBox.Checked = gTU.IsGtu13;
+                mFrame.TaxcorrectionCheckBox.Checked = jPKVAT.IsTaxCorrection;
                 IndicatorsJPKVAT indicatorsJPKVAT = jPKVAT.IndicatorsJPKVAT;
-                ((CheckBox)(object)mFrame.SWCheckBox).Checked = indicatorsJPKVAT.IsSW;
-                ((CheckBox)(object)mFrame.EECheckBox).Checked = indicatorsJPKVAT.IsEE;
-                ((CheckBox)(object)mFrame.WstoeeCheckBox).Checked = indicatorsJPKVAT.IsWstoee;
-                ((CheckBox)(object)mFrame.TPCheckBox).Checked = indicatorsJPKVAT.IsTP;
-                ((CheckBox)(object)mFrame.TTWNTCheckBox).Checked = indicatorsJPKVAT.IsTTWNT;
-                ((CheckBox)(object)mFrame.TTDCheckBox).Checked = indicatorsJPKVAT.IsTTD;
-                ((CheckBox)(object)mFrame.MRTCheckBox).Checked = indicatorsJPKVAT.IsMRT;
-                ((CheckBox)(object)mFrame.MRUZCheckBox).Checked = indicatorsJPKVAT.IsMRUZ;
-                ((CheckBox)(object)mFrame.I42CheckBox).Checked = indicatorsJPKVAT.IsI42;
-                ((CheckBox)(object)mFrame.I63CheckBox).Checked = indicatorsJPKVAT.IsI63;
-                ((CheckBox)(object)mFrame.BSPVCheckBox).Checked = indicatorsJPKVAT.IsBSPV;
-                ((CheckBox)(object)mFrame.BSPVDostavaCheckBox).Checked = indicatorsJPKVAT.IsBSPVDostava;
-                ((CheckBox)(object)mFrame.BMPVProvicjaCheckBox).Checked = indicatorsJPKVAT.IsBMPVProvicja;
-                ((CheckBox)(object)mFrame.MPPCheckBox).Checked = indicatorsJPKVAT.IsMPP;
-                ((CheckBox)(object)mFrame.IedCheckBox).Checked = indicatorsJPKVAT.IsIed;
+                mFrame.SWCheckBox.Checked = indicatorsJPKVAT.IsSW;
+                mFrame.EECheckBox.Checked = indicatorsJPKVAT.IsEE;
+                mFrame.WstoeeCheckBox.Checked = indicatorsJPKVAT.IsWstoee;
+                mFrame.TPCheckBox.Checked = indicatorsJPKVAT.IsTP;
+                mFrame.TTWNTCheckBox.Checked = indicatorsJPKVAT.IsTTWNT;
+                mFrame.TTDCheckBox.Checked = indicatorsJPKVAT.IsTTD;
+                mFrame.MRTCheckBox.Checked = indicatorsJPKVAT.IsMRT;
+                mFrame.MRUZCheckBox.Checked = indicatorsJPKVAT.IsMRUZ;
+                mFrame.I42CheckBox.Checked = indicatorsJPKVAT.IsI42;
+                mFrame.I63CheckBox.Checked = indicatorsJPKVAT.IsI63;
+                mFrame.BSPVCheckBox.Checked = indicatorsJPKVAT.IsBSPV;
+                mFrame.BSPVDostavaCheckBox.Checked = indicatorsJPKVAT.IsBSPVDostava;
+                mFrame.BMPVProvicjaCheckBox.Checked = indicatorsJPKVAT.IsBMPVProvicja;
+                mFrame.MPPCheckBox.Checked = indicatorsJPKVAT.IsMPP;
+                mFrame.IedCheckBox.Checked = indicatorsJPKVAT.IsIed;
             }
             else
             {
-                ((CheckBox)(object)mFrame.WEWCheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.ROCheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.FPCheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.MKCheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.VATRRCheckBox).Checked = false;
+                mFrame.WEWCheckBox.Checked = false;
+                mFrame.ROCheckBox.Checked = false;
+                mFrame.FPCheckBox.Checked = false;
+                mFrame.MKCheckBox.Checked = false;
+                mFrame.VATRRCheckBox.Checked = false;
 
-                ((CheckBox)(object)mFrame.GTU01CheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.GTU02CheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.GTU03CheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.GTU04CheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.GTU05CheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.GTU06CheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.GTU07CheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.GTU08CheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.GTU09CheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.GTU10CheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.GTU11CheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.GTU12CheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.GTU13CheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.TaxcorrectionCheckBox).Checked = false;
+                mFrame.GTU01CheckBox.Checked = false;
+                mFrame.GTU02CheckBox.Checked = false;
+                mFrame.GTU03CheckBox.Checked = false;
+                mFrame.GTU04CheckBox.Checked = false;
+                mFrame.GTU05CheckBox.Checked = false;
+                mFrame.GTU06CheckBox.Checked = false;
+                mFrame.GTU07CheckBox.Checked = false;
+                mFrame.GTU08CheckBox.Checked = false;
+                mFrame.GTU09CheckBox.Checked = false;
+                mFrame.GTU10CheckBox.Checked = false;
+                mFrame.GTU11CheckBox.Checked = false;
+                mFrame.GTU12CheckBox.Checked = false;
+                mFrame.GTU13CheckBox.Checked = false;
+                mFrame.TaxcorrectionCheckBox.Checked = false;
 
-                ((CheckBox)(object)mFrame.SWCheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.EECheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.WstoeeCheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.TPCheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.TTWNTCheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.TTDCheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.MRTCheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.MRUZCheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.I42CheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.I63CheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.BSPVCheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.BSPVDostavaCheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.BMPVProvicjaCheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.MPPCheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.MPPCheckBox).Checked = false;
-                ((CheckBox)(object)mFrame.IedCheckBox).Checked = false;
+                mFrame.SWCheckBox.Checked = false;
+                mFrame.EECheckBox.Checked = false;
+                mFrame.WstoeeCheckBox.Checked = false;
+                mFrame.TPCheckBox.Checked = false;
+                mFrame.TTWNTCheckBox.Checked = false;
+                mFrame.TTDCheckBox.Checked = false;
+                mFrame.MRTCheckBox.Checked = false;
+                mFrame.MRUZCheckBox.Checked = false;
+                mFrame.I42CheckBox.Checked = false;
+                mFrame.I63CheckBox.Checked = false;
+                mFrame.BSPVCheckBox.Checked = false;
+                mFrame.BSPVDostavaCheckBox.Checked = false;
+                mFrame.BMPVProvicjaCheckBox.Checked = false;
+                mFrame.MPPCheckBox.Checked = false;
+                mFrame.MPPCheckBox.Checked = false;
+                mFrame.IedCheckBox.Checked = false;
             }
         }
 
@@ -299,23 +299,23 @@ namespace VInvoiceOrCreditNoteTransaction
 
                 // The document type is a single value, so if several type boxes are checked the
                 // first one in this order wins: WEW, RO, FP, MK, VATRR.
-                if (((CheckBox)(object)mFrame.WEWCheckBox).Checked)
+                if (mFrame.WEWCheckBox.Checked)
                 {
                     jpkvat.DocumentTypeJPKVAT = DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_WEW;
                 }
-                else if (((CheckBox)(object)mFrame.ROCheckBox).Checked)
+                else if (mFrame.ROCheckBox.Checked)
                 {
                     jpkvat.DocumentTypeJPKVAT = DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_RO;
                 }
-                else if (((CheckBox)(object)mFrame.FPCheckBox).Checked)
+                else if (mFrame.FPCheckBox.Checked)
                 {
                     jpkvat.DocumentTypeJPKVAT = DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_FP;
                 }
-                else if (((CheckBox)(object)mFrame.MKCheckBox).Checked)
+                else if (mFrame.MKCheckBox.Checked)
                 {
                     jpkvat.DocumentTypeJPKVAT = DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_MK;
                 }
-                else if (((CheckBox)(object)mFrame.VATRRCheckBox).Checked)
+                else if (mFrame.VATRRCheckBox.Checked)
                 {
                     jpkvat.DocumentTypeJPKVAT = DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_VATRR;
                 }
@@ -330,40 +330,40 @@ namespace VInvoiceOrCreditNoteTransaction
                 // The GTU and indicator objects are always created and filled, even when every box
                 // is unchecked, so a saved JPK VAT record never lacks them.
                 gTU = new GTU();
-                gTU.IsGtu01 = ((CheckBox)(object)mFrame.GTU01CheckBox).Checked;
-                gTU.IsGtu02 = ((CheckBox)(object)mFrame.GTU02CheckBox).Checked;
-                gTU.IsGtu03 = ((CheckBox)(object)mFrame.GTU03CheckBox).Checked;
-                gTU.IsGtu04 = ((CheckBox)(object)mFrame.GTU04CheckBox).Checked;
-                gTU.IsGtu05 = ((CheckBox)(object)mFrame.GTU05CheckBox).Checked;
-                gTU.IsGtu06 = ((CheckBox)(object)mFrame.GTU06CheckBox).Checked;
-                gTU.IsGtu07 = ((CheckBox)(object)mFrame.GTU07CheckBox).Checked;
-                gTU.IsGtu08 = ((CheckBox)(object)mFrame.GTU08CheckBox).Checked;
-                gTU.IsGtu09 = ((CheckBox)(object)mFrame.GTU09CheckBox).Checked;
-                gTU.IsGtu10 = ((CheckBox)(object)mFrame.GTU10CheckBox).Checked;
-                gTU.IsGtu11 = ((CheckBox)(object)mFrame.GTU11CheckBox).Checked;
-                gTU.IsGtu12 = ((CheckBox)(object)mFrame.GTU12CheckBox).Checked;
-                gTU.IsGtu13 = ((CheckBox)(object)mFrame.GTU13CheckBox).Checked;
+                gTU.IsGtu01 = mFrame.GTU01CheckBox.Checked;
+                gTU.IsGtu02 = mFrame.GTU02CheckBox.Checked;
+                gTU.IsGtu03 = mFrame.GTU03CheckBox.Checked;
+                gTU.IsGtu04 = mFrame.GTU04CheckBox.Checked;
+                gTU.IsGtu05 = mFrame.GTU05CheckBox.Checked;
+                gTU.IsGtu06 = mFrame.GTU06CheckBox.Checked;
+                gTU.IsGtu07 = mFrame.GTU07CheckBox.Checked;
+                gTU.IsGtu08 = mFrame.GTU08CheckBox.Checked;
+                gTU.IsGtu09 = mFrame.GTU09CheckBox.Checked;
+                gTU.IsGtu10 = mFrame.GTU10CheckBox.Checked;
+                gTU.IsGtu11 = mFrame.GTU11CheckBox.Checked;
+                gTU.IsGtu12 = mFrame.GTU12CheckBox.Checked;
+                gTU.IsGtu13 = mFrame.GTU13CheckBox.Checked;
 
                 jpkvat.GTU = gTU;
 
-                jpkvat.IsTaxCorrection = ((CheckBox)(object)mFrame.TaxcorrectionCheckBox).Checked;
+                jpkvat.IsTaxCorrection = mFrame.TaxcorrectionCheckBox.Checked;
 
                 indicatorsJPKVAT = new IndicatorsJPKVAT();
-                indicatorsJPKVAT.IsSW = ((CheckBox)(object)mFrame.SWCheckBox).Checked;
-                indicatorsJPKVAT.IsEE = ((CheckBox)(object)mFrame.EECheckBox).Checked;
-                indicatorsJPKVAT.IsWstoee = ((CheckBox)(object)mFrame.WstoeeCheckBox).Checked;
-                indicatorsJPKVAT.IsTP = ((CheckBox)(object)mFrame.TPCheckBox).Checked;
-                indicatorsJPKVAT.IsTTWNT = ((CheckBox)(object)mFrame.TTWNTCheckBox).Checked;
-                indicatorsJPKVAT.IsTTD = ((CheckBox)(object)mFrame.TTDCheckBox).Checked;
-                indicatorsJPKVAT.IsMRT = ((CheckBox)(object)mFrame.MRTCheckBox).Checked;
-                indicatorsJPKVAT.IsMRUZ = ((CheckBox)(object)mFrame.MRUZCheckBox).Checked;
-                indicatorsJPKVAT.IsI42 = ((CheckBox)(object)mFrame.I42CheckBox).Checked;
-                indicatorsJPKVAT.IsI63 = ((CheckBox)(object)mFrame.I63CheckBox).Checked;
-                indicatorsJPKVAT.IsBSPV = ((CheckBox)(object)mFrame.BSPVCheckBox).Checked;
-                indicatorsJPKVAT.IsBSPVDostava = ((CheckBox)(object)mFrame.BSPVDostavaCheckBox).Checked;
-                indicatorsJPKVAT.IsBMPVProvicja = ((CheckBox)(object)mFrame.BMPVProvicjaCheckBox).Checked;
-                indicatorsJPKVAT.IsMPP = ((CheckBox)(object)mFrame.MPPCheckBox).Checked;
-                indicatorsJPKVAT.IsIed = ((CheckBox)(object)mFrame.IedCheckBox).Checked;
+                indicatorsJPKVAT.IsSW = mFrame.SWCheckBox.Checked;
+                indicatorsJPKVAT.IsEE = mFrame.EECheckBox.Checked;
+                indicatorsJPKVAT.IsWstoee = mFrame.WstoeeCheckBox.Checked;
+                indicatorsJPKVAT.IsTP = mFrame.TPCheckBox.Checked;
+                indicatorsJPKVAT.IsTTWNT = mFrame.TTWNTCheckBox.Checked;
+                indicatorsJPKVAT.IsTTD = mFrame.TTDCheckBox.Checked;
+                indicatorsJPKVAT.IsMRT = mFrame.MRTCheckBox.Checked;
+                indicatorsJPKVAT.IsMRUZ = mFrame.MRUZCheckBox.Checked;
+                indicatorsJPKVAT.IsI42 = mFrame.I42CheckBox.Checked;
+                indicatorsJPKVAT.IsI63 = mFrame.I63CheckBox.Checked;
+                indicatorsJPKVAT.IsBSPV = mFrame.BSPVCheckBox.Checked;
+                indicatorsJPKVAT.IsBSPVDostava = mFrame.BSPVDostavaCheckBox.Checked;
+                indicatorsJPKVAT.IsBMPVProvicja = mFrame.BMPVProvicjaCheckBox.Checked;
+                indicatorsJPKVAT.IsMPP = mFrame.MPPCheckBox.Checked;
+                indicatorsJPKVAT.IsIed = mFrame.IedCheckBox.Checked;
 
                 jpkvat.IndicatorsJPKVAT = indicatorsJPKVAT;
 

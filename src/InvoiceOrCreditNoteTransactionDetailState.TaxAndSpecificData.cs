@@ -162,7 +162,7 @@ namespace VInvoiceOrCreditNoteTransaction
           mSplitTaxCodeStringList.SetWithECPurchase (true);
           mSplitTaxCodeStringList.SetWithECSale (mWithEcSale);
           mSplitTaxCodeStringList.SetWithManual (true);
-          TaxCodeWithAccountHelper.AddUsedTaxRates((ValidTaxCodeWithAccountStringList)mSplitTaxCodeStringList, loNominalLedgerEntryList);
+          TaxCodeWithAccountHelper.AddUsedTaxRates(mSplitTaxCodeStringList, loNominalLedgerEntryList);
           // Both lists have received the used rates at this point, so the temporary entry list can
           // be released.
           NetHelpers.delVec (ref loNominalLedgerEntryList);
