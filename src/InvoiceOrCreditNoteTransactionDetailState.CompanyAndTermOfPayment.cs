@@ -68,19 +68,13 @@ namespace VInvoiceOrCreditNoteTransaction
 				mFrame.TypeOfPaymentComboBox.SelectedIndex=0;
 
 				{
-					{
-						SalesPresetStringList temp=mSalesPresetStringList;
-						if (temp!=null) temp.Dispose();
-					}
+					if (mSalesPresetStringList!=null) mSalesPresetStringList.Dispose();
 
 					mSalesPresetStringList=null;
 				}
 
 				{
-					{
-						PurchasePresetStringList temp=mPurchasePresetStringList;
-						if (temp!=null) temp.Dispose();
-					}
+					if (mPurchasePresetStringList!=null) mPurchasePresetStringList.Dispose();
 
 					mPurchasePresetStringList=null;
 				}
@@ -115,19 +109,13 @@ namespace VInvoiceOrCreditNoteTransaction
 				ClearPersonalAccount();
 
 				{
-					{
-						InvoiceTaxCodeWithAccountStringList temp=mTaxCodeStringList;
-						if (temp!=null) temp.Dispose();
-					}
+					if (mTaxCodeStringList!=null) mTaxCodeStringList.Dispose();
 
 					mTaxCodeStringList=null;
 				}
 
 				{
-					{
-						InvoiceTaxCodeWithAccountStringList temp=mSplitTaxCodeStringList;
-						if (temp!=null) temp.Dispose();
-					}
+					if (mSplitTaxCodeStringList!=null) mSplitTaxCodeStringList.Dispose();
 
 					mSplitTaxCodeStringList=null;
 				}

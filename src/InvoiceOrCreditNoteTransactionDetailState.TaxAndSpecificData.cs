@@ -19,11 +19,9 @@ namespace VInvoiceOrCreditNoteTransaction
       //-------------------------------------------------------------------------------------------------------
       private void InitializeTax ()
       {
-        VDate dlTaxDate;
         Boolean lbWithEcPurchase;
         String lsActualTaxCode = null;
         
-        dlTaxDate = null;
         FinancialYear loFinancialYear = null;
         Guard loGuard = null;
         List<NominalLedgerEntry> loNominalLedgerEntryList = null;
@@ -50,12 +48,9 @@ namespace VInvoiceOrCreditNoteTransaction
         try
         {
 
-          dlTaxDate = loTaxDate;
           if (mTaxCodeStringList == null)
           {
-            byte lbOutputTax;
-            lbOutputTax = (byte)(mFrame.TaxTypeComboBox.SelectedIndex == 0 ? 1 : 0);
-            mTaxCodeStringList = new InvoiceTaxCodeWithAccountStringList (lbOutputTax != 0, IsInvoiceReceivable (), dlTaxDate , mStateHelper .GetCompanyShort ().ObjectID, mStateHelper.GetFinanceSetup().GetLedger().GetObjectID(), true);
+            mTaxCodeStringList = new InvoiceTaxCodeWithAccountStringList (mFrame.TaxTypeComboBox.SelectedIndex == 0, IsInvoiceReceivable (), loTaxDate , mStateHelper .GetCompanyShort ().ObjectID, mStateHelper.GetFinanceSetup().GetLedger().GetObjectID(), true);
           }
           else
           {
@@ -63,31 +58,26 @@ namespace VInvoiceOrCreditNoteTransaction
             // type combo: an input-tax list with index 1 (output) selected, or an output-tax list
             // with index 0 (input) selected, counts as a mismatch. If they match, only the tax date is
             // moved forward.
-            if ((mTaxCodeStringList.IsInputTax () ? 1 : 0) == (mFrame.TaxTypeComboBox.SelectedIndex == 1 ? 1 : 0))
+            if (mTaxCodeStringList.IsInputTax () == (mFrame.TaxTypeComboBox.SelectedIndex == 1))
             {
               if (mTaxCodeStringList != null)
               {
                 mTaxCodeStringList.Dispose ();
                 mTaxCodeStringList = null;
               }
-              InvoiceTaxCodeWithAccountStringList loTaxCodeStringList;
-              loTaxCodeStringList = mSplitTaxCodeStringList;
-              if (loTaxCodeStringList != null)
+              if (mSplitTaxCodeStringList != null)
               {
-                loTaxCodeStringList.Dispose ();
-                loTaxCodeStringList = null;
+                mSplitTaxCodeStringList.Dispose ();
               }
               mSplitTaxCodeStringList = null;
               // The previous selection belonged to the other tax type, so it is reset to a blank
               // code and will not be looked up in the new list.
               lsActualTaxCode = " ";
-              byte lbOutputTax;
-              lbOutputTax = (byte)(mFrame.TaxTypeComboBox.SelectedIndex == 0 ? 1 : 0);
-              mTaxCodeStringList = new InvoiceTaxCodeWithAccountStringList (lbOutputTax != 0, IsInvoiceReceivable (), dlTaxDate , mStateHelper .GetCompanyShort ().ObjectID, mStateHelper.GetFinanceSetup().GetLedger().GetObjectID(), true);
+              mTaxCodeStringList = new InvoiceTaxCodeWithAccountStringList (mFrame.TaxTypeComboBox.SelectedIndex == 0, IsInvoiceReceivable (), loTaxDate , mStateHelper .GetCompanyShort ().ObjectID, mStateHelper.GetFinanceSetup().GetLedger().GetObjectID(), true);
             }
             else
             {
-              mTaxCodeStringList.SetTaxDate (dlTaxDate);
+              mTaxCodeStringList.SetTaxDate (loTaxDate);
             }
           }
           
@@ -156,7 +146,7 @@ namespace VInvoiceOrCreditNoteTransaction
           }
           else
           {
-            mSplitTaxCodeStringList.SetTaxDate (dlTaxDate);
+            mSplitTaxCodeStringList.SetTaxDate (loTaxDate);
           }
           
           mSplitTaxCodeStringList.SetWithECPurchase (true);
@@ -199,9 +189,8 @@ namespace VInvoiceOrCreditNoteTransaction
         }
         finally
         {
-          // dlTaxDate refers to the same object as loTaxDate, so this disposes of the copy made
-          // from the tax date field.
-          dlTaxDate.Dispose ();
+          // This disposes of the copy made from the tax date field.
+          loTaxDate.Dispose ();
         }
       }
       
@@ -212,23 +201,17 @@ namespace VInvoiceOrCreditNoteTransaction
       
       private TermOfPayment GetSelectedTermOfPayment ()
       {
-        TermOfPayment loTermOfPayment;
-        loTermOfPayment = mFrame.TermOfPaymentField1.GetTermOfPayment();
-
-        return loTermOfPayment;
+        return mFrame.TermOfPaymentField1.GetTermOfPayment();
       }
       
       private Boolean IsTermOfPaymentSelected ()
       {
         TermOfPayment loTermOfPayment = null;
-        Boolean lbIsTermOfPaymentSelected;
         
         loTermOfPayment = GetSelectedTermOfPayment ();
     
         // A term of payment that is new and not yet stored counts as not selected.
-        lbIsTermOfPaymentSelected = loTermOfPayment != null && !loTermOfPayment.IsNew();
-
-        return lbIsTermOfPaymentSelected;
+        return loTermOfPayment != null && !loTermOfPayment.IsNew();
       }
       
       private void EnableAddressView (Boolean enable)
@@ -238,13 +221,11 @@ namespace VInvoiceOrCreditNoteTransaction
       
       private void EnableTaxType (Boolean enable)
       {
-        byte lbIsEnabled;
         int liTransactionType = mFrame.TransactionTypeComboBox.SelectedIndex;
         // Tax type is locked for transaction types 2 and 3 and wherever the jurisdiction uses
         // multiple tax codes, whatever enable says.
-        lbIsEnabled =
-          (byte)(enable && liTransactionType != 3 && liTransactionType != 2 && !mStateHelper.GetJurisdiction().UsesMultipleTaxCodes ? 1 : 0);
-        mFrame.TaxTypeComboBox.Enabled = lbIsEnabled != 0;
+        mFrame.TaxTypeComboBox.Enabled =
+          enable && liTransactionType != 3 && liTransactionType != 2 && !mStateHelper.GetJurisdiction().UsesMultipleTaxCodes;
       }
       
       private void EnablePaymentTypeSpecificView (Boolean enable)
@@ -409,8 +390,7 @@ namespace VInvoiceOrCreditNoteTransaction
               }
               else
               {
-                BankAddress loBankAddress = new BankAddress();
-                FillBankData(loBankAddress);
+                FillBankData(new BankAddress());
               }
             }
             finally
@@ -467,7 +447,6 @@ namespace VInvoiceOrCreditNoteTransaction
         EsrPayment loEsrPayment = null;
         Guard loGuard = null;
         loGuard = null;
-        Boolean lbEnableESRView;
 
         loPersonalAccountEntry = new PersonalAccountEntry(mBo .GetPersonalAccountEntry ());
 
@@ -539,8 +518,7 @@ namespace VInvoiceOrCreditNoteTransaction
             }
 
             // The ESR view is shown only when the jurisdiction uses ESR and index 1 is selected.
-            lbEnableESRView = mStateHelper.GetJurisdiction().UsesESR && liBankIndex == 1;
-            mImpl.EnableESRView (lbEnableESRView);
+            mImpl.EnableESRView (mStateHelper.GetJurisdiction().UsesESR && liBankIndex == 1);
           }
           finally
           {

@@ -85,16 +85,13 @@ int TTWNTLeft = mFrame.TTWNTCheckBox.Left - mFrame.TTWNTLabel.Left;
 // IndicatorsLabel keeps its offset from the MPP checkbox, so it shifts left by the same amount MPP
 // does.
 int IndicatorsLeft = mFrame.MPPCheckBox.Left - mFrame.IndicatorsLabel.Left;
-System.Drawing.Point p = mFrame.GTU01CheckBox.Location;
-mFrame.MPPCheckBox.Location = p;
+mFrame.MPPCheckBox.Location = mFrame.GTU01CheckBox.Location;
 mFrame.MPPLabel.Top = mFrame.GTU01Label.Top;
 mFrame.MPPLabel.Left = mFrame.MPPCheckBox.Left - MPPLeft;
-System.Drawing.Point p2 = mFrame.GTU02CheckBox.Location;
-mFrame.TPCheckBox.Location = p2;
+mFrame.TPCheckBox.Location = mFrame.GTU02CheckBox.Location;
 mFrame.TPLabel.Top = mFrame.GTU02Label.Top;
 mFrame.TPLabel.Left = mFrame.TPCheckBox.Left - TPLeft;
-System.Drawing.Point p3 = mFrame.GTU03CheckBox.Location;
-mFrame.TTWNTCheckBox.Location = p3;
+mFrame.TTWNTCheckBox.Location = mFrame.GTU03CheckBox.Location;
 mFrame.TTWNTLabel.Top = mFrame.GTU03Label.Top;
 mFrame.TTWNTLabel.Left = mFrame.TTWNTCheckBox.Left - TTWNTLeft;
 mFrame.IndicatorsLabel.Left = mFrame.MPPCheckBox.Left - IndicatorsLeft;

@@ -211,8 +211,7 @@ namespace VInvoiceOrCreditNoteTransaction
             using (VarCom10.Guard guard = new VarCom10.Guard(mDocumentController))
             {
                 mFrame.SepaMandateEdit.Text = bankAddress.SepaMandate;
-                DateTime sepaMandateDate = bankAddress.SepaMandateDate;
-                mFrame.SepaMandateDateField.SetDate(sepaMandateDate);
+                mFrame.SepaMandateDateField.SetDate(bankAddress.SepaMandateDate);
                 mFrame.BasicDirectDebitCheckBox.Checked = bankAddress.BasicDirectDebit;
                 mFrame.OneOffDirectDebitCheckBox.Checked = bankAddress.OneOffDirectDebit;
                 mFrame.SEPACreditorIdentifierEdit.Text = bankAddress.CreditorIdentifier;
@@ -286,16 +285,14 @@ namespace VInvoiceOrCreditNoteTransaction
 
         internal InvoiceOrCreditNoteTransaction GetmBo()
         {
-            InvoiceOrCreditNoteTransaction transaction = mBo;
-            return transaction;
+            return mBo;
         }
 
         internal void DeliveryEcTaxNumberEditChange()
         {
             // A changed tax number resets the display with a new VATCheck, before any check has
             // been run.
-            VATCheck vatCheck = new VATCheck();
-            FillVATCheck(vatCheck);
+            FillVATCheck(new VATCheck());
         }
 
         internal void CheckVAT()
@@ -315,8 +312,7 @@ namespace VInvoiceOrCreditNoteTransaction
                     DeliveryAddress deliveryAddress = openItem.GetDeliveryAddress();
                     try
                     {
-                        VATCheck vatCheck = deliveryAddress.CheckVAT(mStateHelper.GetCompanyShort().ObjectID);
-                        FillVATCheck(vatCheck);
+                        FillVATCheck(deliveryAddress.CheckVAT(mStateHelper.GetCompanyShort().ObjectID));
                     }
                     catch (BaseWrapper.VException exception)
                     {

@@ -176,17 +176,9 @@ namespace VInvoiceOrCreditNoteTransaction
             {
                 // Presets are selectable only when editing is allowed and the list holds more than
                 // one entry, so a list with a single entry keeps the combo box disabled.
-                if (mCanEdit && mState.mSalesPresetStringList != null && mState.mSalesPresetStringList.Count > 1)
-                {
-                    return true;
-                }
-                return false;
+                return mCanEdit && mState.mSalesPresetStringList != null && mState.mSalesPresetStringList.Count > 1;
             }
-            if (mCanEdit && mState.mPurchasePresetStringList != null && mState.mPurchasePresetStringList.Count > 1)
-            {
-                return true;
-            }
-            return false;
+            return mCanEdit && mState.mPurchasePresetStringList != null && mState.mPurchasePresetStringList.Count > 1;
         }
 
         internal void BankChanged()
