@@ -137,9 +137,9 @@ namespace VInvoiceOrCreditNoteTransaction
 				else
 					mFrame.AnalysisFilterPanel1.SetAnalysisCodeCategory(FrameworkWrapper.AnalysisCodeCategoryEnum.VENDOR_ACCOUNT);
 
-				using (PersonalAccWrapper.InvoiceOrCreditNoteTransaction tempCorrectionDocumentTransaction=new InvoiceOrCreditNoteTransaction())
+				using (PersonalAccWrapper.InvoiceOrCreditNoteTransaction emptyCorrectionDocumentTransaction=new InvoiceOrCreditNoteTransaction())
 				{
-					mCorrectionDocumentTransaction.Assign(tempCorrectionDocumentTransaction);
+					mCorrectionDocumentTransaction.Assign(emptyCorrectionDocumentTransaction);
 
 					// An empty object ID marks that no correction document is linked.
 					mOidCorrectionDocumentTransaction="";
@@ -147,11 +147,11 @@ namespace VInvoiceOrCreditNoteTransaction
 
 				// The centralized-payment exclusion options only make sense for a company that
 				// belongs to a group.
-				bool companyhasGroup=Company.GetCompany(mStateHelper.GetCompanyShort().ObjectID).HasGroup;
-				mFrame.ExcludeCentralizedPaymentLabel.Visible=companyhasGroup;
-				mFrame.ExcludeCentralizedPaymentCheckBox.Visible=companyhasGroup;
-				mFrame.ExcludeCentralizedPayment1Label.Visible=companyhasGroup;
-				mFrame.ExcludeCentralizedPayment1CheckBox.Visible=companyhasGroup;
+				bool companyHasGroup=Company.GetCompany(mStateHelper.GetCompanyShort().ObjectID).HasGroup;
+				mFrame.ExcludeCentralizedPaymentLabel.Visible=companyHasGroup;
+				mFrame.ExcludeCentralizedPaymentCheckBox.Visible=companyHasGroup;
+				mFrame.ExcludeCentralizedPayment1Label.Visible=companyHasGroup;
+				mFrame.ExcludeCentralizedPayment1CheckBox.Visible=companyHasGroup;
 
 				//--- SPECIAL TAX CODE CONVERSATION BY POLISH AND CZECH CUSTOMER [05/2022] ---
 
@@ -198,10 +198,10 @@ namespace VInvoiceOrCreditNoteTransaction
 					{
 						//08/2017
 						{
-							BaseWrapper.VFixed tAmount=null;
-							mFrame.VForeignAmountRateBaseAmountPanel1.GetAmount(ref tAmount);
+							BaseWrapper.VFixed amount=null;
+							mFrame.VForeignAmountRateBaseAmountPanel1.GetAmount(ref amount);
 
-							using (tAmount)
+							using (amount)
 							{
 								if (IsTermOfPaymentSelected())
 								{
@@ -403,15 +403,15 @@ namespace VInvoiceOrCreditNoteTransaction
 							if (personalAccountEntryOpenItem.HasDeliveryAddress())
 							{
 								PostalAddress postalAddress = new PostalAddress();
-								DeliveryAddress tmpDeliveryAddress = personalAccountEntryOpenItem.GetDeliveryAddress();
-								if (tmpDeliveryAddress.HasPostalAddress)
+								DeliveryAddress deliveryAddress = personalAccountEntryOpenItem.GetDeliveryAddress();
+								if (deliveryAddress.HasPostalAddress)
 								{
-									postalAddress = new PostalAddress(tmpDeliveryAddress.PostalAddress);
+									postalAddress = new PostalAddress(deliveryAddress.PostalAddress);
 								}
-								mFrame.DeliveryEcTaxNumberEdit.Text=tmpDeliveryAddress.DeliveryEcTaxNumber; // EU VAT no.
-								if (tmpDeliveryAddress.HasVATCheck)
+								mFrame.DeliveryEcTaxNumberEdit.Text=deliveryAddress.DeliveryEcTaxNumber; // EU VAT no.
+								if (deliveryAddress.HasVATCheck)
 								{
-									FillVATCheck(tmpDeliveryAddress.VATCheck);
+									FillVATCheck(deliveryAddress.VATCheck);
 								}
 								else
 								{
@@ -453,41 +453,41 @@ namespace VInvoiceOrCreditNoteTransaction
 
 				if (jurisdiction.UsesDeliveryAddress)
 				{
-					DeliveryAddress tmpDeliveryAddress = new DeliveryAddress();
-					tmpDeliveryAddress.PostalAddress = mFrame.DeliveryAddressPanel.GetPostalAddress();
-					tmpDeliveryAddress.DeliveryEcTaxNumber = mFrame.DeliveryEcTaxNumberEdit.Text; // EU VAT no.
+					DeliveryAddress deliveryAddress = new DeliveryAddress();
+					deliveryAddress.PostalAddress = mFrame.DeliveryAddressPanel.GetPostalAddress();
+					deliveryAddress.DeliveryEcTaxNumber = mFrame.DeliveryEcTaxNumberEdit.Text; // EU VAT no.
 
-					VATCheck tmpVATCheck = new VATCheck();
+					VATCheck vatCheck = new VATCheck();
 					// The delivery address here is newly created, so this branch only runs if
 					// assigning the postal address already attached a VAT check.
-					if (tmpDeliveryAddress.HasVATCheck)
+					if (deliveryAddress.HasVATCheck)
 					{
-						tmpVATCheck = new BaseWrapper.VATCheck(tmpDeliveryAddress.VATCheck);
+						vatCheck = new BaseWrapper.VATCheck(deliveryAddress.VATCheck);
 					}
 					// The three check states map to YES, CHECK_ERROR and NO; on Unchecked the
 					// delivery address keeps no VAT check at all, and the NO result set on the
 					// local copy is dropped.
 					if (mFrame.VATCheckVCheckBox.CheckState == System.Windows.Forms.CheckState.Checked) 
 					{
-						tmpVATCheck.VATCheckResult = VATCheckResultEnum.YES;
-						tmpVATCheck.CheckDate = mFrame.VATCheckVDateField.GetDate();
-						tmpVATCheck.CheckReturnInfo = mFrame.VATCheckStaticText.Text;
-						tmpDeliveryAddress.VATCheck = tmpVATCheck;
+						vatCheck.VATCheckResult = VATCheckResultEnum.YES;
+						vatCheck.CheckDate = mFrame.VATCheckVDateField.GetDate();
+						vatCheck.CheckReturnInfo = mFrame.VATCheckStaticText.Text;
+						deliveryAddress.VATCheck = vatCheck;
 					}
 					if (mFrame.VATCheckVCheckBox.CheckState == System.Windows.Forms.CheckState.Indeterminate) 
 					{
-						tmpVATCheck.VATCheckResult = VATCheckResultEnum.CHECK_ERROR;
-						tmpVATCheck.CheckDate = mFrame.VATCheckVDateField.GetDate();
-						tmpVATCheck.CheckReturnInfo = "";
-						tmpDeliveryAddress.VATCheck = tmpVATCheck;
+						vatCheck.VATCheckResult = VATCheckResultEnum.CHECK_ERROR;
+						vatCheck.CheckDate = mFrame.VATCheckVDateField.GetDate();
+						vatCheck.CheckReturnInfo = "";
+						deliveryAddress.VATCheck = vatCheck;
 					}
 					if (mFrame.VATCheckVCheckBox.CheckState == System.Windows.Forms.CheckState.Unchecked) 
 					{
-						tmpVATCheck.VATCheckResult = VATCheckResultEnum.NO;
-						tmpDeliveryAddress.VATCheck = null;
+						vatCheck.VATCheckResult = VATCheckResultEnum.NO;
+						deliveryAddress.VATCheck = null;
 					}
 
-					personalAccountEntryOpenItem.SetDeliveryAddress(tmpDeliveryAddress);
+					personalAccountEntryOpenItem.SetDeliveryAddress(deliveryAddress);
 				}
 				else
 				{
@@ -500,17 +500,17 @@ namespace VInvoiceOrCreditNoteTransaction
 			}
 		}
 
-		private void GetPercentDiscount(ref BaseWrapper.VFixed b)
+		private void GetPercentDiscount(ref BaseWrapper.VFixed percentDiscount)
 		{
 			if (IsTermOfPaymentSelected())
 			{
 				// The transaction date is passed as both dates, so the discount is the one valid
 				// on the posting day.
-				b=new BaseWrapper.VFixed(GetSelectedTermOfPayment().GetPercentDiscount(mFrame.VTransactionDateFinancialYearPanel1.GetDate(), mFrame.VTransactionDateFinancialYearPanel1.GetDate())); // paymentDate
+				percentDiscount=new BaseWrapper.VFixed(GetSelectedTermOfPayment().GetPercentDiscount(mFrame.VTransactionDateFinancialYearPanel1.GetDate(), mFrame.VTransactionDateFinancialYearPanel1.GetDate())); // paymentDate
 			}
 			else
 			{
-				b=new BaseWrapper.VFixed(0);
+				percentDiscount=new BaseWrapper.VFixed(0);
 			}
 		}
 
@@ -558,9 +558,9 @@ namespace VInvoiceOrCreditNoteTransaction
 			}
 		}
 
-		private void GetDocumentType(ref DocumentType b)
+		private void GetDocumentType(ref DocumentType documentType)
 		{
-			mFrame.VTaxRegisterAndDocumentTypePanel1.GetDocumentType(ref b);
+			mFrame.VTaxRegisterAndDocumentTypePanel1.GetDocumentType(ref documentType);
 		}
 
 		private void SearchCorrectionDocument(bool mustShow)
@@ -583,9 +583,9 @@ namespace VInvoiceOrCreditNoteTransaction
 			}
 			else
 			{
-				using (VString mReferenceNumber=new VString(mFrame.CorrectionDocumentVEditPanel.Text))
+				using (VString referenceNumber=new VString(mFrame.CorrectionDocumentVEditPanel.Text))
 				{
-					GetSearchTransactionDialog().SetReferenceNumber(mReferenceNumber);
+					GetSearchTransactionDialog().SetReferenceNumber(referenceNumber);
 				}
 
 				GetSearchTransactionDialog().SetPersonalAccount(mPersonalAccountShort);
@@ -612,9 +612,9 @@ namespace VInvoiceOrCreditNoteTransaction
 					}
 					else
 					{
-						using (InvoiceOrCreditNoteTransaction tempCorrectionDocumentTransaction =new InvoiceOrCreditNoteTransaction())
+						using (InvoiceOrCreditNoteTransaction emptyCorrectionDocumentTransaction =new InvoiceOrCreditNoteTransaction())
 						{
-							mCorrectionDocumentTransaction.Assign(tempCorrectionDocumentTransaction);
+							mCorrectionDocumentTransaction.Assign(emptyCorrectionDocumentTransaction);
 
 							mOidCorrectionDocumentTransaction="";
 						}

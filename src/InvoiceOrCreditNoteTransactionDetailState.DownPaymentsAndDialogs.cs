@@ -32,29 +32,29 @@ namespace VInvoiceOrCreditNoteTransaction
         /// </summary>
         private void RetrieveBankAddress(BankAddress bankAddress)
         {
-            Bank tmpBank = null;
-            PostalAddress tmpPostalAddress = null;
+            Bank bank = null;
+            PostalAddress postalAddress = null;
 
-            tmpBank = bankAddress.BankOfBankAddress;
-            tmpPostalAddress = tmpBank.PostalAddress;
-            tmpPostalAddress.Country = GetCountryShort();
-            tmpBank.Country = GetCountryShort();
+            bank = bankAddress.BankOfBankAddress;
+            postalAddress = bank.PostalAddress;
+            postalAddress.Country = GetCountryShort();
+            bank.Country = GetCountryShort();
             // The postal address is written back after the country change so the bank carries the
             // updated copy.
-            tmpBank.PostalAddress = tmpPostalAddress;
-            tmpBank.SortingCode = mFrame.BankCodeNumberField1.Text;
-            tmpBank.Name = mFrame.BanknameEdit.Text;
-            tmpBank.Branch = mFrame.BranchVEdit.Text;
-            tmpBank.OtherReference = mFrame.IbanVEdit.Text;
-            tmpBank.Swift = mFrame.SwiftVEdit.Text;
+            bank.PostalAddress = postalAddress;
+            bank.SortingCode = mFrame.BankCodeNumberField1.Text;
+            bank.Name = mFrame.BanknameEdit.Text;
+            bank.Branch = mFrame.BranchVEdit.Text;
+            bank.OtherReference = mFrame.IbanVEdit.Text;
+            bank.Swift = mFrame.SwiftVEdit.Text;
             
             // SelectedIndex is passed by reference to the string list lookup, so the local copy
             // keeps the combo box selection untouched.
             int index = mFrame.LanguageComboBox.SelectedIndex;
-            tmpBank.Language = mLanguageStringList.GetObject(ref index);
+            bank.Language = mLanguageStringList.GetObject(ref index);
             
             // The bank is assigned back to the bank address after all field updates.
-            bankAddress.BankOfBankAddress = tmpBank;
+            bankAddress.BankOfBankAddress = bank;
             bankAddress.SepaMandate = mFrame.SepaMandateEdit.Text;
             bankAddress.SepaMandateDate = mFrame.SepaMandateDateField.GetVDate().ToDateTime();
             bankAddress.BasicDirectDebit = mFrame.BasicDirectDebitCheckBox.Checked;

@@ -129,26 +129,26 @@ namespace VInvoiceOrCreditNoteTransaction
                             }
                             else
                             {
-                                BankAddress bankAddress2 = new BankAddress();
-                                Bank bank2 = new Bank();
-                                PostalAddress postalAddress2 = new PostalAddress();
+                                BankAddress postChequeBankAddress = new BankAddress();
+                                Bank postChequeBank = new Bank();
+                                PostalAddress postChequePostalAddress = new PostalAddress();
                                 // The postal cheque address is built fresh with only the country
                                 // set, on both the bank and its postal address; any stored bank
                                 // details are not kept.
-                                postalAddress2.Country = GetCountryShort();
-                                bank2.Country = GetCountryShort();
-                                bank2.PostalAddress = postalAddress2;
-                                bankAddress2.PostChequeAccountNumber = mFrame.PCCodeEdit.Text;
-                                bankAddress2.BankOfBankAddress = bank2;
-                                openItemData.BankAddress = bankAddress2;
+                                postChequePostalAddress.Country = GetCountryShort();
+                                postChequeBank.Country = GetCountryShort();
+                                postChequeBank.PostalAddress = postChequePostalAddress;
+                                postChequeBankAddress.PostChequeAccountNumber = mFrame.PCCodeEdit.Text;
+                                postChequeBankAddress.BankOfBankAddress = postChequeBank;
+                                openItemData.BankAddress = postChequeBankAddress;
                             }
                         }
                         else if (selectedIndex == 1)
                         {
-                            EsrPayment esrPayment2 = new EsrPayment();
-                            esrPayment2.ESRNumber = mFrame.ESRNumberEdit.Text;
-                            esrPayment2.UserNumber = mFrame.UserNumberEdit.Text;
-                            supplierSpecificData.EsrPayment = esrPayment2;
+                            EsrPayment esrPayment = new EsrPayment();
+                            esrPayment.ESRNumber = mFrame.ESRNumberEdit.Text;
+                            esrPayment.UserNumber = mFrame.UserNumberEdit.Text;
+                            supplierSpecificData.EsrPayment = esrPayment;
                             openItemData.BankAddress = null;
                         }
                         else
@@ -199,31 +199,31 @@ namespace VInvoiceOrCreditNoteTransaction
         {
             if (mBo.HasJPKVAT())
             {
-                JPKVAT jPKVAT = mBo.GetJPKVAT();
+                JPKVAT jpkvat = mBo.GetJPKVAT();
                 // Only one document-type box can end up checked, since each is compared with the
                 // single stored enum value.
-                DocumentTypeJPKVATEnum documentTypeJPKVAT = jPKVAT.DocumentTypeJPKVAT;
+                DocumentTypeJPKVATEnum documentTypeJPKVAT = jpkvat.DocumentTypeJPKVAT;
                 mFrame.WEWCheckBox.Checked = documentTypeJPKVAT == DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_WEW;
                 mFrame.ROCheckBox.Checked = documentTypeJPKVAT == DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_RO;
                 mFrame.FPCheckBox.Checked = documentTypeJPKVAT == DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_FP;
                 mFrame.MKCheckBox.Checked = documentTypeJPKVAT == DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_MK;
                 mFrame.VATRRCheckBox.Checked = documentTypeJPKVAT == DocumentTypeJPKVATEnum.DocumentTypeJPKVATEnum_VATRR;
-                GTU gTU = jPKVAT.GTU;
-                mFrame.GTU01CheckBox.Checked = gTU.IsGtu01;
-                mFrame.GTU02CheckBox.Checked = gTU.IsGtu02;
-                mFrame.GTU03CheckBox.Checked = gTU.IsGtu03;
-                mFrame.GTU04CheckBox.Checked = gTU.IsGtu04;
-                mFrame.GTU05CheckBox.Checked = gTU.IsGtu05;
-                mFrame.GTU06CheckBox.Checked = gTU.IsGtu06;
-                mFrame.GTU07CheckBox.Checked = gTU.IsGtu07;
-                mFrame.GTU08CheckBox.Checked = gTU.IsGtu08;
-                mFrame.GTU09CheckBox.Checked = gTU.IsGtu09;
-                mFrame.GTU10CheckBox.Checked = gTU.IsGtu10;
-                mFrame.GTU11CheckBox.Checked = gTU.IsGtu11;
-                mFrame.GTU12CheckBox.Checked = gTU.IsGtu12;
-                mFrame.GTU13CheckBox.Checked = gTU.IsGtu13;
-                mFrame.TaxcorrectionCheckBox.Checked = jPKVAT.IsTaxCorrection;
-                IndicatorsJPKVAT indicatorsJPKVAT = jPKVAT.IndicatorsJPKVAT;
+                GTU gtu = jpkvat.GTU;
+                mFrame.GTU01CheckBox.Checked = gtu.IsGtu01;
+                mFrame.GTU02CheckBox.Checked = gtu.IsGtu02;
+                mFrame.GTU03CheckBox.Checked = gtu.IsGtu03;
+                mFrame.GTU04CheckBox.Checked = gtu.IsGtu04;
+                mFrame.GTU05CheckBox.Checked = gtu.IsGtu05;
+                mFrame.GTU06CheckBox.Checked = gtu.IsGtu06;
+                mFrame.GTU07CheckBox.Checked = gtu.IsGtu07;
+                mFrame.GTU08CheckBox.Checked = gtu.IsGtu08;
+                mFrame.GTU09CheckBox.Checked = gtu.IsGtu09;
+                mFrame.GTU10CheckBox.Checked = gtu.IsGtu10;
+                mFrame.GTU11CheckBox.Checked = gtu.IsGtu11;
+                mFrame.GTU12CheckBox.Checked = gtu.IsGtu12;
+                mFrame.GTU13CheckBox.Checked = gtu.IsGtu13;
+                mFrame.TaxcorrectionCheckBox.Checked = jpkvat.IsTaxCorrection;
+                IndicatorsJPKVAT indicatorsJPKVAT = jpkvat.IndicatorsJPKVAT;
                 mFrame.SWCheckBox.Checked = indicatorsJPKVAT.IsSW;
                 mFrame.EECheckBox.Checked = indicatorsJPKVAT.IsEE;
                 mFrame.WstoeeCheckBox.Checked = indicatorsJPKVAT.IsWstoee;
@@ -290,7 +290,7 @@ namespace VInvoiceOrCreditNoteTransaction
         private void RetrieveJPKVAT()
         {
             JPKVAT jpkvat = null;
-            GTU gTU = null;
+            GTU gtu = null;
             IndicatorsJPKVAT indicatorsJPKVAT = null;
 
             if (!mIsRecurring && mStateHelper.GetJurisdiction().UsesJPKVAT)
@@ -329,22 +329,22 @@ namespace VInvoiceOrCreditNoteTransaction
 
                 // The GTU and indicator objects are always created and filled, even when every box
                 // is unchecked, so a saved JPK VAT record never lacks them.
-                gTU = new GTU();
-                gTU.IsGtu01 = mFrame.GTU01CheckBox.Checked;
-                gTU.IsGtu02 = mFrame.GTU02CheckBox.Checked;
-                gTU.IsGtu03 = mFrame.GTU03CheckBox.Checked;
-                gTU.IsGtu04 = mFrame.GTU04CheckBox.Checked;
-                gTU.IsGtu05 = mFrame.GTU05CheckBox.Checked;
-                gTU.IsGtu06 = mFrame.GTU06CheckBox.Checked;
-                gTU.IsGtu07 = mFrame.GTU07CheckBox.Checked;
-                gTU.IsGtu08 = mFrame.GTU08CheckBox.Checked;
-                gTU.IsGtu09 = mFrame.GTU09CheckBox.Checked;
-                gTU.IsGtu10 = mFrame.GTU10CheckBox.Checked;
-                gTU.IsGtu11 = mFrame.GTU11CheckBox.Checked;
-                gTU.IsGtu12 = mFrame.GTU12CheckBox.Checked;
-                gTU.IsGtu13 = mFrame.GTU13CheckBox.Checked;
+                gtu = new GTU();
+                gtu.IsGtu01 = mFrame.GTU01CheckBox.Checked;
+                gtu.IsGtu02 = mFrame.GTU02CheckBox.Checked;
+                gtu.IsGtu03 = mFrame.GTU03CheckBox.Checked;
+                gtu.IsGtu04 = mFrame.GTU04CheckBox.Checked;
+                gtu.IsGtu05 = mFrame.GTU05CheckBox.Checked;
+                gtu.IsGtu06 = mFrame.GTU06CheckBox.Checked;
+                gtu.IsGtu07 = mFrame.GTU07CheckBox.Checked;
+                gtu.IsGtu08 = mFrame.GTU08CheckBox.Checked;
+                gtu.IsGtu09 = mFrame.GTU09CheckBox.Checked;
+                gtu.IsGtu10 = mFrame.GTU10CheckBox.Checked;
+                gtu.IsGtu11 = mFrame.GTU11CheckBox.Checked;
+                gtu.IsGtu12 = mFrame.GTU12CheckBox.Checked;
+                gtu.IsGtu13 = mFrame.GTU13CheckBox.Checked;
 
-                jpkvat.GTU = gTU;
+                jpkvat.GTU = gtu;
 
                 jpkvat.IsTaxCorrection = mFrame.TaxcorrectionCheckBox.Checked;
 

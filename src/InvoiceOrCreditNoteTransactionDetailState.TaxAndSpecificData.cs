@@ -267,50 +267,50 @@ namespace VInvoiceOrCreditNoteTransaction
           if (mSplitState != null)
           {
             loSumTotals = new SumTotals();
-            VFixed losAmount = null;
+            VFixed loAmount = null;
             
-            mSplitState.GetDebitSum(ref losAmount);
+            mSplitState.GetDebitSum(ref loAmount);
             
             try 
             { 
-              loSumTotals.mDebitSum.op_Assign (losAmount);
+              loSumTotals.mDebitSum.op_Assign (loAmount);
             } 
             finally 
             { 
-              if (losAmount != null) 
+              if (loAmount != null) 
               { 
-                losAmount.Dispose ();
-                losAmount = null;
+                loAmount.Dispose ();
+                loAmount = null;
               }
             } 
             
-            mSplitState.GetCreditSum(ref losAmount);
+            mSplitState.GetCreditSum(ref loAmount);
             
             try 
             { 
-              loSumTotals.mCreditSum.op_Assign(losAmount);
+              loSumTotals.mCreditSum.op_Assign(loAmount);
             } 
             finally 
             { 
-              if (losAmount != null) 
+              if (loAmount != null) 
               { 
-                losAmount.Dispose ();
-                losAmount = null;
+                loAmount.Dispose ();
+                loAmount = null;
               }
             } 
             
-            mSplitState.GetOutOfBalance(ref losAmount);
+            mSplitState.GetOutOfBalance(ref loAmount);
             
             try 
             { 
-              loSumTotals.mOutOfBalanceSum.op_Assign(losAmount);
+              loSumTotals.mOutOfBalanceSum.op_Assign(loAmount);
             } 
             finally 
             { 
-              if (losAmount != null) 
+              if (loAmount != null) 
               { 
-                losAmount.Dispose ();
-                losAmount = null;
+                loAmount.Dispose ();
+                loAmount = null;
               }
             } 
             

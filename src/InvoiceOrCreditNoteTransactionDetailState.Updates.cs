@@ -130,13 +130,13 @@ private void CheckAmountOverdrawn()
 // button is hidden.
 if (mBo.IsNew() &&  mPersonalAccount != null && ! mPersonalAccount.IsNew() && mPersonalAccount.IsCustomer())
 {
-NomledgerWrapper.FinancialYear yr = new NomledgerWrapper.FinancialYear();
-GetSelectedFinancialYear(ref yr)    ;
+NomledgerWrapper.FinancialYear financialYear = new NomledgerWrapper.FinancialYear();
+GetSelectedFinancialYear(ref financialYear)    ;
 // Both the financial year and the transaction date are disposable wrappers released here; the year
 // is looked up by object ID for the check.
-using (yr)
-using(BaseWrapper.VDate l_date =mBo.GetTransactionDate())
-mFrame.AmountOverdrawnButton.Visible =mPersonalAccount.CheckPersonalAccountOverdrawn(l_date, yr.GetObjectID());
+using (financialYear)
+using(BaseWrapper.VDate transactionDate =mBo.GetTransactionDate())
+mFrame.AmountOverdrawnButton.Visible =mPersonalAccount.CheckPersonalAccountOverdrawn(transactionDate, financialYear.GetObjectID());
 }
 else
 mFrame.AmountOverdrawnButton.Visible = false;
@@ -165,16 +165,16 @@ mFrame.NotesButton.Visible = false;
 }
 private void UpdateTaxCodeDescription()
 {
-NomledgerWrapper.TaxCode tax = null;
+NomledgerWrapper.TaxCode taxCode = null;
 // Index 0 is treated as having no tax code, so the description is cleared rather than looked up.
-int tc = mFrame.TaxCodeComboBox.SelectedIndex;
-if (0 == tc)
+int taxCodeIndex = mFrame.TaxCodeComboBox.SelectedIndex;
+if (0 == taxCodeIndex)
 mFrame.TaxCodeDescriptionPanel.Text = "";
 else if (null != mTaxCodeStringList)
 {
-mTaxCodeStringList.GetTaxCode(ref tax, tc);
-using (tax)
-mFrame.TaxCodeDescriptionPanel.Text = tax.GetTaxRate().GetLocalizedDescription() ;
+mTaxCodeStringList.GetTaxCode(ref taxCode, taxCodeIndex);
+using (taxCode)
+mFrame.TaxCodeDescriptionPanel.Text = taxCode.GetTaxRate().GetLocalizedDescription() ;
 }
 else
 mFrame.TaxCodeDescriptionPanel.Text = "";
@@ -217,7 +217,7 @@ mFrame.DueDateDateField.SetDate(date);
 }
 private void UpdateDocumentDate(BaseWrapper.VDate date )
 {
-NomledgerWrapper.TaxCode xtax = null;
+NomledgerWrapper.TaxCode taxCode = null;
 FrameworkWrapper.ConversionRate rate = null;
 if (!mDocumentDateChanged)
 {
@@ -235,14 +235,14 @@ mDocumentDate.op_Assign(date);
 if ((BaseWrapper.LicenseAndISWInfo.GetLicenseAndISWInfo().IsDalbeza() || mStateHelper.GetCompany().Note.Contains("%UseInvRateBaseDateBasedOnTaxcode%"))
 && mStateHelper.GetCompanyShort().Jurisdiction == BaseWrapper.JurisdictionEnum.J_LEGAL_ENTITY_CROATIA )
 {
-int tc = mFrame.TaxCodeComboBox.SelectedIndex;
-if (0 < tc && null != mTaxCodeStringList)
+int taxCodeIndex = mFrame.TaxCodeComboBox.SelectedIndex;
+if (0 < taxCodeIndex && null != mTaxCodeStringList)
 {
-mTaxCodeStringList.GetTaxCode(ref xtax, tc);
-using (xtax)
-if (xtax.GetTaxCodeShort().GetBaseDateInvRate() == NomledgerWrapper.BaseDateInvRateEnum.Document)
+mTaxCodeStringList.GetTaxCode(ref taxCode, taxCodeIndex);
+using (taxCode)
+if (taxCode.GetTaxCodeShort().GetBaseDateInvRate() == NomledgerWrapper.BaseDateInvRateEnum.Document)
 mFrame.VForeignAmountRateBaseAmountPanel1.SetBaseCurrency(mStateHelper.GetBaseCurrency() );
-else if (xtax.GetTaxCodeShort().GetBaseDateInvTaxRate() == NomledgerWrapper.BaseDateInvTaxRateEnum.Document && mFrame.DocumentDateDateField.IsChanged())
+else if (taxCode.GetTaxCodeShort().GetBaseDateInvTaxRate() == NomledgerWrapper.BaseDateInvTaxRateEnum.Document && mFrame.DocumentDateDateField.IsChanged())
 {
 rate = GetTaxConversionRateStruct(GetSelectedCurrency(), mStateHelper.GetBaseCurrency() );
 mFrame.TaxRateNumberField.SetFixed(rate.GetRate() );
@@ -266,7 +266,7 @@ mFrame.VForeignAmountRateBaseAmountPanel1.SetBaseCurrency(mStateHelper.GetBaseCu
 }
 private void UpdateTaxDate(BaseWrapper.VDate date , bool force)
 {
-NomledgerWrapper.TaxCode xtax = null;
+NomledgerWrapper.TaxCode taxCode = null;
 FrameworkWrapper.ConversionRate rate = null;
 // force overwrites the tax date even after a user edit. InitializeTax runs on every call, whether
 // or not the field was set.
@@ -279,14 +279,14 @@ InitializeTax();
 if ((BaseWrapper.LicenseAndISWInfo.GetLicenseAndISWInfo().IsDalbeza() || mStateHelper.GetCompany().Note.Contains("%UseInvRateBaseDateBasedOnTaxcode%"))
 && mStateHelper.GetCompanyShort().Jurisdiction == BaseWrapper.JurisdictionEnum.J_LEGAL_ENTITY_CROATIA )
 {
-int tc = mFrame.TaxCodeComboBox.SelectedIndex;
-if (0 < tc && null != mTaxCodeStringList)
+int taxCodeIndex = mFrame.TaxCodeComboBox.SelectedIndex;
+if (0 < taxCodeIndex && null != mTaxCodeStringList)
 {
-mTaxCodeStringList.GetTaxCode(ref xtax, tc);
-using (xtax)
-if (xtax.GetTaxCodeShort().GetBaseDateInvRate() == NomledgerWrapper.BaseDateInvRateEnum.Tax)
+mTaxCodeStringList.GetTaxCode(ref taxCode, taxCodeIndex);
+using (taxCode)
+if (taxCode.GetTaxCodeShort().GetBaseDateInvRate() == NomledgerWrapper.BaseDateInvRateEnum.Tax)
 mFrame.VForeignAmountRateBaseAmountPanel1.SetBaseCurrency(mStateHelper.GetBaseCurrency() );
-else if (xtax.GetTaxCodeShort().GetBaseDateInvTaxRate() == NomledgerWrapper.BaseDateInvTaxRateEnum.Tax )
+else if (taxCode.GetTaxCodeShort().GetBaseDateInvTaxRate() == NomledgerWrapper.BaseDateInvTaxRateEnum.Tax )
 {
 rate = GetTaxConversionRateStruct(GetSelectedCurrency(), mStateHelper.GetBaseCurrency() );
 mFrame.TaxRateNumberField.SetFixed(rate.GetRate() );

@@ -324,26 +324,26 @@ namespace VInvoiceOrCreditNoteTransaction
             }
         }
 
-        private void FillVATCheck(VATCheck vATCheck)
+        private void FillVATCheck(VATCheck vatCheck)
         {
             // Valid and invalid results show the text returned by the check. Not verifiable shows
             // a fixed string from the list. The check date is set in every case.
-            if (vATCheck.VATCheckResult == VATCheckResultEnum.Valid)
+            if (vatCheck.VATCheckResult == VATCheckResultEnum.Valid)
             {
                 mFrame.VATCheckVCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
-                mFrame.VATCheckStaticText.Text = vATCheck.CheckReturnInfo;
+                mFrame.VATCheckStaticText.Text = vatCheck.CheckReturnInfo;
             }
-            else if (vATCheck.VATCheckResult == VATCheckResultEnum.NotVerifiable)
+            else if (vatCheck.VATCheckResult == VATCheckResultEnum.NotVerifiable)
             {
                 mFrame.VATCheckVCheckBox.CheckState = System.Windows.Forms.CheckState.Indeterminate;
                 mFrame.VATCheckStaticText.Text = mStringList.Strings[7];
             }
-            else if (vATCheck.VATCheckResult == VATCheckResultEnum.Invalid)
+            else if (vatCheck.VATCheckResult == VATCheckResultEnum.Invalid)
             {
                 mFrame.VATCheckVCheckBox.CheckState = System.Windows.Forms.CheckState.Unchecked;
-                mFrame.VATCheckStaticText.Text = vATCheck.CheckReturnInfo;
+                mFrame.VATCheckStaticText.Text = vatCheck.CheckReturnInfo;
             }
-            mFrame.VATCheckVDateField.SetDate(vATCheck.CheckDate);
+            mFrame.VATCheckVDateField.SetDate(vatCheck.CheckDate);
         }
 
         /// <summary>

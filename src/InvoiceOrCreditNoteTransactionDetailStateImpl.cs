@@ -92,38 +92,38 @@ namespace VInvoiceOrCreditNoteTransaction
 
         internal void UpdateVat()
         {
-            using (VFixed vFixed = new VFixed())
+            using (VFixed vatAmount = new VFixed())
             {
                 // Index 0 means no tax code; the VAT field is then left empty rather than showing
                 // zero.
                 if (mFrame.TaxCodeComboBox.SelectedIndex > 0)
                 {
-                    VFixed vFixed2 = null;
-                    mState.mSplitState.GetTaxSum(ref vFixed2);
-                    using (vFixed2)
+                    VFixed taxSum = null;
+                    mState.mSplitState.GetTaxSum(ref taxSum);
+                    using (taxSum)
                     {
-                        vFixed.op_Assign(vFixed2);
+                        vatAmount.op_Assign(taxSum);
                     }
-                    using (VFixed vFixed3 = new VFixed(mState.GetmBo().GetTotal()))
+                    using (VFixed total = new VFixed(mState.GetmBo().GetTotal()))
                     {
                         // When the document total is negative a positive tax sum is negated, so a
                         // total of -100 with tax 7.70 shows -7.70; a tax sum that is already
                         // negative stays as it is.
-                        if (vFixed3 < 0)
+                        if (total < 0)
                         {
-                            using (VFixed vFixed4 = new VFixed(vFixed))
+                            using (VFixed currentAmount = new VFixed(vatAmount))
                             {
-                                if (vFixed4 > 0)
+                                if (currentAmount > 0)
                                 {
-                                    using (VFixed vFixed5 = new VFixed(vFixed))
+                                    using (VFixed positiveAmount = new VFixed(vatAmount))
                                     {
-                                        vFixed.op_Assign(-vFixed5);
+                                        vatAmount.op_Assign(-positiveAmount);
                                     }
                                 }
                             }
                         }
                     }
-                    mFrame.VatNumberField.SetFixed(vFixed);
+                    mFrame.VatNumberField.SetFixed(vatAmount);
                 }
                 else
                 {
@@ -209,20 +209,20 @@ namespace VInvoiceOrCreditNoteTransaction
             }
             else
             {
-                int selectedIndex2 = mFrame.Bank1ComboBox.SelectedIndex;
+                int selectedIndex = mFrame.Bank1ComboBox.SelectedIndex;
                 // For purchase entries the ESR slip fields are shown only when the jurisdiction
                 // uses ESR and the second bank entry (index 1) is selected; this runs before the
                 // early return so visibility follows every call.
-                bool visible = mState.mStateHelper.GetJurisdiction().UsesESR && selectedIndex2 == 1;
+                bool visible = mState.mStateHelper.GetJurisdiction().UsesESR && selectedIndex == 1;
                 EnableESRView(visible);
                 mFrame.PCCodeEdit.Enabled = !mState.mPersonalAccountShort.IsNew() && mState.mPersonalAccountShort.IsOneOffAccount();
                 // Repeating the same bank selection returns here, so the ESR backups and the
                 // filled bank data are not overwritten by redundant change events.
-                if (mBankIndex.IsSet() && selectedIndex2 == mBankIndex.op_Implicit())
+                if (mBankIndex.IsSet() && selectedIndex == mBankIndex.op_Implicit())
                 {
                     return;
                 }
-                mBankIndex.op_Assign(ref assignResult, selectedIndex2);
+                mBankIndex.op_Assign(ref assignResult, selectedIndex);
                 if (mState.mStateHelper.GetJurisdiction().UsesESR)
                 {
                     // Only non-empty texts are backed up, so switching away and back to index 1
@@ -240,24 +240,24 @@ namespace VInvoiceOrCreditNoteTransaction
                     // Index 0 and index 1 both clear the bank data; index 1 additionally restores
                     // the backed-up ESR numbers, and only indexes above 1 take an address from the
                     // bank list.
-                    if (selectedIndex2 == 0)
+                    if (selectedIndex == 0)
                     {
                         mState.FillBankData(new BankAddress());
                     }
-                    else if (selectedIndex2 == 1)
+                    else if (selectedIndex == 1)
                     {
                         mState.FillBankData(new BankAddress());
                         mFrame.UserNumberEdit.Text = mUserNumberEditBackup;
                         mFrame.ESRNumberEdit.Text = mESRNumberEditBackup;
                     }
-                    else if (selectedIndex2 > 1)
+                    else if (selectedIndex > 1)
                     {
-                        mState.FillBankData(mState.mBankAddressStringList.GetObject(ref selectedIndex2));
+                        mState.FillBankData(mState.mBankAddressStringList.GetObject(ref selectedIndex));
                     }
                 }
-                else if (selectedIndex2 > 0)
+                else if (selectedIndex > 0)
                 {
-                    mState.FillBankData(mState.mBankAddressStringList.GetObject(ref selectedIndex2));
+                    mState.FillBankData(mState.mBankAddressStringList.GetObject(ref selectedIndex));
                 }
                 else
                 {
