@@ -183,7 +183,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// ClientToolBar
 			// 
 			toolStripItemArray1 = new System.Windows.Forms.ToolStripItem[36] {
-			this.BackToolButton, this.DetailToolButton, this.ToolButton1, this.NewButton, this.SaveButton, this.DeleteButton, this.ToolButton9, this.PrintButton, this.ToolButton10, this.FirstToolButton, this.UpToolButton, this.DownToolButton, this.LastToolButton, this.ToolButton3, (System.Windows.Forms.ToolStripItem) this.FirmaComboBox, this.ToolButton4, this.ReloadToolButton, this.ToolButton2, this.ToolButton11, this.SaveUnfinishedToolButton, this.ToolButton8, this.SearchTransactionToolButton, this.ToolButton5, this.ToolButton6, this.OpenCustomerToolButton, this.ChartOfAccountsToolButton, this.InputESRToolButton, this.InputSwissQRCodeToolButton, this.OpenNLAllocationToolButton, this.LoadOpenItemsToolButton, this.InputLoopToolButton, this.TntToolButton2, this.ToolButtonCallArchive, this.ToolButtonCallNativeArchive, this.TntToolButton1, this.EInvoiceToolButton};
+			this.BackToolButton, this.DetailToolButton, this.ToolButton1, this.NewButton, this.SaveButton, this.DeleteButton, this.ToolButton9, this.PrintButton, this.ToolButton10, this.FirstToolButton, this.UpToolButton, this.DownToolButton, this.LastToolButton, this.ToolButton3, this.FirmaComboBox, this.ToolButton4, this.ReloadToolButton, this.ToolButton2, this.ToolButton11, this.SaveUnfinishedToolButton, this.ToolButton8, this.SearchTransactionToolButton, this.ToolButton5, this.ToolButton6, this.OpenCustomerToolButton, this.ChartOfAccountsToolButton, this.InputESRToolButton, this.InputSwissQRCodeToolButton, this.OpenNLAllocationToolButton, this.LoadOpenItemsToolButton, this.InputLoopToolButton, this.TntToolButton2, this.ToolButtonCallArchive, this.ToolButtonCallNativeArchive, this.TntToolButton1, this.EInvoiceToolButton};
 			this.ClientToolBar.Items.AddRange(toolStripItemArray1);
 			this.ClientToolBar.LicensedButtons = ((System.Collections.Generic.List<string>)(componentResourceManager1.GetObject("ClientToolBar.LicensedButtons")));
 			this.ClientToolBar.Location = new System.Drawing.Point(0, 0);
@@ -195,7 +195,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// BackToolButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.BackToolButton, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.BackToolButton, null);
 			this.BackToolButton.Name = "BackToolButton";
 			this.BackToolButton.Size = new System.Drawing.Size(36, 23);
 			this.BackToolButton.Text = "Back";
@@ -203,7 +203,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// DetailToolButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.DetailToolButton, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.DetailToolButton, null);
 			this.DetailToolButton.Name = "DetailToolButton";
 			this.DetailToolButton.Size = new System.Drawing.Size(41, 23);
 			this.DetailToolButton.Text = "Detail";
@@ -211,53 +211,53 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// ToolButton1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ToolButton1, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.ToolButton1, null);
 			this.ToolButton1.Name = "ToolButton1";
 			this.ToolButton1.Size = new System.Drawing.Size(6, 26);
 			// 
 			// NewButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.NewButton, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.NewButton, null);
 			this.NewButton.Name = "NewButton";
 			this.NewButton.Size = new System.Drawing.Size(83, 23);
 			this.NewButton.Text = "NewButton";
 			// 
 			// SaveButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.SaveButton, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.SaveButton, null);
 			this.SaveButton.Name = "SaveButton";
 			this.SaveButton.Size = new System.Drawing.Size(71, 23);
 			this.SaveButton.Text = "SaveButton";
 			// 
 			// DeleteButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.DeleteButton, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.DeleteButton, null);
 			this.DeleteButton.Name = "DeleteButton";
 			this.DeleteButton.Size = new System.Drawing.Size(80, 23);
 			this.DeleteButton.Text = "DeleteButton";
 			// 
 			// ToolButton9
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ToolButton9, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.ToolButton9, null);
 			this.ToolButton9.Name = "ToolButton9";
 			this.ToolButton9.Size = new System.Drawing.Size(6, 26);
 			// 
 			// PrintButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.PrintButton, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.PrintButton, null);
 			this.PrintButton.Name = "PrintButton";
 			this.PrintButton.Size = new System.Drawing.Size(84, 23);
 			this.PrintButton.Text = "PrintButton";
 			// 
 			// ToolButton10
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ToolButton10, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.ToolButton10, null);
 			this.ToolButton10.Name = "ToolButton10";
 			this.ToolButton10.Size = new System.Drawing.Size(6, 26);
 			// 
 			// FirstToolButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.FirstToolButton, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.FirstToolButton, null);
 			this.FirstToolButton.Name = "FirstToolButton";
 			this.FirstToolButton.Size = new System.Drawing.Size(33, 23);
 			this.FirstToolButton.Text = "First";
@@ -265,7 +265,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// UpToolButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.UpToolButton, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.UpToolButton, null);
 			this.UpToolButton.Name = "UpToolButton";
 			this.UpToolButton.Size = new System.Drawing.Size(56, 23);
 			this.UpToolButton.Text = "Previous";
@@ -273,7 +273,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// DownToolButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.DownToolButton, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.DownToolButton, null);
 			this.DownToolButton.Name = "DownToolButton";
 			this.DownToolButton.Size = new System.Drawing.Size(35, 23);
 			this.DownToolButton.Text = "Next";
@@ -281,7 +281,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// LastToolButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.LastToolButton, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.LastToolButton, null);
 			this.LastToolButton.Name = "LastToolButton";
 			this.LastToolButton.Size = new System.Drawing.Size(32, 23);
 			this.LastToolButton.Text = "Last";
@@ -289,31 +289,31 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// ToolButton3
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ToolButton3, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.ToolButton3, null);
 			this.ToolButton3.Name = "ToolButton3";
 			this.ToolButton3.Size = new System.Drawing.Size(6, 26);
 			// 
 			// FirmaComboBox
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component)this.FirmaComboBox, (Burkovsky.Controls.TTntAction)null);
+			this.ActionList1.SetAction(this.FirmaComboBox, null);
 			this.FirmaComboBox.Name = "FirmaComboBox";
 			this.FirmaComboBox.Size = new System.Drawing.Size(121, 23);
 			// 
 			// ToolButton4
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ToolButton4, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.ToolButton4, null);
 			this.ToolButton4.Name = "ToolButton4";
 			this.ToolButton4.Size = new System.Drawing.Size(6, 26);
 			// 
 			// ReloadToolButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ReloadToolButton, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.ReloadToolButton, null);
 			this.ReloadToolButton.Name = "ReloadToolButton";
 			this.ReloadToolButton.Size = new System.Drawing.Size(23, 23);
 			// 
 			// ToolButton2
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ToolButton2, this.StopAction);
+			this.ActionList1.SetAction(this.ToolButton2, this.StopAction);
 			this.ToolButton2.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("ToolButton2.Image")));
 			this.ToolButton2.ImageTransparentColor = System.Drawing.Color.White;
 			this.ToolButton2.Name = "ToolButton2";
@@ -323,13 +323,13 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// ToolButton11
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ToolButton11, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.ToolButton11, null);
 			this.ToolButton11.Name = "ToolButton11";
 			this.ToolButton11.Size = new System.Drawing.Size(6, 26);
 			// 
 			// SaveUnfinishedToolButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.SaveUnfinishedToolButton, this.SaveUnfinishedAction);
+			this.ActionList1.SetAction(this.SaveUnfinishedToolButton, this.SaveUnfinishedAction);
 			this.SaveUnfinishedToolButton.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("SaveUnfinishedToolButton.Image")));
 			this.SaveUnfinishedToolButton.ImageTransparentColor = System.Drawing.Color.White;
 			this.SaveUnfinishedToolButton.Name = "SaveUnfinishedToolButton";
@@ -339,7 +339,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// ToolButton8
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ToolButton8, this.ReverseTransactionAction);
+			this.ActionList1.SetAction(this.ToolButton8, this.ReverseTransactionAction);
 			this.ToolButton8.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("ToolButton8.Image")));
 			this.ToolButton8.ImageTransparentColor = System.Drawing.Color.White;
 			this.ToolButton8.Name = "ToolButton8";
@@ -349,7 +349,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// SearchTransactionToolButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.SearchTransactionToolButton, this.SearchTransactionAction);
+			this.ActionList1.SetAction(this.SearchTransactionToolButton, this.SearchTransactionAction);
 			this.SearchTransactionToolButton.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("SearchTransactionToolButton.Image")));
 			this.SearchTransactionToolButton.ImageTransparentColor = System.Drawing.Color.White;
 			this.SearchTransactionToolButton.Name = "SearchTransactionToolButton";
@@ -359,7 +359,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// ToolButton5
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ToolButton5, this.CloseWithoutCloseBatch);
+			this.ActionList1.SetAction(this.ToolButton5, this.CloseWithoutCloseBatch);
 			this.ToolButton5.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("ToolButton5.Image")));
 			this.ToolButton5.ImageTransparentColor = System.Drawing.Color.White;
 			this.ToolButton5.Name = "ToolButton5";
@@ -369,13 +369,13 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// ToolButton6
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ToolButton6, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.ToolButton6, null);
 			this.ToolButton6.Name = "ToolButton6";
 			this.ToolButton6.Size = new System.Drawing.Size(6, 6);
 			// 
 			// OpenCustomerToolButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.OpenCustomerToolButton, this.OpenCustomerAction);
+			this.ActionList1.SetAction(this.OpenCustomerToolButton, this.OpenCustomerAction);
 			this.OpenCustomerToolButton.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("OpenCustomerToolButton.Image")));
 			this.OpenCustomerToolButton.ImageTransparentColor = System.Drawing.Color.White;
 			this.OpenCustomerToolButton.Name = "OpenCustomerToolButton";
@@ -385,7 +385,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// EInvoiceToolButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.EInvoiceToolButton, this.EInvoiceAction);
+			this.ActionList1.SetAction(this.EInvoiceToolButton, this.EInvoiceAction);
 			this.EInvoiceToolButton.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("EInvoiceToolButton.Image")));
 			this.EInvoiceToolButton.ImageTransparentColor = System.Drawing.Color.White;
 			this.EInvoiceToolButton.Name = "EInvoiceToolButton";
@@ -395,7 +395,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// ChartOfAccountsToolButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ChartOfAccountsToolButton, this.ChartOfAccountsAction);
+			this.ActionList1.SetAction(this.ChartOfAccountsToolButton, this.ChartOfAccountsAction);
 			this.ChartOfAccountsToolButton.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("ChartOfAccountsToolButton.Image")));
 			this.ChartOfAccountsToolButton.ImageTransparentColor = System.Drawing.Color.White;
 			this.ChartOfAccountsToolButton.Name = "ChartOfAccountsToolButton";
@@ -405,7 +405,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// InputESRToolButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.InputESRToolButton, this.InputESRAction);
+			this.ActionList1.SetAction(this.InputESRToolButton, this.InputESRAction);
 			this.InputESRToolButton.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("InputESRToolButton.Image")));
 			this.InputESRToolButton.ImageTransparentColor = System.Drawing.Color.White;
 			this.InputESRToolButton.Name = "InputESRToolButton";
@@ -415,7 +415,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// InputSwissQRCodeToolButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.InputSwissQRCodeToolButton, this.InputSwissQRCodeAction);
+			this.ActionList1.SetAction(this.InputSwissQRCodeToolButton, this.InputSwissQRCodeAction);
 			this.InputSwissQRCodeToolButton.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("InputSwissQRCodeToolButton.Image")));
 			this.InputSwissQRCodeToolButton.ImageTransparentColor = System.Drawing.Color.White;
 			this.InputSwissQRCodeToolButton.Name = "InputSwissQRCodeToolButton";
@@ -425,7 +425,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// OpenNLAllocationToolButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.OpenNLAllocationToolButton, this.OpenNLAllocationAction);
+			this.ActionList1.SetAction(this.OpenNLAllocationToolButton, this.OpenNLAllocationAction);
 			this.OpenNLAllocationToolButton.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("OpenNLAllocationToolButton.Image")));
 			this.OpenNLAllocationToolButton.ImageTransparentColor = System.Drawing.Color.White;
 			this.OpenNLAllocationToolButton.Name = "OpenNLAllocationToolButton";
@@ -435,7 +435,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// LoadOpenItemsToolButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.LoadOpenItemsToolButton, this.LoadOpenItemsAction);
+			this.ActionList1.SetAction(this.LoadOpenItemsToolButton, this.LoadOpenItemsAction);
 			this.LoadOpenItemsToolButton.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("LoadOpenItemsToolButton.Image")));
 			this.LoadOpenItemsToolButton.ImageTransparentColor = System.Drawing.Color.White;
 			this.LoadOpenItemsToolButton.Name = "LoadOpenItemsToolButton";
@@ -445,7 +445,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// InputLoopToolButton
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.InputLoopToolButton, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.InputLoopToolButton, null);
 			this.InputLoopToolButton.DropDown = this.InputLoopPopupMenu;
 			this.InputLoopToolButton.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("InputLoopToolButton.Image")));
 			this.InputLoopToolButton.Name = "InputLoopToolButton";
@@ -463,7 +463,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// Loop1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.Loop1, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.Loop1, null);
 			toolStripItemArray3 = new System.Windows.Forms.ToolStripItem[6] {this.TransactionDate1, this.TransactionType1, this.CustomerSupplier1, this.DocumentType1, this.ReferenceDate1, this.ReferenceNumber1};
 			this.Loop1.DropDownItems.AddRange(toolStripItemArray3);
 			this.Loop1.Name = "Loop1";
@@ -472,7 +472,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// TransactionDate1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.TransactionDate1, this.InvoiceLoopTransactionDateAction);
+			this.ActionList1.SetAction(this.TransactionDate1, this.InvoiceLoopTransactionDateAction);
 			this.TransactionDate1.ImageTransparentColor = System.Drawing.Color.White;
 			this.TransactionDate1.Name = "TransactionDate1";
 			this.TransactionDate1.Size = new System.Drawing.Size(174, 22);
@@ -480,7 +480,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// TransactionType1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.TransactionType1, this.InvoiceLoopTransactionTypeAction);
+			this.ActionList1.SetAction(this.TransactionType1, this.InvoiceLoopTransactionTypeAction);
 			this.TransactionType1.ImageTransparentColor = System.Drawing.Color.White;
 			this.TransactionType1.Name = "TransactionType1";
 			this.TransactionType1.Size = new System.Drawing.Size(174, 22);
@@ -488,7 +488,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// CustomerSupplier1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.CustomerSupplier1, this.InvoiceLoopPAAction);
+			this.ActionList1.SetAction(this.CustomerSupplier1, this.InvoiceLoopPAAction);
 			this.CustomerSupplier1.ImageTransparentColor = System.Drawing.Color.White;
 			this.CustomerSupplier1.Name = "CustomerSupplier1";
 			this.CustomerSupplier1.Size = new System.Drawing.Size(174, 22);
@@ -496,7 +496,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// DocumentType1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.DocumentType1, this.InvoiceLoopDocumentTypeAction);
+			this.ActionList1.SetAction(this.DocumentType1, this.InvoiceLoopDocumentTypeAction);
 			this.DocumentType1.ImageTransparentColor = System.Drawing.Color.White;
 			this.DocumentType1.Name = "DocumentType1";
 			this.DocumentType1.Size = new System.Drawing.Size(174, 22);
@@ -504,7 +504,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// ReferenceDate1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ReferenceDate1, this.InvoiceLoopDocumentDateAction);
+			this.ActionList1.SetAction(this.ReferenceDate1, this.InvoiceLoopDocumentDateAction);
 			this.ReferenceDate1.ImageTransparentColor = System.Drawing.Color.White;
 			this.ReferenceDate1.Name = "ReferenceDate1";
 			this.ReferenceDate1.Size = new System.Drawing.Size(174, 22);
@@ -512,7 +512,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// ReferenceNumber1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ReferenceNumber1, this.InvoiceLoopReferenceNumberAction);
+			this.ActionList1.SetAction(this.ReferenceNumber1, this.InvoiceLoopReferenceNumberAction);
 			this.ReferenceNumber1.ImageTransparentColor = System.Drawing.Color.White;
 			this.ReferenceNumber1.Name = "ReferenceNumber1";
 			this.ReferenceNumber1.Size = new System.Drawing.Size(174, 22);
@@ -520,13 +520,13 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// TntToolButton2
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.TntToolButton2, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.TntToolButton2, null);
 			this.TntToolButton2.Name = "TntToolButton2";
 			this.TntToolButton2.Size = new System.Drawing.Size(6, 6);
 			// 
 			// ToolButtonCallArchive
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ToolButtonCallArchive, this.ActionCallArchive);
+			this.ActionList1.SetAction(this.ToolButtonCallArchive, this.ActionCallArchive);
 			this.ToolButtonCallArchive.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("ToolButtonCallArchive.Image")));
 			this.ToolButtonCallArchive.ImageTransparentColor = System.Drawing.Color.White;
 			this.ToolButtonCallArchive.Name = "ToolButtonCallArchive";
@@ -536,7 +536,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// ToolButtonCallNativeArchive
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ToolButtonCallNativeArchive, this.ActionCallNativeArchive);
+			this.ActionList1.SetAction(this.ToolButtonCallNativeArchive, this.ActionCallNativeArchive);
 			this.ToolButtonCallNativeArchive.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("ToolButtonCallNativeArchive.Image")));
 			this.ToolButtonCallNativeArchive.ImageTransparentColor = System.Drawing.Color.White;
 			this.ToolButtonCallNativeArchive.Name = "ToolButtonCallNativeArchive";
@@ -546,7 +546,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// TntToolButton1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.TntToolButton1, this.ArchiveAction);
+			this.ActionList1.SetAction(this.TntToolButton1, this.ArchiveAction);
 			this.TntToolButton1.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("TntToolButton1.Image")));
 			this.TntToolButton1.ImageTransparentColor = System.Drawing.Color.White;
 			this.TntToolButton1.Name = "TntToolButton1";
@@ -562,7 +562,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// PrintTransactionAction1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.PrintTransactionAction1, this.PrintPostingDocumentAction);
+			this.ActionList1.SetAction(this.PrintTransactionAction1, this.PrintPostingDocumentAction);
 			this.PrintTransactionAction1.ImageTransparentColor = System.Drawing.Color.White;
 			this.PrintTransactionAction1.Name = "PrintTransactionAction1";
 			this.PrintTransactionAction1.Size = new System.Drawing.Size(206, 22);
@@ -570,7 +570,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// PrintInternDocument1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.PrintInternDocument1, this.PrintInternDocumentAction);
+			this.ActionList1.SetAction(this.PrintInternDocument1, this.PrintInternDocumentAction);
 			this.PrintInternDocument1.ImageTransparentColor = System.Drawing.Color.White;
 			this.PrintInternDocument1.Name = "PrintInternDocument1";
 			this.PrintInternDocument1.Size = new System.Drawing.Size(206, 22);
@@ -578,7 +578,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// PrintBatchAction1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.PrintBatchAction1, this.PrintBatchAction);
+			this.ActionList1.SetAction(this.PrintBatchAction1, this.PrintBatchAction);
 			this.PrintBatchAction1.ImageTransparentColor = System.Drawing.Color.White;
 			this.PrintBatchAction1.Name = "PrintBatchAction1";
 			this.PrintBatchAction1.Size = new System.Drawing.Size(206, 22);
@@ -609,7 +609,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// ListTabSheet
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ListTabSheet, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.ListTabSheet, null);
 			this.ListTabSheet.Controls.Add(this.VInvoiceOrCreditNoteTransactionListFrame1);
 			this.ListTabSheet.ImageIndex = 1;
 			this.ListTabSheet.Location = new System.Drawing.Point(4, 40);
@@ -628,7 +628,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// DetailTabSheet
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.DetailTabSheet, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.DetailTabSheet, null);
 			this.DetailTabSheet.Controls.Add(this.InvoiceOrCreditNoteTransactionDetailFrame_0);
 			this.DetailTabSheet.ImageIndex = 1;
 			this.DetailTabSheet.Location = new System.Drawing.Point(4, 40);
@@ -647,7 +647,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// BatchTabSheet
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.BatchTabSheet, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.BatchTabSheet, null);
 			this.BatchTabSheet.Controls.Add(this.BatchListPanel1);
 			this.BatchTabSheet.ImageIndex = 2;
 			this.BatchTabSheet.Location = new System.Drawing.Point(4, 40);
@@ -666,7 +666,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// SearchListTabSheet
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.SearchListTabSheet, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.SearchListTabSheet, null);
 			this.SearchListTabSheet.Controls.Add(this.VTransactionSearchListFrame1);
 			this.SearchListTabSheet.ImageIndex = 4;
 			this.SearchListTabSheet.Location = new System.Drawing.Point(4, 40);
@@ -685,7 +685,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// SearchDetailTabSheet
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.SearchDetailTabSheet, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.SearchDetailTabSheet, null);
 			this.SearchDetailTabSheet.Controls.Add(this.InvoiceOrCreditNoteTransactionDetailFrame_1);
 			this.SearchDetailTabSheet.ImageIndex = 4;
 			this.SearchDetailTabSheet.Location = new System.Drawing.Point(4, 40);
@@ -705,7 +705,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// NLAllocationListTabSheet
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.NLAllocationListTabSheet, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.NLAllocationListTabSheet, null);
 			this.NLAllocationListTabSheet.Controls.Add(this.NLAccountOpenItemAllocationListPanel1);
 			this.NLAllocationListTabSheet.ImageIndex = 5;
 			this.NLAllocationListTabSheet.Location = new System.Drawing.Point(4, 40);
@@ -725,7 +725,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// NLAllocationDetailTabSheet
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.NLAllocationDetailTabSheet, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.NLAllocationDetailTabSheet, null);
 			this.NLAllocationDetailTabSheet.Controls.Add(this.NLAccountOpenItemAllocationDetailPanel1);
 			this.NLAllocationDetailTabSheet.ImageIndex = 6;
 			this.NLAllocationDetailTabSheet.Location = new System.Drawing.Point(4, 40);
@@ -745,7 +745,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// NLAdjustmentDetailTabSheetmentDetailPanel1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component)this.NLAdjustmentDetailTabSheetmentDetailPanel1, (Burkovsky.Controls.TTntAction)null);
+			this.ActionList1.SetAction(this.NLAdjustmentDetailTabSheetmentDetailPanel1, null);
 			this.NLAdjustmentDetailTabSheetmentDetailPanel1.BackColor = System.Drawing.Color.Transparent;
 			this.NLAdjustmentDetailTabSheetmentDetailPanel1.Controls.Add(this.AllocationAdjustmentDetailPanel1);
 			this.NLAdjustmentDetailTabSheetmentDetailPanel1.Location = new System.Drawing.Point(4, 40);
@@ -766,7 +766,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// CreditOpenItemDetailTabSheet
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.CreditOpenItemDetailTabSheet, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.CreditOpenItemDetailTabSheet, null);
 			this.CreditOpenItemDetailTabSheet.Controls.Add(this.CreditNLAccountOpenItemDetailPanel);
 			this.CreditOpenItemDetailTabSheet.ImageIndex = 7;
 			this.CreditOpenItemDetailTabSheet.Location = new System.Drawing.Point(4, 40);
@@ -786,7 +786,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// DebitOpenItemDetailTabSheet
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.DebitOpenItemDetailTabSheet, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.DebitOpenItemDetailTabSheet, null);
 			this.DebitOpenItemDetailTabSheet.Controls.Add(this.DebitNLAccountOpenItemDetailPanel);
 			this.DebitOpenItemDetailTabSheet.ImageIndex = 8;
 			this.DebitOpenItemDetailTabSheet.Location = new System.Drawing.Point(4, 40);
@@ -806,7 +806,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// toolStripStatusLabel1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.toolStripStatusLabel1, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.toolStripStatusLabel1, null);
 			this.toolStripStatusLabel1.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.All;
 			this.toolStripStatusLabel1.BorderStyle = System.Windows.Forms.Border3DStyle.Sunken;
 			this.toolStripStatusLabel1.Name = "toolStripStatusLabel1";
@@ -815,7 +815,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// toolStripStatusLabel2
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.toolStripStatusLabel2, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.toolStripStatusLabel2, null);
 			this.toolStripStatusLabel2.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.All;
 			this.toolStripStatusLabel2.BorderStyle = System.Windows.Forms.Border3DStyle.Sunken;
 			this.toolStripStatusLabel2.Name = "toolStripStatusLabel2";
@@ -824,7 +824,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// toolStripStatusLabel3
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.toolStripStatusLabel3, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.toolStripStatusLabel3, null);
 			this.toolStripStatusLabel3.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.All;
 			this.toolStripStatusLabel3.BorderStyle = System.Windows.Forms.Border3DStyle.Sunken;
 			this.toolStripStatusLabel3.Name = "toolStripStatusLabel3";
@@ -1136,7 +1136,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// Extra
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.Extra, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.Extra, null);
 			toolStripItemArray6 = new System.Windows.Forms.ToolStripItem[17] {this.SaveUnfinishedMenuItem, this.Cancel, this.SearchTransactionMenuItem, this.CloseWithoutClosingBatchMenuItem, this.toolStripSeparator1, this.OpenCustomer1, this.ChartOfAccountsAction1, this.InputESR1, this.InputSwissQRCode1, this.OpenNLAllocation1, this.LoadOpenItems1, this.CursorFocus1, this.toolStripSeparator2, this.Archive1, this.ArchiviertenBeleganzeigenStandardarchiv1, this.Archive2, this.EInvoice1};
 			this.Extra.DropDownItems.AddRange(toolStripItemArray6);
 			this.Extra.MergeAction = System.Windows.Forms.MergeAction.Insert;
@@ -1147,7 +1147,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// SaveUnfinishedMenuItem
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.SaveUnfinishedMenuItem, this.SaveUnfinishedAction);
+			this.ActionList1.SetAction(this.SaveUnfinishedMenuItem, this.SaveUnfinishedAction);
 			this.SaveUnfinishedMenuItem.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("SaveUnfinishedMenuItem.Image")));
 			this.SaveUnfinishedMenuItem.ImageTransparentColor = System.Drawing.Color.White;
 			this.SaveUnfinishedMenuItem.Name = "SaveUnfinishedMenuItem";
@@ -1157,7 +1157,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// Cancel
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.Cancel, this.ReverseTransactionAction);
+			this.ActionList1.SetAction(this.Cancel, this.ReverseTransactionAction);
 			this.Cancel.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("Cancel.Image")));
 			this.Cancel.ImageTransparentColor = System.Drawing.Color.White;
 			this.Cancel.Name = "Cancel";
@@ -1167,7 +1167,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// SearchTransactionMenuItem
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.SearchTransactionMenuItem, this.SearchTransactionAction);
+			this.ActionList1.SetAction(this.SearchTransactionMenuItem, this.SearchTransactionAction);
 			this.SearchTransactionMenuItem.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("SearchTransactionMenuItem.Image")));
 			this.SearchTransactionMenuItem.ImageTransparentColor = System.Drawing.Color.White;
 			this.SearchTransactionMenuItem.Name = "SearchTransactionMenuItem";
@@ -1177,7 +1177,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// CloseWithoutClosingBatchMenuItem
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.CloseWithoutClosingBatchMenuItem, this.CloseWithoutCloseBatch);
+			this.ActionList1.SetAction(this.CloseWithoutClosingBatchMenuItem, this.CloseWithoutCloseBatch);
 			this.CloseWithoutClosingBatchMenuItem.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("CloseWithoutClosingBatchMenuItem.Image")));
 			this.CloseWithoutClosingBatchMenuItem.ImageTransparentColor = System.Drawing.Color.White;
 			this.CloseWithoutClosingBatchMenuItem.Name = "CloseWithoutClosingBatchMenuItem";
@@ -1187,13 +1187,13 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// toolStripSeparator1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.toolStripSeparator1, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.toolStripSeparator1, null);
 			this.toolStripSeparator1.Name = "toolStripSeparator1";
 			this.toolStripSeparator1.Size = new System.Drawing.Size(303, 6);
 			// 
 			// OpenCustomer1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.OpenCustomer1, this.OpenCustomerAction);
+			this.ActionList1.SetAction(this.OpenCustomer1, this.OpenCustomerAction);
 			this.OpenCustomer1.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("OpenCustomer1.Image")));
 			this.OpenCustomer1.ImageTransparentColor = System.Drawing.Color.White;
 			this.OpenCustomer1.Name = "OpenCustomer1";
@@ -1203,7 +1203,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// EInvoice1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.EInvoice1, this.EInvoiceAction);
+			this.ActionList1.SetAction(this.EInvoice1, this.EInvoiceAction);
 			this.EInvoice1.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("EInvoice1.Image")));
 			this.EInvoice1.ImageTransparentColor = System.Drawing.Color.White;
 			this.EInvoice1.Name = "EInvoice1";
@@ -1213,7 +1213,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// ChartOfAccountsAction1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ChartOfAccountsAction1, this.ChartOfAccountsAction);
+			this.ActionList1.SetAction(this.ChartOfAccountsAction1, this.ChartOfAccountsAction);
 			this.ChartOfAccountsAction1.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("ChartOfAccountsAction1.Image")));
 			this.ChartOfAccountsAction1.ImageTransparentColor = System.Drawing.Color.White;
 			this.ChartOfAccountsAction1.Name = "ChartOfAccountsAction1";
@@ -1223,7 +1223,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// InputESR1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.InputESR1, this.InputESRAction);
+			this.ActionList1.SetAction(this.InputESR1, this.InputESRAction);
 			this.InputESR1.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("InputESR1.Image")));
 			this.InputESR1.ImageTransparentColor = System.Drawing.Color.White;
 			this.InputESR1.Name = "InputESR1";
@@ -1234,7 +1234,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// InputSwissQRCode1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.InputSwissQRCode1, this.InputSwissQRCodeAction);
+			this.ActionList1.SetAction(this.InputSwissQRCode1, this.InputSwissQRCodeAction);
 			this.InputSwissQRCode1.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("InputSwissQRCode1.Image")));
 			this.InputSwissQRCode1.ImageTransparentColor = System.Drawing.Color.White;
 			this.InputSwissQRCode1.Name = "InputSwissQRCode1";
@@ -1244,7 +1244,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// OpenNLAllocation1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.OpenNLAllocation1, this.OpenNLAllocationAction);
+			this.ActionList1.SetAction(this.OpenNLAllocation1, this.OpenNLAllocationAction);
 			this.OpenNLAllocation1.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("OpenNLAllocation1.Image")));
 			this.OpenNLAllocation1.ImageTransparentColor = System.Drawing.Color.White;
 			this.OpenNLAllocation1.Name = "OpenNLAllocation1";
@@ -1254,7 +1254,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// LoadOpenItems1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.LoadOpenItems1, this.LoadOpenItemsAction);
+			this.ActionList1.SetAction(this.LoadOpenItems1, this.LoadOpenItemsAction);
 			this.LoadOpenItems1.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("LoadOpenItems1.Image")));
 			this.LoadOpenItems1.ImageTransparentColor = System.Drawing.Color.White;
 			this.LoadOpenItems1.Name = "LoadOpenItems1";
@@ -1264,7 +1264,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// CursorFocus1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.CursorFocus1, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.CursorFocus1, null);
 			toolStripItemArray7 = new System.Windows.Forms.ToolStripItem[6] {this.TransactionDate2, this.TransactionType2, this.CustomerSupplier2, this.DocumentType2, this.DocumentDate1, this.ReferenceNumber2};
 			this.CursorFocus1.DropDownItems.AddRange(toolStripItemArray7);
 			this.CursorFocus1.Name = "CursorFocus1";
@@ -1273,7 +1273,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// TransactionDate2
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.TransactionDate2, this.InvoiceLoopTransactionDateAction);
+			this.ActionList1.SetAction(this.TransactionDate2, this.InvoiceLoopTransactionDateAction);
 			this.TransactionDate2.ImageTransparentColor = System.Drawing.Color.White;
 			this.TransactionDate2.Name = "TransactionDate2";
 			this.TransactionDate2.Size = new System.Drawing.Size(174, 22);
@@ -1281,7 +1281,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// TransactionType2
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.TransactionType2, this.InvoiceLoopTransactionTypeAction);
+			this.ActionList1.SetAction(this.TransactionType2, this.InvoiceLoopTransactionTypeAction);
 			this.TransactionType2.ImageTransparentColor = System.Drawing.Color.White;
 			this.TransactionType2.Name = "TransactionType2";
 			this.TransactionType2.Size = new System.Drawing.Size(174, 22);
@@ -1289,7 +1289,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// CustomerSupplier2
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.CustomerSupplier2, this.InvoiceLoopPAAction);
+			this.ActionList1.SetAction(this.CustomerSupplier2, this.InvoiceLoopPAAction);
 			this.CustomerSupplier2.ImageTransparentColor = System.Drawing.Color.White;
 			this.CustomerSupplier2.Name = "CustomerSupplier2";
 			this.CustomerSupplier2.Size = new System.Drawing.Size(174, 22);
@@ -1297,7 +1297,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// DocumentType2
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.DocumentType2, this.InvoiceLoopDocumentTypeAction);
+			this.ActionList1.SetAction(this.DocumentType2, this.InvoiceLoopDocumentTypeAction);
 			this.DocumentType2.ImageTransparentColor = System.Drawing.Color.White;
 			this.DocumentType2.Name = "DocumentType2";
 			this.DocumentType2.Size = new System.Drawing.Size(174, 22);
@@ -1305,7 +1305,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// DocumentDate1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.DocumentDate1, this.InvoiceLoopDocumentDateAction);
+			this.ActionList1.SetAction(this.DocumentDate1, this.InvoiceLoopDocumentDateAction);
 			this.DocumentDate1.ImageTransparentColor = System.Drawing.Color.White;
 			this.DocumentDate1.Name = "DocumentDate1";
 			this.DocumentDate1.Size = new System.Drawing.Size(174, 22);
@@ -1313,7 +1313,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// ReferenceNumber2
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ReferenceNumber2, this.InvoiceLoopReferenceNumberAction);
+			this.ActionList1.SetAction(this.ReferenceNumber2, this.InvoiceLoopReferenceNumberAction);
 			this.ReferenceNumber2.ImageTransparentColor = System.Drawing.Color.White;
 			this.ReferenceNumber2.Name = "ReferenceNumber2";
 			this.ReferenceNumber2.Size = new System.Drawing.Size(174, 22);
@@ -1321,13 +1321,13 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// toolStripSeparator2
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.toolStripSeparator2, (Burkovsky.Controls.TTntAction) null);
+			this.ActionList1.SetAction(this.toolStripSeparator2, null);
 			this.toolStripSeparator2.Name = "toolStripSeparator2";
 			this.toolStripSeparator2.Size = new System.Drawing.Size(303, 6);
 			// 
 			// Archive1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.Archive1, this.ActionCallArchive);
+			this.ActionList1.SetAction(this.Archive1, this.ActionCallArchive);
 			this.Archive1.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("Archive1.Image")));
 			this.Archive1.ImageTransparentColor = System.Drawing.Color.White;
 			this.Archive1.Name = "Archive1";
@@ -1337,7 +1337,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// ArchiviertenBeleganzeigenStandardarchiv1
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.ArchiviertenBeleganzeigenStandardarchiv1, this.ActionCallNativeArchive);
+			this.ActionList1.SetAction(this.ArchiviertenBeleganzeigenStandardarchiv1, this.ActionCallNativeArchive);
 			this.ArchiviertenBeleganzeigenStandardarchiv1.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("ArchiviertenBeleganzeigenStandardarchiv1.Image")));
 			this.ArchiviertenBeleganzeigenStandardarchiv1.ImageTransparentColor = System.Drawing.Color.White;
 			this.ArchiviertenBeleganzeigenStandardarchiv1.Name = "ArchiviertenBeleganzeigenStandardarchiv1";
@@ -1347,7 +1347,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			// 
 			// Archive2
 			// 
-			this.ActionList1.SetAction((System.ComponentModel.Component) this.Archive2, this.ArchiveAction);
+			this.ActionList1.SetAction(this.Archive2, this.ArchiveAction);
 			this.Archive2.Image = ((System.Drawing.Image) (componentResourceManager1.GetObject("Archive2.Image")));
 			this.Archive2.ImageTransparentColor = System.Drawing.Color.White;
 			this.Archive2.Name = "Archive2";
