@@ -100,10 +100,10 @@ namespace VInvoiceOrCreditNoteTransaction
 			((System.ComponentModel.ISupportInitialize)(this.ActionList1)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.ListTranslator)).BeginInit();
 			this.SuspendLayout();
-			((Burkovsky.Controls.ActionListProvider)this.ActionList1).SetAction((System.ComponentModel.Component)(this.Panel_Aligner), ((Burkovsky.Controls.TTntAction)(null)));
+			this.ActionList1.SetAction(this.Panel_Aligner, null);
 
-			this.Panel_Aligner.Caption = (string)(null);
-			this.Panel_Aligner.Controls.Add((System.Windows.Forms.Control)this.Grid);
+			this.Panel_Aligner.Caption = null;
+			this.Panel_Aligner.Controls.Add(this.Grid);
 
 			this.Panel_Aligner.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.Panel_Aligner.Location = new System.Drawing.Point(0, 41);
@@ -112,113 +112,113 @@ namespace VInvoiceOrCreditNoteTransaction
 			this.Panel_Aligner.ShouldTranslate = true;
 			this.Panel_Aligner.Size = new System.Drawing.Size(758, 495);
 			this.Panel_Aligner.TabIndex = 1;
-			this.Panel_Aligner.Text = (string)(null);
-			((VarCom10.VGrid)this.Grid).AdditionalExcelInfo = (string)(null);
+			this.Panel_Aligner.Text = null;
+			this.Grid.AdditionalExcelInfo = null;
 
-			((VarCom10.VGrid)this.Grid).AdvanceOnEnter = true;
+			this.Grid.AdvanceOnEnter = true;
 			alternatingCellStyle.BackColor = System.Drawing.SystemColors.Info;
 
 			alternatingCellStyle.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.Grid.AlternatingRowsDefaultCellStyle = alternatingCellStyle;
 
-			((System.Windows.Forms.DataGridView)this.Grid).BackgroundColor = System.Drawing.SystemColors.Control;
+			this.Grid.BackgroundColor = System.Drawing.SystemColors.Control;
 
-			((System.Windows.Forms.DataGridView)this.Grid).ColumnHeadersHeight = 35;
-			((VarCom10.VGrid)this.Grid).ColumnHidden = ((System.Collections.Specialized.StringCollection)(resources.GetObject("Grid.ColumnHidden")));
-			((VarCom10.VGrid)this.Grid).ColumnHide = ((System.Collections.Specialized.StringCollection)(resources.GetObject("Grid.ColumnHide")));
+			this.Grid.ColumnHeadersHeight = 35;
+			this.Grid.ColumnHidden = ((System.Collections.Specialized.StringCollection)(resources.GetObject("Grid.ColumnHidden")));
+			this.Grid.ColumnHide = ((System.Collections.Specialized.StringCollection)(resources.GetObject("Grid.ColumnHide")));
 
-			((System.Windows.Forms.DataGridView)this.Grid).Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.Grid_column_0, this.Grid_column_1, this.Grid_column_2, this.Grid_column_3, this.Grid_column_11, this.Grid_column_4, this.Grid_column_5, this.Grid_column_openAmount, this.Grid_column_7, this.Grid_column_8, this.Grid_column_9, this.Grid_col_CostUnitCode, this.Grid_column_10, this.Grid_colDescription});
+			this.Grid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {this.Grid_column_0, this.Grid_column_1, this.Grid_column_2, this.Grid_column_3, this.Grid_column_11, this.Grid_column_4, this.Grid_column_5, this.Grid_column_openAmount, this.Grid_column_7, this.Grid_column_8, this.Grid_column_9, this.Grid_col_CostUnitCode, this.Grid_column_10, this.Grid_colDescription});
 
 			this.Grid.Dock = System.Windows.Forms.DockStyle.Fill;
-			((System.Windows.Forms.DataGridView)this.Grid).EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+			this.Grid.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
 
-			((VarCom10.VGrid)this.Grid).EditorMode = false;
-			((VarCom10.VGrid)this.Grid).FixedCols = 0;
-			((VarCom10.VGrid)this.Grid).GridImages = ((System.Windows.Forms.ImageList)(null));
+			this.Grid.EditorMode = false;
+			this.Grid.FixedCols = 0;
+			this.Grid.GridImages = null;
 
 			this.Grid.Location = new System.Drawing.Point(0, 0);
 			this.Grid.Name = "Grid";
-			((VarCom10.VGrid)this.Grid).RowsCount = 1;
+			this.Grid.RowsCount = 1;
 
-			((System.Windows.Forms.DataGridView)this.Grid).RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			((System.Windows.Forms.DataGridView)this.Grid).RowTemplate.Height = 21;
-			((System.Windows.Forms.DataGridView)this.Grid).SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+			this.Grid.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Grid.RowTemplate.Height = 21;
+			this.Grid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
 
-			((VarCom10.VGrid)this.Grid).ShowMaxMinDate = false;
-			((VarCom10.VGrid)this.Grid).ShowZero = true;
+			this.Grid.ShowMaxMinDate = false;
+			this.Grid.ShowZero = true;
 			this.Grid.Size = new System.Drawing.Size(758, 495);
 
-			((VarCom10.VGrid)this.Grid).Sortable = false;
+			this.Grid.Sortable = false;
 			this.Grid.TabIndex = 0;
-			((VarCom10.VGrid)this.Grid).VFixedColumns = 0;
-			((VarCom10.VGrid)this.Grid).VRowSelection = false;
+			this.Grid.VFixedColumns = 0;
+			this.Grid.VRowSelection = false;
 
-			((System.Windows.Forms.DataGridView)this.Grid).CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(Grid_Leave);
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_0).HeaderText = "Order Number";
+			this.Grid.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(Grid_Leave);
+			this.Grid_column_0.HeaderText = "Order Number";
 			this.Grid_column_0.Name = "Grid_column_0";
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_0).Width = 64;
+			this.Grid_column_0.Width = 64;
 
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_1).HeaderText = "Document Type";
+			this.Grid_column_1.HeaderText = "Document Type";
 			this.Grid_column_1.Name = "Grid_column_1";
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_1).Width = 64;
+			this.Grid_column_1.Width = 64;
 
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_2).HeaderText = "Reference Number";
+			this.Grid_column_2.HeaderText = "Reference Number";
 			this.Grid_column_2.Name = "Grid_column_2";
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_2).Width = 64;
+			this.Grid_column_2.Width = 64;
 
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_3).HeaderText = "Document Date";
+			this.Grid_column_3.HeaderText = "Document Date";
 			this.Grid_column_3.Name = "Grid_column_3";
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_3).Width = 65;
+			this.Grid_column_3.Width = 65;
 
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_11).HeaderText = "";
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_11).MinimumWidth = 40;
+			this.Grid_column_11.HeaderText = "";
+			this.Grid_column_11.MinimumWidth = 40;
 			this.Grid_column_11.Name = "Grid_column_11";
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_11).Width = 40;
+			this.Grid_column_11.Width = 40;
 
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_4).HeaderText = "Payment Amount";
+			this.Grid_column_4.HeaderText = "Payment Amount";
 			this.Grid_column_4.Name = "Grid_column_4";
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_4).Width = 64;
+			this.Grid_column_4.Width = 64;
 
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_5).HeaderText = "Discount Amount";
+			this.Grid_column_5.HeaderText = "Discount Amount";
 			this.Grid_column_5.Name = "Grid_column_5";
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_5).Width = 64;
+			this.Grid_column_5.Width = 64;
 
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_openAmount).HeaderText = "Open Amount";
+			this.Grid_column_openAmount.HeaderText = "Open Amount";
 			this.Grid_column_openAmount.Name = "Grid_column_openAmount";
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_openAmount).Width = 64;
+			this.Grid_column_openAmount.Width = 64;
 
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_7).HeaderText = "Settlement Amount";
+			this.Grid_column_7.HeaderText = "Settlement Amount";
 			this.Grid_column_7.Name = "Grid_column_7";
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_7).Width = 64;
+			this.Grid_column_7.Width = 64;
 
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_8).HeaderText = "Tax Code";
+			this.Grid_column_8.HeaderText = "Tax Code";
 			this.Grid_column_8.Name = "Grid_column_8";
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_8).Width = 64;
+			this.Grid_column_8.Width = 64;
 
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_9).HeaderText = "Tax Amount";
+			this.Grid_column_9.HeaderText = "Tax Amount";
 			this.Grid_column_9.Name = "Grid_column_9";
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_9).Width = 64;
+			this.Grid_column_9.Width = 64;
 
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_col_CostUnitCode).HeaderText = "Cost Unit Code";
+			this.Grid_col_CostUnitCode.HeaderText = "Cost Unit Code";
 			this.Grid_col_CostUnitCode.Name = "Grid_col_CostUnitCode";
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_col_CostUnitCode).Width = 76;
+			this.Grid_col_CostUnitCode.Width = 76;
 
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_10).HeaderText = "Description";
+			this.Grid_column_10.HeaderText = "Description";
 			this.Grid_column_10.Name = "Grid_column_10";
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_column_10).Width = 76;
+			this.Grid_column_10.Width = 76;
 
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_colDescription).AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_colDescription).HeaderText = "Select";
-			((System.Windows.Forms.DataGridViewColumn)this.Grid_colDescription).MinimumWidth = 40;
+			this.Grid_colDescription.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+			this.Grid_colDescription.HeaderText = "Select";
+			this.Grid_colDescription.MinimumWidth = 40;
 			this.Grid_colDescription.Name = "Grid_colDescription";
-			((Burkovsky.Controls.ActionListProvider)this.ActionList1).SetAction((System.ComponentModel.Component)(this.VPanel1), ((Burkovsky.Controls.TTntAction)(null)));
+			this.ActionList1.SetAction(this.VPanel1, null);
 
-			this.VPanel1.Caption = (string)(null);
-			this.VPanel1.Controls.Add((System.Windows.Forms.Control)this.OrderNumberLabel);
-			this.VPanel1.Controls.Add((System.Windows.Forms.Control)this.OrderNumberEdit);
-			this.VPanel1.Controls.Add((System.Windows.Forms.Control)this.ReloadBitBtn);
-			this.VPanel1.Controls.Add((System.Windows.Forms.Control)this.StopBitBtn);
-			this.VPanel1.Controls.Add((System.Windows.Forms.Control)this.AcceptButton);
+			this.VPanel1.Caption = null;
+			this.VPanel1.Controls.Add(this.OrderNumberLabel);
+			this.VPanel1.Controls.Add(this.OrderNumberEdit);
+			this.VPanel1.Controls.Add(this.ReloadBitBtn);
+			this.VPanel1.Controls.Add(this.StopBitBtn);
+			this.VPanel1.Controls.Add(this.AcceptButton);
 			this.VPanel1.Dock = System.Windows.Forms.DockStyle.Top;
 			this.VPanel1.Location = new System.Drawing.Point(0, 0);
 
@@ -226,14 +226,14 @@ namespace VInvoiceOrCreditNoteTransaction
 			this.VPanel1.ShouldTranslate = true;
 			this.VPanel1.Size = new System.Drawing.Size(758, 41);
 			this.VPanel1.TabIndex = 0;
-			this.VPanel1.Text = (string)(null);
+			this.VPanel1.Text = null;
 			this.OrderNumberLabel.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 
 			this.OrderNumberLabel.AutoTruncate = true;
 			this.OrderNumberLabel.BackColor = System.Drawing.Color.Transparent;
-			this.OrderNumberLabel.CheckBox = ((System.Windows.Forms.ButtonBase)(null));
+			this.OrderNumberLabel.CheckBox = null;
 
-			this.OrderNumberLabel.FocusControl = ((System.Windows.Forms.Control)(null));
+			this.OrderNumberLabel.FocusControl = null;
 			this.OrderNumberLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.OrderNumberLabel.Location = new System.Drawing.Point(84, 14);
 			this.OrderNumberLabel.Margin = new System.Windows.Forms.Padding(0);
@@ -242,15 +242,15 @@ namespace VInvoiceOrCreditNoteTransaction
 			this.OrderNumberLabel.TabIndex = 1;
 			this.OrderNumberLabel.Text = "Order Number";
 			this.OrderNumberLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			((System.Windows.Forms.Control)this.OrderNumberEdit).Location = new System.Drawing.Point(164, 10);
+			this.OrderNumberEdit.Location = new System.Drawing.Point(164, 10);
 
 			this.OrderNumberEdit.Name = "OrderNumberEdit";
 			this.OrderNumberEdit.Required = false;
 			this.OrderNumberEdit.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
 
-			((System.Windows.Forms.Control)this.OrderNumberEdit).Size = new System.Drawing.Size(97, 21);
+			this.OrderNumberEdit.Size = new System.Drawing.Size(97, 21);
 			this.OrderNumberEdit.TabIndex = 0;
-			((Burkovsky.Controls.ActionListProvider)this.ActionList1).SetAction((System.ComponentModel.Component)(this.ReloadBitBtn), this.ReloadAction);
+			this.ActionList1.SetAction(this.ReloadBitBtn, this.ReloadAction);
 
 			this.ReloadBitBtn.Image = ((System.Drawing.Image)(resources.GetObject("ReloadBitBtn.Image")));
 			this.ReloadBitBtn.Location = new System.Drawing.Point(400, 8);
@@ -258,7 +258,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			this.ReloadBitBtn.Size = new System.Drawing.Size(24, 25);
 			this.ReloadBitBtn.TabIndex = 1;
 			this.ReloadBitBtn.TabStop = false;
-			((Burkovsky.Controls.ActionListProvider)this.ActionList1).SetAction((System.ComponentModel.Component)(this.StopBitBtn), this.StopAction);
+			this.ActionList1.SetAction(this.StopBitBtn, this.StopAction);
 
 			this.StopBitBtn.Image = ((System.Drawing.Image)(resources.GetObject("StopBitBtn.Image")));
 			this.StopBitBtn.Location = new System.Drawing.Point(432, 8);
@@ -266,17 +266,17 @@ namespace VInvoiceOrCreditNoteTransaction
 			this.StopBitBtn.Size = new System.Drawing.Size(24, 25);
 			this.StopBitBtn.TabIndex = 2;
 			this.StopBitBtn.TabStop = false;
-			((Burkovsky.Controls.ActionListProvider)this.ActionList1).SetAction((System.ComponentModel.Component)(this.AcceptButton), this.AcceptAction);
+			this.ActionList1.SetAction(this.AcceptButton, this.AcceptAction);
 
 			this.AcceptButton.Location = new System.Drawing.Point(472, 8);
 			this.AcceptButton.Name = "AcceptButton";
 			this.AcceptButton.Size = new System.Drawing.Size(82, 25);
 			this.AcceptButton.TabIndex = 3;
 			this.AcceptButton.Text = "Accept";
-			((Burkovsky.Controls.ActionListProvider)this.ActionList1).ActionImages = this.BaseImageListSmall;
-			((Burkovsky.Controls.ActionListProvider)this.ActionList1).Actions.Add(this.ReloadAction);
-			((Burkovsky.Controls.ActionListProvider)this.ActionList1).Actions.Add(this.StopAction);
-			((Burkovsky.Controls.ActionListProvider)this.ActionList1).Actions.Add(this.AcceptAction);
+			this.ActionList1.ActionImages = this.BaseImageListSmall;
+			this.ActionList1.Actions.Add(this.ReloadAction);
+			this.ActionList1.Actions.Add(this.StopAction);
+			this.ActionList1.Actions.Add(this.AcceptAction);
 			this.ActionList1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ActionList1.BackgroundImage")));
 			this.ActionList1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.ActionList1.Location = new System.Drawing.Point(256, 80);
@@ -333,23 +333,23 @@ namespace VInvoiceOrCreditNoteTransaction
 			this.ListTranslator.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ListTranslator.BackgroundImage")));
 			this.ListTranslator.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 			this.ListTranslator.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.ListTranslator.DifferentParent = (string)(null);
+			this.ListTranslator.DifferentParent = null;
 			this.ListTranslator.Location = new System.Drawing.Point(144, 88);
 			this.ListTranslator.MaximumSize = new System.Drawing.Size(26, 26);
 			this.ListTranslator.MinimumSize = new System.Drawing.Size(26, 26);
 			this.ListTranslator.Module = "OpenItemCallback";
 			this.ListTranslator.Name = "ListTranslator";
-			this.ListTranslator.ParentControl = (System.Windows.Forms.Control)(this);
+			this.ListTranslator.ParentControl = this;
 
 			this.ListTranslator.Size = new System.Drawing.Size(26, 26);
 			this.ListTranslator.TabIndex = 3;
 
 			base.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			base.Controls.Add((System.Windows.Forms.Control)(this.Panel_Aligner));
-			base.Controls.Add((System.Windows.Forms.Control)(this.VPanel1));
-			base.Controls.Add((System.Windows.Forms.Control)(this.ActionList1));
-			base.Controls.Add((System.Windows.Forms.Control)(this.ListTranslator));
+			base.Controls.Add(this.Panel_Aligner);
+			base.Controls.Add(this.VPanel1);
+			base.Controls.Add(this.ActionList1);
+			base.Controls.Add(this.ListTranslator);
 			this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			base.Name = "TVOpenItemCallbackListFrame";
 			base.Size = new System.Drawing.Size(758, 536);
