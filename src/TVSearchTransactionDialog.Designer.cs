@@ -73,7 +73,7 @@ namespace VInvoiceOrCreditNoteTransaction
 		{
 			PersonalAccWrapper.InvoiceOrCreditNoteTransaction retValue = default(PersonalAccWrapper.InvoiceOrCreditNoteTransaction);
 			try {
-		        retValue = (PersonalAccWrapper.InvoiceOrCreditNoteTransaction)((VListState<PersonalAccWrapper.InvoiceOrCreditNoteTransaction, NomledgerComponents.SumTotals>)this.mTransactionSearchListState).GetSelected();
+		        retValue = this.mTransactionSearchListState.GetSelected();
 			}
 			catch (BaseWrapper.InternalException) {
 				retValue = null;
@@ -84,20 +84,20 @@ namespace VInvoiceOrCreditNoteTransaction
 		public void SetSearchPuraIva(bool b)
 		{
 			if ((this.mTransactionSearchListState != null)) { 
-				((InvoiceOrCreditNoteTransactionSearchListState)this.mTransactionSearchListState).SetSearchPuraIva(b);
+				this.mTransactionSearchListState.SetSearchPuraIva(b);
 			}
 		}
 		public void SetInvoiceReceivable(bool b)
 		{
 			if ((this.mTransactionSearchListState != null)) { 
-				((InvoiceOrCreditNoteTransactionSearchListState)this.mTransactionSearchListState).SetInvoiceReceivable(b);
+				this.mTransactionSearchListState.SetInvoiceReceivable(b);
 			}
 		}
 		
 		public void SetPersonalAccount(PersonalAccWrapper.PersonalAccountShort account)
 		{
 			if ((this.mTransactionSearchListState != null)) { 
-				((InvoiceOrCreditNoteTransactionSearchListState)this.mTransactionSearchListState).SetPersonalAccount(account);
+				this.mTransactionSearchListState.SetPersonalAccount(account);
 			}
 		}
 		
