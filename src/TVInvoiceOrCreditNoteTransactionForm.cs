@@ -177,7 +177,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 				// ITVInvoiceOrCreditNoteTransactionForm. Without it, the form stays payable
 				// (false).
 				ITVInvoiceOrCreditNoteTransactionForm lCastedThis = this as ITVInvoiceOrCreditNoteTransactionForm;
-				if ((object) lCastedThis != null) {		
+				if (lCastedThis != null) {		
 					lCastedThis.InitializeInternal();
 					mIsInvoiceReceivable = lCastedThis.IsInvoiceReceivable();
 				}
@@ -274,7 +274,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 					PrintButton.DropDownItems.Add(lItem);
 				} while(true);
 			} finally {
-				(lObjectID as IDisposable)?.Dispose();
+				lObjectID?.Dispose();
 			}
 		}
 
@@ -499,7 +499,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			if(disposing) {
 				try {
 					if(mTypeStringList != null)
-						((IDisposable) mTypeStringList).Dispose();
+						mTypeStringList.Dispose();
 					if(components != null)
 						components.Dispose();
 				} finally {
@@ -553,11 +553,11 @@ namespace VInvoiceOrCreditNoteTransaction {
 		/// </summary>
 		private void FormDestroy(object Sender, FormClosedEventArgs e) {
 			(mNLAllocationFormHelper as IDisposable)?.Dispose();
-			(mInvoiceOrCreditNoteTransactionDetailState as IDisposable)?.Dispose();
-			(mInvoiceOrCreditNoteTransactionListState as IDisposable)?.Dispose();
-			(mTransactionSearchListState as IDisposable)?.Dispose();
-			(mTransactionSearchInvoiceOrCreditNoteTransactionDetailState as IDisposable)?.Dispose();
-			(mInvoiceOrCreditNoteTransactionController as IDisposable)?.Dispose();
+			mInvoiceOrCreditNoteTransactionDetailState?.Dispose();
+			mInvoiceOrCreditNoteTransactionListState?.Dispose();
+			mTransactionSearchListState?.Dispose();
+			mTransactionSearchInvoiceOrCreditNoteTransactionDetailState?.Dispose();
+			mInvoiceOrCreditNoteTransactionController?.Dispose();
 			mInvoiceOrCreditNoteTransactionController = null;
 		}
 
@@ -849,7 +849,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			TTntActionList lMainMenu = null;
 			Burkovsky.Controls.TTntAction lMainMenuAction = NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction");
 			if (lMainMenuAction != null)
-				lMainMenu = (TTntActionList) lMainMenuAction.ActionList;
+				lMainMenu = lMainMenuAction.ActionList;
 
 			// Toolbar Caption-Switch / Toolbar Caption user defined button Actions
 			lMainMenu.SetAction(SaveButton, NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction"));
