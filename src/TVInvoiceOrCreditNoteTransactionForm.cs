@@ -176,10 +176,10 @@ namespace VInvoiceOrCreditNoteTransaction {
 				// The receivable/payable variant comes from a class implementing
 				// ITVInvoiceOrCreditNoteTransactionForm. Without it, the form stays payable
 				// (false).
-				ITVInvoiceOrCreditNoteTransactionForm lCastedThis = this as ITVInvoiceOrCreditNoteTransactionForm;
-				if (lCastedThis != null) {		
-					lCastedThis.InitializeInternal();
-					mIsInvoiceReceivable = lCastedThis.IsInvoiceReceivable();
+				ITVInvoiceOrCreditNoteTransactionForm lVariantForm = this as ITVInvoiceOrCreditNoteTransactionForm;
+				if (lVariantForm != null) {		
+					lVariantForm.InitializeInternal();
+					mIsInvoiceReceivable = lVariantForm.IsInvoiceReceivable();
 				}
 
 				// Every state gets the same flag so lists, detail and search all filter and behave
@@ -511,12 +511,12 @@ namespace VInvoiceOrCreditNoteTransaction {
 		}
 
 		protected bool ShowOpenBatchDialog() {
-			TTntStringList lCache = null;
+			TTntStringList lTransactionStrings = null;
 
-			lCache = VTranslatableStringListManager.GetManager().GetTransactionStringList();
+			lTransactionStrings = VTranslatableStringListManager.GetManager().GetTransactionStringList();
 			// Shows string 0 of the shared transaction string list as a Yes/No question; only Yes
 			// returns true.
-			DialogResult lResult = TVMessageDialog.MessageDlg(lCache.Strings[0], 
+			DialogResult lResult = TVMessageDialog.MessageDlg(lTransactionStrings.Strings[0], 
 				MessageBoxIcon.Question, 
 				MessageBoxButtons.YesNo, 0);
 
