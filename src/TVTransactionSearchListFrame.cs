@@ -1243,7 +1243,7 @@ namespace VInvoiceOrCreditNoteTransaction
 		/// </summary>
 		private void ReverseActionExecute(object Sender, EventArgs e)
 		{
-			if ((object)mState != null)
+			if (mState != null)
 			{
 				mState.Cancel();
 			}
@@ -1251,7 +1251,7 @@ namespace VInvoiceOrCreditNoteTransaction
 
 		private void DetailActionExecute(object Sender, EventArgs e)
 		{
-			if ((object)mState != null)
+			if (mState != null)
 			{
 				// Detail opens the selected transaction by moving the state to its next state.
 				mState.NextState(VarCom10.StateNavigation.NEXT_STATE);
@@ -1260,7 +1260,7 @@ namespace VInvoiceOrCreditNoteTransaction
 
 		private void DeleteActionExecute(object Sender, EventArgs e)
 		{
-			if ((object)mState != null)
+			if (mState != null)
 			{
 				mState.Delete();
 			}
@@ -1268,7 +1268,7 @@ namespace VInvoiceOrCreditNoteTransaction
 
 		private void NewActionExecute(object Sender, EventArgs e)
 		{
-			if ((object)mState != null)
+			if (mState != null)
 			{
 				mState.Create();
 			}
@@ -1280,7 +1280,7 @@ namespace VInvoiceOrCreditNoteTransaction
 		/// </summary>
 		private void StopButtonClick(object Sender, EventArgs e)
 		{
-			if ((object)mState != null)
+			if (mState != null)
 			{
 				mState.StopCallback();
 			}
@@ -1291,7 +1291,7 @@ namespace VInvoiceOrCreditNoteTransaction
 		/// </summary>
 		private void StartButtonClick(object Sender, EventArgs e)
 		{
-			if ((object)mState != null)
+			if (mState != null)
 			{
 				mState.Reload();
 			}
@@ -1303,7 +1303,7 @@ namespace VInvoiceOrCreditNoteTransaction
 		/// </summary>
 		private void PersonalAccountEditPanelExit(object Sender)
 		{
-			if ((object)mState != null)
+			if (mState != null)
 			{
 				mState.SearchInvoiceOrCreditNoteAccount(false);
 			}
@@ -1311,7 +1311,7 @@ namespace VInvoiceOrCreditNoteTransaction
 
 		private void PersonalAccountEditButtonClick(object Sender)
 		{
-			if ((object)mState != null)
+			if (mState != null)
 			{
 				mState.SearchInvoiceOrCreditNoteAccount(true);
 			}
@@ -1323,7 +1323,7 @@ namespace VInvoiceOrCreditNoteTransaction
 		/// </summary>
 		private void ReferenceNumberEditExit(object Sender, EventArgs e)
 		{
-			if ((object)mState != null)
+			if (mState != null)
 			{
 				mState.ReferenceNumberEditExit();
 			}
