@@ -195,26 +195,22 @@ namespace VInvoiceOrCreditNoteTransaction
 		/// </summary>
 		public virtual VStateGrid GetGrid()
 		{
-			VStateGrid gridResult = Grid;
-			return gridResult;
+			return Grid;
 		}
 
 		public virtual VarCom10.TVTranslator GetTranslator()
 		{
-			VarCom10.TVTranslator tVTranslatorResult = ListTranslator;
-			return tVTranslatorResult;
+			return ListTranslator;
 		}
 
 		public virtual TTntAction GetNewAction()
 		{
-			TTntAction tTntActionResult = NewAction;
-			return tTntActionResult;
+			return NewAction;
 		}
 
 		public virtual TTntAction GetDeleteAction()
 		{
-			TTntAction tTntActionResult = DeleteAction;
-			return tTntActionResult;
+			return DeleteAction;
 		}
 
 		private void DisposeComponents()
@@ -326,8 +322,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			Panel_Aligner.Controls.Add(Grid);
 			Panel_Aligner.Controls.Add(VPanel1);
 			Panel_Aligner.Dock = DockStyle.Fill;
-			Rectangle rectangle = new Rectangle(0, 0, 721, 536);
-			Panel_Aligner.Location = rectangle.Location;
+			Panel_Aligner.Location = new Point(0, 0);
 			Panel_Aligner.Name = "Panel_Aligner";
 			Panel_Aligner.ShouldTranslate = true;
 			Size size = new Size(721, 536);
@@ -336,13 +331,10 @@ namespace VInvoiceOrCreditNoteTransaction
 			Panel_Aligner.Text = null;
 			Grid.AdditionalExcelInfo = null;
 			Grid.AdvanceOnEnter = true;
-			Color info = SystemColors.Info;
-			backColor.BackColor = info;
-			Font tahoma = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
-			backColor.Font = tahoma;
+			backColor.BackColor = SystemColors.Info;
+			backColor.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
 			Grid.AlternatingRowsDefaultCellStyle = backColor;
-			Color control = SystemColors.Control;
-			Grid.BackgroundColor = control;
+			Grid.BackgroundColor = SystemColors.Control;
 			Grid.ColumnHeadersHeight = 32;
 			Grid.ColumnHidden = (StringCollection)componentResourceManager.GetObject("Grid.ColumnHidden");
 			Grid.ColumnHide = (StringCollection)componentResourceManager.GetObject("Grid.ColumnHide");
@@ -380,8 +372,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			Grid.Name = "Grid";
 			Grid.ReadOnly = true;
 			Grid.RowsCount = 1;
-			Font font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
-			Grid.RowTemplate.DefaultCellStyle.Font = font;
+			Grid.RowTemplate.DefaultCellStyle.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
 			Grid.RowTemplate.Height = 21;
 			Grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			Grid.ShowMaxMinDate = false;
@@ -447,8 +438,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			PageControl1.Controls.Add(NoteTabSheet);
 			PageControl1.Dock = DockStyle.Fill;
 			PageControl1.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
-			Color controlText = SystemColors.ControlText;
-			PageControl1.ForeColor = controlText;
+			PageControl1.ForeColor = SystemColors.ControlText;
 			PageControl1.ImageList = BaseImageListSmall;
 			point = new Point(0, 0);
 			PageControl1.Location = point;
@@ -1211,8 +1201,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			Grid_column_ContraAccountCode.Width = 50;
 			Grid_column_ContraAccountCode.Name = "Grid_column_ContraAccountCode";
 			Grid_column_ContraAccountCode.ReadOnly = true;
-			SizeF sizeF = new SizeF(6F, 13F);
-			AutoScaleDimensions = sizeF;
+			AutoScaleDimensions = new SizeF(6F, 13F);
 			AutoScaleMode = AutoScaleMode.Font;
 			Controls.Add(Panel_Aligner);
 			Controls.Add(ActionList1);
