@@ -165,15 +165,15 @@ namespace VInvoiceOrCreditNoteTransaction
 		{
 			// Stays false unless InitializeComponent returns normally, which is how the finally
 			// block tells success from failure.
-			bool flag = false;
+			bool initialized = false;
 			try
 			{
 				InitializeComponent();
-				flag = true;
+				initialized = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!initialized)
 				{
 					base.Dispose(true);
 				}
@@ -224,9 +224,9 @@ namespace VInvoiceOrCreditNoteTransaction
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager componentResourceManager = null;
-			DataGridViewCellStyle backColor = null;
+			DataGridViewCellStyle alternatingCellStyle = null;
 			components = new Container();
-			backColor = new DataGridViewCellStyle();
+			alternatingCellStyle = new DataGridViewCellStyle();
             componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(TVTransactionSearchListFrame));
 			Panel_Aligner = new VarCom10.TVPanel();
 			Grid = new VStateGrid();
@@ -331,9 +331,9 @@ namespace VInvoiceOrCreditNoteTransaction
 			Panel_Aligner.Text = null;
 			Grid.AdditionalExcelInfo = null;
 			Grid.AdvanceOnEnter = true;
-			backColor.BackColor = SystemColors.Info;
-			backColor.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
-			Grid.AlternatingRowsDefaultCellStyle = backColor;
+			alternatingCellStyle.BackColor = SystemColors.Info;
+			alternatingCellStyle.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+			Grid.AlternatingRowsDefaultCellStyle = alternatingCellStyle;
 			Grid.BackgroundColor = SystemColors.Control;
 			Grid.ColumnHeadersHeight = 32;
 			Grid.ColumnHidden = (StringCollection)componentResourceManager.GetObject("Grid.ColumnHidden");
@@ -383,12 +383,12 @@ namespace VInvoiceOrCreditNoteTransaction
 			Grid.Tag = "6300";
 			Grid.VFixedColumns = 0;
 			Grid.VRowSelection = true;
-			ToolStripItem[] use = new ToolStripItem[4];
-			use[0] = New1;
-			use[1] = Detail1;
-			use[2] = Delete1;
-			use[3] = Cancel1;
-			TablePopupMenu.Items.AddRange(use);
+			ToolStripItem[] popupMenuItems = new ToolStripItem[4];
+			popupMenuItems[0] = New1;
+			popupMenuItems[1] = Detail1;
+			popupMenuItems[2] = Delete1;
+			popupMenuItems[3] = Cancel1;
+			TablePopupMenu.Items.AddRange(popupMenuItems);
 			TablePopupMenu.Name = "TablePopupMenu";
 			size = new Size(111, 92);
 			TablePopupMenu.Size = size;
@@ -1319,11 +1319,11 @@ namespace VInvoiceOrCreditNoteTransaction
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
 			// When disposing explicitly, owned components go first, and the finally block still
 			// runs the base disposal if that step throws.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
