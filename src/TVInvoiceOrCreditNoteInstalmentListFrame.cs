@@ -73,7 +73,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			// created the container.
 			if (components != null)
 			{
-				((System.IDisposable)this.components).Dispose();
+				this.components.Dispose();
 			}
 		}
 		private void InitializeComponent()
@@ -178,7 +178,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			// 
 			// New1
 			// 
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).SetAction(this.New1, this.NewAction);
+			this.ActionList1.SetAction(this.New1, this.NewAction);
 			this.New1.ImageTransparentColor = System.Drawing.Color.White;
 			this.New1.Name = "New1";
 			this.New1.Size = new System.Drawing.Size(112, 22);
@@ -186,7 +186,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			// 
 			// Delete1
 			// 
-			((Burkovsky.Controls.ActionListProvider)(this.ActionList1)).SetAction(this.Delete1, this.DeleteAction);
+			this.ActionList1.SetAction(this.Delete1, this.DeleteAction);
 			this.Delete1.ImageTransparentColor = System.Drawing.Color.White;
 			this.Delete1.Name = "Delete1";
 			this.Delete1.Size = new System.Drawing.Size(112, 22);
