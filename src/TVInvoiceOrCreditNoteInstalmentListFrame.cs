@@ -44,17 +44,17 @@ namespace VInvoiceOrCreditNoteTransaction
 		public TVInvoiceOrCreditNoteInstalmentListFrame()
 		{
 			//This call is required by the windows form designer.
-			bool doDispose = false;
+			bool initialized = false;
 			try
 			{
 				InitializeComponent();
-				doDispose = true;
+				initialized = true;
 			}
 			finally
 			{
-				// If InitializeComponent throws, doDispose stays false and the partly built
+				// If InitializeComponent throws, initialized stays false and the partly built
 				// control is disposed here before the exception leaves the constructor.
-				if (doDispose == false) base.Dispose(true);
+				if (initialized == false) base.Dispose(true);
 			}
 		}
 		
@@ -67,7 +67,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			mState = state;
 		}
 		
-		private void gc()
+		private void DisposeComponents()
 		{
 			// The null check covers a Dispose call that comes before InitializeComponent has
 			// created the container.
@@ -379,15 +379,15 @@ namespace VInvoiceOrCreditNoteTransaction
 			}
 		}
 		#region NestedGarbageCollectorCalls
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
 					// The finally block makes sure base.Dispose(true) runs even if disposing the
 					// components container throws.
-					gc();
+					DisposeComponents();
 				}
 				finally
 				{
