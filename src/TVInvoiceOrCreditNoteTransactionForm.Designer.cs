@@ -129,7 +129,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			this.PrintInternDocumentAction = new Burkovsky.Controls.TTntAction();
 			this.PrintBatchAction = new Burkovsky.Controls.TTntAction();
 			this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-			this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, ((VarCom10.SharedImageList1)(this.sharedImageList11.GetSharedImageLists())).BaseImageListSmall);
+			this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, this.sharedImageList11.GetSharedImageLists().BaseImageListSmall);
 			this.Extra = new System.Windows.Forms.ToolStripMenuItem();
 			this.SaveUnfinishedMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.Cancel = new System.Windows.Forms.ToolStripMenuItem();

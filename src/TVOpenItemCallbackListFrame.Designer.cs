@@ -87,7 +87,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			this.StopAction = new Burkovsky.Controls.TTntAction();
 			this.AcceptAction = new Burkovsky.Controls.TTntAction();
 			this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-			this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, ((VarCom10.SharedImageList1)this.sharedImageList11.GetSharedImageLists()).BaseImageListSmall);
+			this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, this.sharedImageList11.GetSharedImageLists().BaseImageListSmall);
 			this.NewAction = new Burkovsky.Controls.TTntAction();
 			this.DeleteAction = new Burkovsky.Controls.TTntAction();
 			this.DetailAction = new Burkovsky.Controls.TTntAction();

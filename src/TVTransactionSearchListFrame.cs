@@ -284,7 +284,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			DeleteAction = new TTntAction();
 			ReverseAction = new TTntAction();
             sharedImageList11 = new SharedImageList1(components);
-            BaseImageListSmall = sharedImageList11.NewImageList(components, ((SharedImageList1)sharedImageList11.GetSharedImageLists()).BaseImageListSmall);
+            BaseImageListSmall = sharedImageList11.NewImageList(components, sharedImageList11.GetSharedImageLists().BaseImageListSmall);
 			ListTranslator = new VarCom10.TVTranslator();
 			Grid_column_0 = new VarCom10.VDataGridEditColumn();
 			Grid_Personal_Account_Name = new VarCom10.VDataGridEditColumn();
