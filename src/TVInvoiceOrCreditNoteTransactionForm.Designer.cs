@@ -93,7 +93,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			this.NLAccountOpenItemAllocationListPanel1 = new VNLAccountOpenItem.TVNLAccountOpenItemAllocationListPanel();
 			this.NLAllocationDetailTabSheet = new System.Windows.Forms.TabPage();
 			this.NLAccountOpenItemAllocationDetailPanel1 = new VNLAccountOpenItem.TVNLAccountOpenItemAllocationDetailPanel();
-			this.NLAdjustmentDetailTabSheetmentDetailPanel1 = new System.Windows.Forms.TabPage();
+			this.NLAdjustmentDetailTabSheet = new System.Windows.Forms.TabPage();
 			this.AllocationAdjustmentDetailPanel1 = new VNLAccountOpenItem.TVNLAccountAllocationAdjustmentDetailPanel();
 			this.CreditOpenItemDetailTabSheet = new System.Windows.Forms.TabPage();
 			this.CreditNLAccountOpenItemDetailPanel = new VNLAccountOpenItem.TVNLAccountOpenItemDetailPanel();
@@ -170,7 +170,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			this.SearchDetailTabSheet.SuspendLayout();
 			this.NLAllocationListTabSheet.SuspendLayout();
 			this.NLAllocationDetailTabSheet.SuspendLayout();
-			this.NLAdjustmentDetailTabSheetmentDetailPanel1.SuspendLayout();
+			this.NLAdjustmentDetailTabSheet.SuspendLayout();
 			this.CreditOpenItemDetailTabSheet.SuspendLayout();
 			this.DebitOpenItemDetailTabSheet.SuspendLayout();
 			this.BoStatusBar.SuspendLayout();
@@ -595,7 +595,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			this.VPageControlWithoutTabs1.Controls.Add(this.SearchDetailTabSheet);
 			this.VPageControlWithoutTabs1.Controls.Add(this.NLAllocationListTabSheet);
 			this.VPageControlWithoutTabs1.Controls.Add(this.NLAllocationDetailTabSheet);
-			this.VPageControlWithoutTabs1.Controls.Add(this.NLAdjustmentDetailTabSheetmentDetailPanel1);
+			this.VPageControlWithoutTabs1.Controls.Add(this.NLAdjustmentDetailTabSheet);
 			this.VPageControlWithoutTabs1.Controls.Add(this.CreditOpenItemDetailTabSheet);
 			this.VPageControlWithoutTabs1.Controls.Add(this.DebitOpenItemDetailTabSheet);
 			this.VPageControlWithoutTabs1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -743,17 +743,17 @@ namespace VInvoiceOrCreditNoteTransaction {
 			this.NLAccountOpenItemAllocationDetailPanel1.Size = new System.Drawing.Size(877, 475);
 			this.NLAccountOpenItemAllocationDetailPanel1.TabIndex = 0;
 			// 
-			// NLAdjustmentDetailTabSheetmentDetailPanel1
+			// NLAdjustmentDetailTabSheet
 			// 
-			this.ActionList1.SetAction(this.NLAdjustmentDetailTabSheetmentDetailPanel1, null);
-			this.NLAdjustmentDetailTabSheetmentDetailPanel1.BackColor = System.Drawing.Color.Transparent;
-			this.NLAdjustmentDetailTabSheetmentDetailPanel1.Controls.Add(this.AllocationAdjustmentDetailPanel1);
-			this.NLAdjustmentDetailTabSheetmentDetailPanel1.Location = new System.Drawing.Point(4, 40);
-			this.NLAdjustmentDetailTabSheetmentDetailPanel1.Name = "NLAdjustmentDetailTabSheetmentDetailPanel1";
-			this.NLAdjustmentDetailTabSheetmentDetailPanel1.Padding = new System.Windows.Forms.Padding(3);
-			this.NLAdjustmentDetailTabSheetmentDetailPanel1.Size = new System.Drawing.Size(877, 475);
-			this.NLAdjustmentDetailTabSheetmentDetailPanel1.TabIndex = 9;
-			this.NLAdjustmentDetailTabSheetmentDetailPanel1.Text = "NLAdjustmentDetailTabSheet";
+			this.ActionList1.SetAction(this.NLAdjustmentDetailTabSheet, null);
+			this.NLAdjustmentDetailTabSheet.BackColor = System.Drawing.Color.Transparent;
+			this.NLAdjustmentDetailTabSheet.Controls.Add(this.AllocationAdjustmentDetailPanel1);
+			this.NLAdjustmentDetailTabSheet.Location = new System.Drawing.Point(4, 40);
+			this.NLAdjustmentDetailTabSheet.Name = "NLAdjustmentDetailTabSheet";
+			this.NLAdjustmentDetailTabSheet.Padding = new System.Windows.Forms.Padding(3);
+			this.NLAdjustmentDetailTabSheet.Size = new System.Drawing.Size(877, 475);
+			this.NLAdjustmentDetailTabSheet.TabIndex = 9;
+			this.NLAdjustmentDetailTabSheet.Text = "NLAdjustmentDetailTabSheet";
 			// 
 			// AllocationAdjustmentDetailPanel1
 			// 
@@ -1469,7 +1469,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 			this.SearchDetailTabSheet.ResumeLayout(false);
 			this.NLAllocationListTabSheet.ResumeLayout(false);
 			this.NLAllocationDetailTabSheet.ResumeLayout(false);
-			this.NLAdjustmentDetailTabSheetmentDetailPanel1.ResumeLayout(false);
+			this.NLAdjustmentDetailTabSheet.ResumeLayout(false);
 			this.CreditOpenItemDetailTabSheet.ResumeLayout(false);
 			this.DebitOpenItemDetailTabSheet.ResumeLayout(false);
 			this.BoStatusBar.ResumeLayout(false);
@@ -1609,7 +1609,7 @@ namespace VInvoiceOrCreditNoteTransaction {
 		public System.Windows.Forms.ToolStripMenuItem Archive2;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-		private System.Windows.Forms.TabPage NLAdjustmentDetailTabSheetmentDetailPanel1;
+		private System.Windows.Forms.TabPage NLAdjustmentDetailTabSheet;
 		private VNLAccountOpenItem.TVNLAccountAllocationAdjustmentDetailPanel AllocationAdjustmentDetailPanel1;
 		public System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
 		private VarCom10.SharedImageList1 sharedImageList11;
