@@ -11,18 +11,18 @@ namespace VInvoiceOrCreditNoteTransaction
 		#region ActionList
 		public TVDownPaymentRequestDataCallbackListFrame()
 		{
-			bool Dispose=false;
+			bool initialized=false;
 			//
 			// Required for Windows Forms Designer support
 			//
 			try 
 			{
 				InitializeComponent();
-				Dispose = true;
+				initialized = true;
 			} 
 			finally 
 			{
-				if(!Dispose) base.Dispose(true);
+				if(!initialized) base.Dispose(true);
 			}
 		}
 		public void SetState(DownPaymentRequestDataCallbackListState state)
@@ -449,9 +449,9 @@ namespace VInvoiceOrCreditNoteTransaction
     }
 	
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool  Arg0)
+    protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool  disposing)
 		{
-			if (Arg0)
+			if (disposing)
             {
                 try
                 {

@@ -31,9 +31,9 @@ namespace VInvoiceOrCreditNoteTransaction
 		}
 
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -153,7 +153,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			this.Grid.VFixedColumns = 0;
 			this.Grid.VRowSelection = false;
 
-			this.Grid.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(Grid_Leave);
+			this.Grid.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(Grid_CellValidated);
 			this.Grid_column_0.HeaderText = "Order Number";
 			this.Grid_column_0.Name = "Grid_column_0";
 			this.Grid_column_0.Width = 64;
@@ -420,7 +420,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			}
 		}
 
-		private void Grid_Leave(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+		private void Grid_CellValidated(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
 		{
 			if ((this.mState != null) && this.Grid.CurrentCell != null)
 			{

@@ -27,9 +27,9 @@ namespace VInvoiceOrCreditNoteTransaction
 		private System.ComponentModel.IContainer components;
 		private VarCom10.VDocumentController mDocumentController;
 
-		public TVSearchTransactionDialog(VarCom10.VDocumentController A_0)
+		public TVSearchTransactionDialog(VarCom10.VDocumentController documentController)
 		{
-		    this.mDocumentController = A_0;
+		    this.mDocumentController = documentController;
 		    this.mTransactionSearchListState = null;
 		    InitializeComponent();
 		    // The state exists before the first ShowDialog, so what the caller sets (PuraIva, ledger,
@@ -44,11 +44,11 @@ namespace VInvoiceOrCreditNoteTransaction
 
 		//Form overrides dispose to clean up the component list
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose( bool A_0 )
+		protected override void Dispose( bool disposing )
 		{
-			if (A_0) {
+			if (disposing) {
 				try {
-					gk();
+					DisposeStateAndComponents();
 				}
 				finally {
 					base.Dispose( true );
@@ -59,7 +59,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			}
 		}
 		
-		private void gk()
+		private void DisposeStateAndComponents()
 		{
 			if (this.mTransactionSearchListState != null) { 
 				this.mTransactionSearchListState.Dispose();
@@ -101,10 +101,10 @@ namespace VInvoiceOrCreditNoteTransaction
 			}
 		}
 		
-		public void SetReferenceNumber(BaseWrapper.VString A_0)
+		public void SetReferenceNumber(BaseWrapper.VString referenceNumber)
 		{
 		    if ((this.mTransactionSearchListState != null)) { 
-				mTransactionSearchListState.SetReferenceNumber(A_0);
+				mTransactionSearchListState.SetReferenceNumber(referenceNumber);
 			}
 		}
 
