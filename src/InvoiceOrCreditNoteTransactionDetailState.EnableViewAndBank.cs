@@ -138,7 +138,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			}
 		}
 
-		public void SwiftCodeFieldFieldBoChange()
+		public void SwiftCodeFieldBoChange()
 		{
 			BankInstitution bankInstitution = null;
 			mFrame.SwiftVEdit.GetBankInstitution(ref bankInstitution);

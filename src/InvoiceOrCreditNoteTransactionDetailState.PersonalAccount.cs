@@ -530,7 +530,7 @@ namespace VInvoiceOrCreditNoteTransaction
             }
         }
 
-        public void DiscountComboBoxChangeF()
+        public void DiscountTypeComboBoxChange()
         {
             // Applies the chosen discount type to all split lines and then runs the same enabling
             // and VAT refresh as DiscountComboBoxChange.

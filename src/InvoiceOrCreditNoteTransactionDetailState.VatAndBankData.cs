@@ -283,7 +283,7 @@ namespace VInvoiceOrCreditNoteTransaction
             mFrame.ESRNumberEdit.Enabled = !enableBank;
         }
 
-        internal InvoiceOrCreditNoteTransaction GetmBo()
+        internal InvoiceOrCreditNoteTransaction GetTransaction()
         {
             return mBo;
         }

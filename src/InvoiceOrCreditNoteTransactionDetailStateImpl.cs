@@ -104,7 +104,7 @@ namespace VInvoiceOrCreditNoteTransaction
                     {
                         vatAmount.op_Assign(taxSum);
                     }
-                    using (VFixed total = new VFixed(mState.GetmBo().GetTotal()))
+                    using (VFixed total = new VFixed(mState.GetTransaction().GetTotal()))
                     {
                         // When the document total is negative a positive tax sum is negated, so a
                         // total of -100 with tax 7.70 shows -7.70; a tax sum that is already

@@ -598,7 +598,7 @@ namespace VInvoiceOrCreditNoteTransaction
 		private void DateOfReceiptDateFieldExit(object sender, EventArgs e) { if (mState != null) mState.DateOfReceiptDateFieldExit(); }
 		private void DueDateDateFieldChange(object sender, EventArgs e) { if (mState != null) mState.DueDateChange(); }
 		/// <summary>Only a user's choice applies the discount type to all splits; the state's own selections call DiscountComboBoxChange.</summary>
-		private void DiscountTypeComboBoxChange(object sender, EventArgs e) { if (mState != null && !mState.GetDocumentController().IsInUpdate()) mState.DiscountComboBoxChangeF(); }
+		private void DiscountTypeComboBoxChange(object sender, EventArgs e) { if (mState != null && !mState.GetDocumentController().IsInUpdate()) mState.DiscountTypeComboBoxChange(); }
 		/// <summary>The currency and the amount entered in the panel reach the instalment headline and the tax rate.</summary>
 		private void VForeignAmountRateBaseAmountPanel1Change(object sender, EventArgs e)
 		{
@@ -614,7 +614,7 @@ namespace VInvoiceOrCreditNoteTransaction
 		private void BankComboBoxChange(object sender, EventArgs e) { if (mState != null) mState.BankComboBoxChange(); }
 		private void CountryComboBoxChange(object sender, EventArgs e) { if (mState != null) mState.BankCountryComboBoxChange(); }
 		private void BankCodeNumberField1BoChange(object sender, EventArgs e) { if (mState != null) mState.BankCodeNumberField1BoChange(); }
-		private void SwiftVEditBoChange(object sender, EventArgs e) { if (mState != null) mState.SwiftCodeFieldFieldBoChange(); }
+		private void SwiftVEditBoChange(object sender, EventArgs e) { if (mState != null) mState.SwiftCodeFieldBoChange(); }
 		private void VCustSuppAddressPanel1Change(object sender, EventArgs e) { if (mState != null) mState.VCustSuppAddressPanel1Change(); }
 		private void DunningCustSuppAddressPanelChange(object sender, EventArgs e) { if (mState != null) mState.DunningAddressChanged(); }
 		private void NumberOfRatesNumberFieldExit(object sender, EventArgs e) { if (mState != null) mState.NumberOfRatesNumberFieldExit(); }
