@@ -54,12 +54,12 @@ namespace VInvoiceOrCreditNoteTransaction
 			PaymentTypeStringList paymentTypes = mPaymentTypeStringList;
 			if (paymentTypes != null)
 			{
-				((IDisposable)paymentTypes).Dispose();
+				paymentTypes.Dispose();
 			}
 			BankAddressStringList bankAddresses = mBankAddressStringList;
 			if (bankAddresses != null)
 			{
-				((IDisposable)bankAddresses).Dispose();
+				bankAddresses.Dispose();
 			}
 		}
 
@@ -113,7 +113,7 @@ namespace VInvoiceOrCreditNoteTransaction
 					// zero. For example, 250 of 1000 gives 250 * 100 / 1000 = 25.
 					if (baseAmount != 0)
 					{
-						decimal scaledAmount = selected.Amount * (decimal)percentScale;
+						decimal scaledAmount = selected.Amount * percentScale;
 						VFixed divisor = new VFixed(baseAmount);
 						VFixed share = new VFixed(scaledAmount / divisor);
 						mGrid.SetCellValue(0, mPos, share);
@@ -189,12 +189,12 @@ namespace VInvoiceOrCreditNoteTransaction
 				}
 				finally
 				{
-					((IDisposable)baseAmount)?.Dispose();
+					baseAmount?.Dispose();
 				}
 			}
 			finally
 			{
-				((IDisposable)guard)?.Dispose();
+				guard?.Dispose();
 			}
 		}
 
@@ -217,7 +217,7 @@ namespace VInvoiceOrCreditNoteTransaction
 				openItemData.Amount = cellValueAsFixed;
 				if (!string.IsNullOrEmpty(mGrid.GetCellValueAsString(2, mPos).Trim()))
 				{
-					openItemData.OidTermOfPayment = ((TermOfPayment)GetTermsOfPaymentStringList().GetObject(mGrid.GetCellValueAsString(2, mPos))).GetObjectID();
+					openItemData.OidTermOfPayment = GetTermsOfPaymentStringList().GetObject(mGrid.GetCellValueAsString(2, mPos)).GetObjectID();
 				}
 				else
 				{
@@ -260,7 +260,7 @@ namespace VInvoiceOrCreditNoteTransaction
 				openItemData.PaymentType = mPaymentTypeStringList.GetEnum(mGrid.GetCellValueAsString(13, mPos));
 				if (!string.IsNullOrEmpty(mGrid.GetCellValueAsString(14, mPos).Trim()))
 				{
-					openItemData.BankAddress = (BankAddress)mBankAddressStringList.GetObject(mGrid.GetCellValueAsString(14, mPos));
+					openItemData.BankAddress = mBankAddressStringList.GetObject(mGrid.GetCellValueAsString(14, mPos));
 				}
 				else
 				{
@@ -305,7 +305,7 @@ namespace VInvoiceOrCreditNoteTransaction
 					}
 					finally
 					{
-						((IDisposable)personalAccountEntryOpenItem)?.Dispose();
+						personalAccountEntryOpenItem?.Dispose();
 					}
 				}
 				catch (InternalException)
@@ -314,7 +314,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			}
 			finally
 			{
-				((IDisposable)personalAccountEntry)?.Dispose();
+				personalAccountEntry?.Dispose();
 			}
 			return list;
 		}
@@ -373,12 +373,12 @@ namespace VInvoiceOrCreditNoteTransaction
 					}
 					finally
 					{
-						((IDisposable)personalAccountEntryOpenItem)?.Dispose();
+						personalAccountEntryOpenItem?.Dispose();
 					}
 				}
 				finally
 				{
-					((IDisposable)personalAccountEntry)?.Dispose();
+					personalAccountEntry?.Dispose();
 				}
 			}
 			catch (InternalException)
@@ -471,8 +471,8 @@ namespace VInvoiceOrCreditNoteTransaction
 			}
 			finally
 			{
-				((IDisposable)total)?.Dispose();
-				((IDisposable)amount)?.Dispose();
+				total?.Dispose();
+				amount?.Dispose();
 			}
 		}
 
@@ -485,7 +485,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			BankAddressStringList bankAddressStringList = mBankAddressStringList;
 			if (bankAddressStringList != null)
 			{
-				((IDisposable)bankAddressStringList).Dispose();
+				bankAddressStringList.Dispose();
 			}
 			mBankAddressStringList = new BankAddressStringList(mParent.mPersonalAccount, true);
 			mGrid.SetColumnItems(14, mBankAddressStringList.Strings);
@@ -577,17 +577,17 @@ namespace VInvoiceOrCreditNoteTransaction
 					}
 					finally
 					{
-						((IDisposable)instalment)?.Dispose();
+						instalment?.Dispose();
 					}
 				}
 				finally
 				{
-					((IDisposable)remaining)?.Dispose();
+					remaining?.Dispose();
 				}
 			}
 			finally
 			{
-				((IDisposable)guard)?.Dispose();
+				guard?.Dispose();
 			}
 		}
 
@@ -715,12 +715,12 @@ namespace VInvoiceOrCreditNoteTransaction
 						}
 						finally
 						{
-							((IDisposable)amount)?.Dispose();
+							amount?.Dispose();
 						}
 					}
 					finally
 					{
-						((IDisposable)percent)?.Dispose();
+						percent?.Dispose();
 					}
 				}
 				else if (col == 1)
@@ -759,7 +759,7 @@ namespace VInvoiceOrCreditNoteTransaction
 					}
 					finally
 					{
-						((IDisposable)amount)?.Dispose();
+						amount?.Dispose();
 					}
 				}
 				else if (col == 3 || col == 6 || col == 9)
@@ -775,7 +775,7 @@ namespace VInvoiceOrCreditNoteTransaction
 						}
 						finally
 						{
-							((IDisposable)discountDate)?.Dispose();
+							discountDate?.Dispose();
 						}
 					}
 				}
@@ -799,18 +799,18 @@ namespace VInvoiceOrCreditNoteTransaction
 						}
 						finally
 						{
-							((IDisposable)enteredDate)?.Dispose();
+							enteredDate?.Dispose();
 						}
 					}
 					finally
 					{
-						((IDisposable)valueDate)?.Dispose();
+						valueDate?.Dispose();
 					}
 				}
 			}
 			finally
 			{
-				((IDisposable)baseAmount)?.Dispose();
+				baseAmount?.Dispose();
 			}
 		}
 
@@ -823,23 +823,23 @@ namespace VInvoiceOrCreditNoteTransaction
 				{
 					// A term of payment computes the due date and all three discounts from the
 					// value date. Errors are shown, and the row is left unchanged.
-					dueDataResult = new DueDataResult(PersonalAccount.GetDueData(mParent.mFrame.ValueDateDateField.GetVDate(), mParent.mPersonalAccount.GetObjectID(), (TermOfPayment)GetTermsOfPaymentStringList().GetObject(ref index)));
+					dueDataResult = new DueDataResult(PersonalAccount.GetDueData(mParent.mFrame.ValueDateDateField.GetVDate(), mParent.mPersonalAccount.GetObjectID(), GetTermsOfPaymentStringList().GetObject(ref index)));
 					try
 					{
 						mGrid.SetCellValue(12, row, dueDataResult.GetDueDate());
-						mGrid.SetCellValue(3, row, (int)dueDataResult.GetDiscountDays1());
+						mGrid.SetCellValue(3, row, dueDataResult.GetDiscountDays1());
 						mGrid.SetCellValue(4, row, dueDataResult.GetDiscountPercent1());
 						mGrid.SetCellValue(5, row, dueDataResult.GetDiscountDate1());
-						mGrid.SetCellValue(6, row, (int)dueDataResult.GetDiscountDays2());
+						mGrid.SetCellValue(6, row, dueDataResult.GetDiscountDays2());
 						mGrid.SetCellValue(7, row, dueDataResult.GetDiscountPercent2());
 						mGrid.SetCellValue(8, row, dueDataResult.GetDiscountDate2());
-						mGrid.SetCellValue(9, row, (int)dueDataResult.GetDiscountDays3());
+						mGrid.SetCellValue(9, row, dueDataResult.GetDiscountDays3());
 						mGrid.SetCellValue(10, row, dueDataResult.GetDiscountPercent3());
 						mGrid.SetCellValue(11, row, dueDataResult.GetDiscountDate3());
 					}
 					finally
 					{
-						((IDisposable)dueDataResult)?.Dispose();
+						dueDataResult?.Dispose();
 					}
 				}
 				catch (VException ex)
@@ -887,7 +887,7 @@ namespace VInvoiceOrCreditNoteTransaction
 				// display in FillData.
 				if (mDefaultBankIndex > 0)
 				{
-					openItemData.BankAddress = (BankAddress)mBankAddressStringList.GetObject(ref mDefaultBankIndex);
+					openItemData.BankAddress = mBankAddressStringList.GetObject(ref mDefaultBankIndex);
 				}
 			}
 		}
@@ -910,7 +910,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			}
 			finally
 			{
-				((IDisposable)monthStart)?.Dispose();
+				monthStart?.Dispose();
 			}
 		}
 
