@@ -118,8 +118,7 @@ namespace VInvoiceOrCreditNoteTransaction
 						VFixed share = new VFixed(scaledAmount / divisor);
 						mGrid.SetCellValue(0, mPos, share);
 					}
-					decimal amount = selected.Amount;
-					mGrid.SetCellValue(1, mPos, amount);
+					mGrid.SetCellValue(1, mPos, selected.Amount);
 					if (selected.HasOidTermOfPayment)
 					{
 						try
@@ -139,22 +138,19 @@ namespace VInvoiceOrCreditNoteTransaction
 					if (list.Count > 0)
 					{
 						mGrid.SetCellValue(3, mPos, list[0].DueDays);
-						decimal percent = list[0].Percent;
-						mGrid.SetCellValue(4, mPos, percent);
+						mGrid.SetCellValue(4, mPos, list[0].Percent);
 						mGrid.SetCellValue(5, mPos, list[0].Date);
 					}
 					if (list.Count > 1)
 					{
 						mGrid.SetCellValue(6, mPos, list[1].DueDays);
-						decimal percent2 = list[1].Percent;
-						mGrid.SetCellValue(7, mPos, percent2);
+						mGrid.SetCellValue(7, mPos, list[1].Percent);
 						mGrid.SetCellValue(8, mPos, list[1].Date);
 					}
 					if (list.Count > 2)
 					{
 						mGrid.SetCellValue(9, mPos, list[2].DueDays);
-						decimal percent3 = list[2].Percent;
-						mGrid.SetCellValue(10, mPos, percent3);
+						mGrid.SetCellValue(10, mPos, list[2].Percent);
 						mGrid.SetCellValue(11, mPos, list[2].Date);
 					}
 					NetHelpers.delVec(ref list);
@@ -213,8 +209,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			if (IsValid() && mChanged)
 			{
 				openItemData = GetSelected();
-				decimal cellValueAsFixed = mGrid.GetCellValueAsFixed(1, mPos).ToDecimal();
-				openItemData.Amount = cellValueAsFixed;
+				openItemData.Amount = mGrid.GetCellValueAsFixed(1, mPos).ToDecimal();
 				if (!string.IsNullOrEmpty(mGrid.GetCellValueAsString(2, mPos).Trim()))
 				{
 					openItemData.OidTermOfPayment = GetTermsOfPaymentStringList().GetObject(mGrid.GetCellValueAsString(2, mPos)).GetObjectID();
@@ -230,8 +225,7 @@ namespace VInvoiceOrCreditNoteTransaction
 				{
 					openItemDiscount = new OpenItemDiscount();
 					openItemDiscount.DueDays = mGrid.GetCellValueAsInt(3, mPos);
-					decimal cellValueAsFixed2 = mGrid.GetCellValueAsFixed(4, mPos).ToDecimal();
-					openItemDiscount.Percent = cellValueAsFixed2;
+					openItemDiscount.Percent = mGrid.GetCellValueAsFixed(4, mPos).ToDecimal();
 					openItemDiscount.Date = mGrid.GetCellValueAsVDate(5, mPos).ToDateTime();
 					list.Add(openItemDiscount);
 				}
@@ -240,8 +234,7 @@ namespace VInvoiceOrCreditNoteTransaction
 				{
 					openItemDiscount2 = new OpenItemDiscount();
 					openItemDiscount2.DueDays = mGrid.GetCellValueAsInt(6, mPos);
-					decimal cellValueAsFixed3 = mGrid.GetCellValueAsFixed(7, mPos).ToDecimal();
-					openItemDiscount2.Percent = cellValueAsFixed3;
+					openItemDiscount2.Percent = mGrid.GetCellValueAsFixed(7, mPos).ToDecimal();
 					openItemDiscount2.Date = mGrid.GetCellValueAsVDate(8, mPos).ToDateTime();
 					list.Add(openItemDiscount2);
 				}
@@ -249,8 +242,7 @@ namespace VInvoiceOrCreditNoteTransaction
 				{
 					openItemDiscount3 = new OpenItemDiscount();
 					openItemDiscount3.DueDays = mGrid.GetCellValueAsInt(9, mPos);
-					decimal cellValueAsFixed4 = mGrid.GetCellValueAsFixed(10, mPos).ToDecimal();
-					openItemDiscount3.Percent = cellValueAsFixed4;
+					openItemDiscount3.Percent = mGrid.GetCellValueAsFixed(10, mPos).ToDecimal();
 					openItemDiscount3.Date = mGrid.GetCellValueAsVDate(11, mPos).ToDateTime();
 					list.Add(openItemDiscount3);
 				}
@@ -416,10 +408,8 @@ namespace VInvoiceOrCreditNoteTransaction
 
 		public override void DoCreate()
 		{
-			OpenItemData selected = null;
 			base.DoCreate();
-			selected = GetSelected();
-			SetDefaults(selected);
+			SetDefaults(GetSelected());
 			FillData();
 			mParent.EnableSave();
 			UpdateActions();
@@ -558,8 +548,7 @@ namespace VInvoiceOrCreditNoteTransaction
 								instalment.op_Assign(remaining);
 							}
 							Create();
-							decimal instalmentAmount = instalment.ToDecimal();
-							GetSelected().Amount = instalmentAmount;
+							GetSelected().Amount = instalment.ToDecimal();
 							// The first instalment falls due on the entry's due date, each further one the
 							// instalment term's days after the one before.
 							GetSelected().DueDate = mParent.mFrame.DueDateDateField.GetVDate().AddDay(i * mParent.mFrame.TermOfPaymentField1.GetTermOfPayment().GetInstalmentDays()).ToDateTime();
