@@ -95,7 +95,7 @@ namespace VInvoiceOrCreditNoteTransaction
 		public override void FillData()
 		{
 			int percentScale = 100;
-			List<OpenItemDiscount> list = null;
+			List<OpenItemDiscount> discounts = null;
 			OpenItemData selected = null;
 			VFixed baseAmount = null;
 			if (!IsValid())
@@ -132,28 +132,28 @@ namespace VInvoiceOrCreditNoteTransaction
 							mGrid.SetCellValue(2, mPos, " ");
 						}
 					}
-					list = selected.Discounts;
+					discounts = selected.Discounts;
 					// Discount columns are filled only for discounts that exist. Columns for
 					// missing discounts keep whatever value they already hold.
-					if (list.Count > 0)
+					if (discounts.Count > 0)
 					{
-						mGrid.SetCellValue(3, mPos, list[0].DueDays);
-						mGrid.SetCellValue(4, mPos, list[0].Percent);
-						mGrid.SetCellValue(5, mPos, list[0].Date);
+						mGrid.SetCellValue(3, mPos, discounts[0].DueDays);
+						mGrid.SetCellValue(4, mPos, discounts[0].Percent);
+						mGrid.SetCellValue(5, mPos, discounts[0].Date);
 					}
-					if (list.Count > 1)
+					if (discounts.Count > 1)
 					{
-						mGrid.SetCellValue(6, mPos, list[1].DueDays);
-						mGrid.SetCellValue(7, mPos, list[1].Percent);
-						mGrid.SetCellValue(8, mPos, list[1].Date);
+						mGrid.SetCellValue(6, mPos, discounts[1].DueDays);
+						mGrid.SetCellValue(7, mPos, discounts[1].Percent);
+						mGrid.SetCellValue(8, mPos, discounts[1].Date);
 					}
-					if (list.Count > 2)
+					if (discounts.Count > 2)
 					{
-						mGrid.SetCellValue(9, mPos, list[2].DueDays);
-						mGrid.SetCellValue(10, mPos, list[2].Percent);
-						mGrid.SetCellValue(11, mPos, list[2].Date);
+						mGrid.SetCellValue(9, mPos, discounts[2].DueDays);
+						mGrid.SetCellValue(10, mPos, discounts[2].Percent);
+						mGrid.SetCellValue(11, mPos, discounts[2].Date);
 					}
-					NetHelpers.delVec(ref list);
+					NetHelpers.delVec(ref discounts);
 					mGrid.SetCellValue(12, mPos, selected.DueDate);
 					mGrid.SetCellValue(13, mPos, mPaymentTypeStringList.GetString(selected.PaymentType));
 					try
@@ -201,11 +201,11 @@ namespace VInvoiceOrCreditNoteTransaction
 		public override void RetrieveData()
 		{
 			OpenItemData openItemData = null;
-			OpenItemDiscount openItemDiscount;
-			List<OpenItemDiscount> list = null;
-			openItemDiscount = null;
-			OpenItemDiscount openItemDiscount2 = null;
-			OpenItemDiscount openItemDiscount3 = null;
+			OpenItemDiscount discount1;
+			List<OpenItemDiscount> discounts = null;
+			discount1 = null;
+			OpenItemDiscount discount2 = null;
+			OpenItemDiscount discount3 = null;
 			if (IsValid() && mChanged)
 			{
 				openItemData = GetSelected();
@@ -218,36 +218,36 @@ namespace VInvoiceOrCreditNoteTransaction
 				{
 					openItemData.OidTermOfPayment = null;
 				}
-				list = new List<OpenItemDiscount>();
+				discounts = new List<OpenItemDiscount>();
 				// Discount 1 is stored whenever any later discount has days. Discount 3 therefore
 				// always stays at list position 3, because the list is positional.
 				if (mGrid.GetCellValueAsInt(3, mPos) > 0 || mGrid.GetCellValueAsInt(6, mPos) > 0 || mGrid.GetCellValueAsInt(9, mPos) > 0)
 				{
-					openItemDiscount = new OpenItemDiscount();
-					openItemDiscount.DueDays = mGrid.GetCellValueAsInt(3, mPos);
-					openItemDiscount.Percent = mGrid.GetCellValueAsFixed(4, mPos).ToDecimal();
-					openItemDiscount.Date = mGrid.GetCellValueAsVDate(5, mPos).ToDateTime();
-					list.Add(openItemDiscount);
+					discount1 = new OpenItemDiscount();
+					discount1.DueDays = mGrid.GetCellValueAsInt(3, mPos);
+					discount1.Percent = mGrid.GetCellValueAsFixed(4, mPos).ToDecimal();
+					discount1.Date = mGrid.GetCellValueAsVDate(5, mPos).ToDateTime();
+					discounts.Add(discount1);
 				}
 				// Likewise, discount 2 is kept whenever discount 3 is present.
 				if (mGrid.GetCellValueAsInt(6, mPos) > 0 || mGrid.GetCellValueAsInt(9, mPos) > 0)
 				{
-					openItemDiscount2 = new OpenItemDiscount();
-					openItemDiscount2.DueDays = mGrid.GetCellValueAsInt(6, mPos);
-					openItemDiscount2.Percent = mGrid.GetCellValueAsFixed(7, mPos).ToDecimal();
-					openItemDiscount2.Date = mGrid.GetCellValueAsVDate(8, mPos).ToDateTime();
-					list.Add(openItemDiscount2);
+					discount2 = new OpenItemDiscount();
+					discount2.DueDays = mGrid.GetCellValueAsInt(6, mPos);
+					discount2.Percent = mGrid.GetCellValueAsFixed(7, mPos).ToDecimal();
+					discount2.Date = mGrid.GetCellValueAsVDate(8, mPos).ToDateTime();
+					discounts.Add(discount2);
 				}
 				if (mGrid.GetCellValueAsInt(9, mPos) > 0)
 				{
-					openItemDiscount3 = new OpenItemDiscount();
-					openItemDiscount3.DueDays = mGrid.GetCellValueAsInt(9, mPos);
-					openItemDiscount3.Percent = mGrid.GetCellValueAsFixed(10, mPos).ToDecimal();
-					openItemDiscount3.Date = mGrid.GetCellValueAsVDate(11, mPos).ToDateTime();
-					list.Add(openItemDiscount3);
+					discount3 = new OpenItemDiscount();
+					discount3.DueDays = mGrid.GetCellValueAsInt(9, mPos);
+					discount3.Percent = mGrid.GetCellValueAsFixed(10, mPos).ToDecimal();
+					discount3.Date = mGrid.GetCellValueAsVDate(11, mPos).ToDateTime();
+					discounts.Add(discount3);
 				}
-				openItemData.Discounts = list;
-				NetHelpers.delVec(ref list);
+				openItemData.Discounts = discounts;
+				NetHelpers.delVec(ref discounts);
 				openItemData.DueDate = mGrid.GetCellValueAsVDate(12, mPos).ToDateTime();
 				openItemData.PaymentType = mPaymentTypeStringList.GetEnum(mGrid.GetCellValueAsString(13, mPos));
 				if (!string.IsNullOrEmpty(mGrid.GetCellValueAsString(14, mPos).Trim()))
@@ -444,7 +444,7 @@ namespace VInvoiceOrCreditNoteTransaction
 		/// </summary>
 		public void UpdateHeadline()
 		{
-			VFixed amount = null;
+			VFixed baseAmount = null;
 			mParent.mFrame.NumberOfRatesNumberField.SetInt(mBos.Count);
 			VFixed total = new VFixed(0);
 			try
@@ -455,14 +455,14 @@ namespace VInvoiceOrCreditNoteTransaction
 					VFixed previousTotal = new VFixed(total);
 					total.op_Assign(previousTotal + cellAmount);
 				}
-				mParent.mFrame.VForeignAmountRateBaseAmountPanel1.GetAmount(ref amount);
+				mParent.mFrame.VForeignAmountRateBaseAmountPanel1.GetAmount(ref baseAmount);
 				VFixed totalCopy = new VFixed(total);
-				mParent.mFrame.AmountNumberField.SetFixed(amount - totalCopy);
+				mParent.mFrame.AmountNumberField.SetFixed(baseAmount - totalCopy);
 			}
 			finally
 			{
 				total?.Dispose();
-				amount?.Dispose();
+				baseAmount?.Dispose();
 			}
 		}
 
