@@ -256,9 +256,9 @@ namespace VInvoiceOrCreditNoteTransaction
                 // If the payment amount and the entered settlement have opposite signs, the
                 // settlement is negated. For example, pay -100 with 40 entered becomes -40. A zero
                 // on either side is left as entered.
-                if (loPayAmount < (decimal)lnZero && loOpenAmount > (decimal)lnZero || loPayAmount > (decimal)lnZero && loOpenAmount < (decimal)lnZero)
+                if (loPayAmount < lnZero && loOpenAmount > lnZero || loPayAmount > lnZero && loOpenAmount < lnZero)
                 {
-                    loOpenAmount = loOpenAmount * (decimal)lnNegate;
+                    loOpenAmount = loOpenAmount * lnNegate;
                 }
 
                 mGrid.SetCellValue(col, row, loOpenAmount);
