@@ -38,9 +38,7 @@ namespace VInvoiceOrCreditNoteTransaction
 
 		public override TVTranslator GetTranslator()
 		{
-			TVTranslator loReturn = mFrame.ListTranslator;
-
-			return loReturn;
+			return mFrame.ListTranslator;
 		}
 
 		/// <summary>
@@ -51,9 +49,7 @@ namespace VInvoiceOrCreditNoteTransaction
 		{
 			AddDownPaymentOpenItems(mDownPaymentOpenItems);
 
-			PersonalAccWrapper.DownPaymentOpenItemDataCallback loReturn = PersonalAccWrapper.DownPaymentRequestData.GetDownPaymentOpenItemDatas(GetFilter());
-
-			return loReturn;
+			return PersonalAccWrapper.DownPaymentRequestData.GetDownPaymentOpenItemDatas(GetFilter());
 		}
 
 		public override void FillData()
@@ -92,18 +88,15 @@ namespace VInvoiceOrCreditNoteTransaction
 
 			    mGrid.SetCellValue((int)DownPaymentOpenItemDataDSRow.CostUnit, mPos, loBo.CostUnitCode);
 			    
-			    decimal loAmount = loBo.PaymentAmount;
-			    mGrid.SetCellValue((int)DownPaymentOpenItemDataDSRow.PayAmount, mPos, loAmount);
+			    mGrid.SetCellValue((int)DownPaymentOpenItemDataDSRow.PayAmount, mPos, loBo.PaymentAmount);
                 
-                decimal llAmount = loBo.SettlementAmount;
-                mGrid.SetCellValue((int)DownPaymentOpenItemDataDSRow.SetAmount, mPos, llAmount);
+                mGrid.SetCellValue((int)DownPaymentOpenItemDataDSRow.SetAmount, mPos, loBo.SettlementAmount);
                 
                 // Running GridLeave here gives loaded rows the same sign rule and item update as
                 // edited rows.
                 GridLeave(mPos, (int)DownPaymentOpenItemDataDSRow.SetAmount);
 
-			    decimal llRAmount = loBo.OpenAmount;
-			    mGrid.SetCellValue((int)DownPaymentOpenItemDataDSRow.OpenAmount, mPos, llRAmount);
+			    mGrid.SetCellValue((int)DownPaymentOpenItemDataDSRow.OpenAmount, mPos, loBo.OpenAmount);
 			}
 		}
 
@@ -115,8 +108,7 @@ namespace VInvoiceOrCreditNoteTransaction
 
 		public override String GetId()
 		{
-			String loReturn = STATE_ID;
-			return loReturn;
+			return STATE_ID;
 		}
 
 		public override void UpdateActions()
@@ -222,7 +214,7 @@ namespace VInvoiceOrCreditNoteTransaction
 
             for (int i = 0; i < this.mBos.Count; i++)
             {
-                if(mGrid.GetCellValueAsBool(13, i)==true)
+                if(mGrid.GetCellValueAsBool(13, i))
                 {
                     loSelectedBos.Add(new DownPaymentOpenItemData(this.mBos[i]));
                 }
@@ -400,8 +392,7 @@ namespace VInvoiceOrCreditNoteTransaction
 
         public bool IsEmpty()
         {
-            bool llReturn = !IsValid();
-            return llReturn;
+            return !IsValid();
         }
 
         public override void EnableSave()
