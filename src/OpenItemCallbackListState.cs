@@ -175,7 +175,7 @@ namespace VInvoiceOrCreditNoteTransaction
 		{
 			if (IsValid(row))
 			{
-				if (col == 13 || col == (int)DownPaymentOpenItemDataDSRow.SetAmount)
+				if (col == (int)DownPaymentOpenItemDataDSRow.PayFlag || col == (int)DownPaymentOpenItemDataDSRow.SetAmount)
 				{
 					return true;
 				}
@@ -200,7 +200,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			{
                 for (int i = 0; i < mBos.Count; i++)
 			    {
-                    mGrid.SetCellValue(13, i, true);
+                    mGrid.SetCellValue((int)DownPaymentOpenItemDataDSRow.PayFlag, i, true);
 			    }
 			}
 		}
@@ -214,7 +214,7 @@ namespace VInvoiceOrCreditNoteTransaction
 
             for (int i = 0; i < this.mBos.Count; i++)
             {
-                if(mGrid.GetCellValueAsBool(13, i))
+                if(mGrid.GetCellValueAsBool((int)DownPaymentOpenItemDataDSRow.PayFlag, i))
                 {
                     loSelectedBos.Add(new DownPaymentOpenItemData(this.mBos[i]));
                 }
@@ -263,7 +263,7 @@ namespace VInvoiceOrCreditNoteTransaction
                 // nothing to settle is not passed back.
                 if ( loOpenAmount == 0)
                 {
-                    mGrid.SetCellValue(13, row, false);
+                    mGrid.SetCellValue((int)DownPaymentOpenItemDataDSRow.PayFlag, row, false);
                 }
 			}
         }
@@ -325,7 +325,7 @@ namespace VInvoiceOrCreditNoteTransaction
                 {
                     for (int i = 0; i < mBos.Count; i++)
                     {
-                        mGrid.SetCellValue(13, i, true);
+                        mGrid.SetCellValue((int)DownPaymentOpenItemDataDSRow.PayFlag, i, true);
                     }
                 }
             }
@@ -364,7 +364,7 @@ namespace VInvoiceOrCreditNoteTransaction
                     // position is saved before the loop and restored afterwards.
                     mPos = mBos.Count - 1;
                     FillData();
-                    mGrid.SetCellValue(13, mPos, true);
+                    mGrid.SetCellValue((int)DownPaymentOpenItemDataDSRow.PayFlag, mPos, true);
                 }
 
                 if(mDownPaymentOpenItems!=aBos)
