@@ -243,25 +243,25 @@ namespace VInvoiceOrCreditNoteTransaction
             if (col == (int)DownPaymentOpenItemDataDSRow.SetAmount && mBos != null && row < mBos.Count)
             {
                 decimal loPayAmount = mGrid.GetCellValueAsFixed((int)DownPaymentOpenItemDataDSRow.PayAmount, row).ToDecimal();
-                decimal loOpenAmount = mGrid.GetCellValueAsFixed(col, row).ToDecimal();
+                decimal loSettlementAmount = mGrid.GetCellValueAsFixed(col, row).ToDecimal();
 
                 // If the payment amount and the entered settlement have opposite signs, the
                 // settlement is negated. For example, pay -100 with 40 entered becomes -40. A zero
                 // on either side is left as entered.
-                if (loPayAmount < lnZero && loOpenAmount > lnZero || loPayAmount > lnZero && loOpenAmount < lnZero)
+                if (loPayAmount < lnZero && loSettlementAmount > lnZero || loPayAmount > lnZero && loSettlementAmount < lnZero)
                 {
-                    loOpenAmount = loOpenAmount * lnNegate;
+                    loSettlementAmount = loSettlementAmount * lnNegate;
                 }
 
-                mGrid.SetCellValue(col, row, loOpenAmount);
+                mGrid.SetCellValue(col, row, loSettlementAmount);
             
                 // The item's SettlementAmount is the value read later through GetSelectedBos.
                 // Keeping it equal to the cell stops the grid and the data from drifting apart.
-                mBos[row].SettlementAmount = loOpenAmount;
+                mBos[row].SettlementAmount = loSettlementAmount;
                 
                 // A zero settlement clears the row's selection flag in column 13, so an item with
                 // nothing to settle is not passed back.
-                if ( loOpenAmount == 0)
+                if ( loSettlementAmount == 0)
                 {
                     mGrid.SetCellValue((int)DownPaymentOpenItemDataDSRow.PayFlag, row, false);
                 }
@@ -276,13 +276,13 @@ namespace VInvoiceOrCreditNoteTransaction
         {
             PersonalAccountShort loPersAccShort = default(PersonalAccountShort);
             mParent.GetPersonalAccountShort(ref loPersAccShort);
-            bool llNew;
+            bool llReloadable;
             using (loPersAccShort)
             {
-                llNew = !loPersAccShort.IsNew();
+                llReloadable = !loPersAccShort.IsNew();
             }
 
-            return llNew;
+            return llReloadable;
         }
 
   	    /// <summary>
