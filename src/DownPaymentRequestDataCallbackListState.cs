@@ -57,18 +57,18 @@ namespace VInvoiceOrCreditNoteTransaction
                 {
                     DownPaymentRequestData bo = GetSelected();
 
-                    mGrid.SetCellValue(0, mPos, (string)bo.GetProcessID());
-                    mGrid.SetCellValue(1, mPos, (string)bo.GetReferenceNumber());
+                    mGrid.SetCellValue(0, mPos, bo.GetProcessID());
+                    mGrid.SetCellValue(1, mPos, bo.GetReferenceNumber());
                     mGrid.SetCellValue(2, mPos, bo.GetDocumentDate());
                     mGrid.SetCellValue(3, mPos, bo.GetDueDate());
-                    mGrid.SetCellValue(4, mPos, (string)bo.GetCurrencyCode());
+                    mGrid.SetCellValue(4, mPos, bo.GetCurrencyCode());
                     mGrid.SetCellValue(5, mPos, bo.GetOriginalAmount());
                     mGrid.SetCellValue(6, mPos, bo.GetOpenAmount());
                     mGrid.SetCellValue(7, mPos, bo.GetSettlementAmount());
                     mGrid.SetCellValue(8, mPos, bo.GetNetAmount());
                     mGrid.SetCellValue(9, mPos, bo.GetTaxAmount());
-                    mGrid.SetCellValue(10, mPos, (string)bo.GetTaxCode());
-                    mGrid.SetCellValue(11, mPos, (string)bo.GetNote());
+                    mGrid.SetCellValue(10, mPos, bo.GetTaxCode());
+                    mGrid.SetCellValue(11, mPos, bo.GetNote());
                     mGrid.SetCellValue(12, mPos, false);
                 }
             }
