@@ -34,8 +34,7 @@ namespace VInvoiceOrCreditNoteTransaction
 
         public override TVTranslator GetTranslator()
         {
-            TVTranslator result = mFrame.ListTranslator;
-            return result;
+            return mFrame.ListTranslator;
         }
 
         public override DownPaymentRequestDataCallback GetCallback()
@@ -44,8 +43,7 @@ namespace VInvoiceOrCreditNoteTransaction
             GetFilter(ref request);
             using (request)
             {
-                DownPaymentRequestDataCallback result = DownPaymentRequestData.GetDownPaymentRequestDatas(request);
-                return result;
+                return DownPaymentRequestData.GetDownPaymentRequestDatas(request);
             }
         }
 
@@ -83,8 +81,7 @@ namespace VInvoiceOrCreditNoteTransaction
 
         public override string GetId()
         {
-            string result = STATE_ID;
-            return result;
+            return STATE_ID;
         }
 
         public override void UpdateActions()
@@ -154,8 +151,7 @@ namespace VInvoiceOrCreditNoteTransaction
         {
             // Only the tick column of an existing row can be edited; all other columns are
             // read-only.
-            bool result = (IsValid(row) && col == 12) ? true : false;
-            return result;
+            return IsValid(row) && col == 12;
         }
 
         public void SelectAll()
@@ -204,8 +200,7 @@ namespace VInvoiceOrCreditNoteTransaction
             mParent.GetPersonalAccountShort(ref oPersonalAccountShort);
             using (oPersonalAccountShort)
             {
-                bool result = oPersonalAccountShort.IsNew() ? false : true;
-                return result;
+                return !oPersonalAccountShort.IsNew();
             }
         }
 
@@ -273,7 +268,7 @@ namespace VInvoiceOrCreditNoteTransaction
                     // item.
                     if (mBos.Count > 0)
                     {
-                        mGrid.AppendRow(i == oDownPaymentRequestDatas.Count - 1 ? true : false);
+                        mGrid.AppendRow(i == oDownPaymentRequestDatas.Count - 1);
                     }
                     mBos.Add(new DownPaymentRequestData(oDownPaymentRequestDatas[i]));
                     mPos = mBos.Count - 1;
@@ -305,8 +300,7 @@ namespace VInvoiceOrCreditNoteTransaction
 
         public bool IsEmpty()
         {
-            bool result = (!IsValid()) ? true : false;
-            return result;
+            return !IsValid();
         }
 
         /// <summary>
@@ -333,8 +327,7 @@ namespace VInvoiceOrCreditNoteTransaction
                 {
                     request1.SetPersonalAccountShort(vData);
                 }
-                DownPaymentRequestDataFilter vFilter = new DownPaymentRequestDataFilter(request1);
-                request = vFilter;
+                request = new DownPaymentRequestDataFilter(request1);
             }
         }
 
