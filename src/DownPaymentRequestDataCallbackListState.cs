@@ -39,11 +39,11 @@ namespace VInvoiceOrCreditNoteTransaction
 
         public override DownPaymentRequestDataCallback GetCallback()
         {
-            DownPaymentRequestDataFilter request = null;
-            GetFilter(ref request);
-            using (request)
+            DownPaymentRequestDataFilter filter = null;
+            GetFilter(ref filter);
+            using (filter)
             {
-                return DownPaymentRequestData.GetDownPaymentRequestDatas(request);
+                return DownPaymentRequestData.GetDownPaymentRequestDatas(filter);
             }
         }
 
@@ -108,12 +108,12 @@ namespace VInvoiceOrCreditNoteTransaction
                 oLine = GetPos(row);
                 // The decimal count arrives negated, so a stored -2 gives 2 places; any positive
                 // stored value would go negative here and is clamped to 0.
-                int iValue = -oLine.GetDecimalplaces();
-                if (iValue < 0)
+                int decimalPlaces = -oLine.GetDecimalplaces();
+                if (decimalPlaces < 0)
                 {
-                    iValue = 0;
+                    decimalPlaces = 0;
                 }
-                formatterfixed.SetDecimalPlaces(iValue);
+                formatterfixed.SetDecimalPlaces(decimalPlaces);
             }
             switch (col)
             {
@@ -308,26 +308,26 @@ namespace VInvoiceOrCreditNoteTransaction
         /// account object are disposed here while the caller receives its own copy, which it must
         /// dispose.
         /// </summary>
-        private void GetFilter(ref DownPaymentRequestDataFilter request)
+        private void GetFilter(ref DownPaymentRequestDataFilter filter)
         {
-            using (DownPaymentRequestDataFilter request1 = new DownPaymentRequestDataFilter())
+            using (DownPaymentRequestDataFilter builtFilter = new DownPaymentRequestDataFilter())
             {
-                using (VString vStr = new VString(mFrame.OrderNumberEdit.Text))
+                using (VString orderNumber = new VString(mFrame.OrderNumberEdit.Text))
                 {
-                    request1.SetProcessId(vStr);
+                    builtFilter.SetProcessId(orderNumber);
                 }
 
                 // Only requests in the document's currency and for this final invoice and account
                 // are returned; the order number from the edit box narrows them further.
-                request1.SetOidEnteredCurrency(mParent.GetSelectedCurrency().ObjectID);
-                request1.SetOidFinalInvoice(mParent.GetBo().GetObjectID());
-                PersonalAccountShort vData = null;
-                mParent.GetPersonalAccountShort(ref vData);
-                using (vData)
+                builtFilter.SetOidEnteredCurrency(mParent.GetSelectedCurrency().ObjectID);
+                builtFilter.SetOidFinalInvoice(mParent.GetBo().GetObjectID());
+                PersonalAccountShort personalAccountShort = null;
+                mParent.GetPersonalAccountShort(ref personalAccountShort);
+                using (personalAccountShort)
                 {
-                    request1.SetPersonalAccountShort(vData);
+                    builtFilter.SetPersonalAccountShort(personalAccountShort);
                 }
-                request = new DownPaymentRequestDataFilter(request1);
+                filter = new DownPaymentRequestDataFilter(builtFilter);
             }
         }
 
