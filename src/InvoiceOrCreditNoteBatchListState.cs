@@ -90,11 +90,9 @@ namespace VInvoiceOrCreditNoteTransaction
         /// </summary>
         public override Batch GetSelected()
         {
-            InvoiceOrCreditNoteBatchListState thisC;
             if (!IsValid())
             {
-                thisC = this;
-                thisC.Create();
+                Create();
             }
 
             return base.GetSelected();
