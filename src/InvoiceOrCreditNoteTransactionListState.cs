@@ -527,7 +527,7 @@ public partial class InvoiceOrCreditNoteTransactionListState : VNLAccountOpenIte
 	{
 		mFrame.SetState(null);
 		mSemiramisJumpDialog?.Dispose();
-		(mInvoiceTransactionTypeStringList as IDisposable)?.Dispose();
+		mInvoiceTransactionTypeStringList?.Dispose();
 		mPATypeStringList?.Dispose();
 		mOidTransaction?.Dispose();
 	}
