@@ -64,8 +64,7 @@ public partial class InvoiceOrCreditNoteTransactionListState : VNLAccountOpenIte
 					mGrid.SetCellValue(1, mPos, paeoi.GetOneOffAddress().PostalAddress.Name, true);
 			}
 
-			int transactionIndex = InvoiceOrCreditNoteTransactionController.GetTransactionTypeIndex(transaction1);
-			mGrid.SetCellValue(2, mPos, mInvoiceTransactionTypeStringList.Strings[transactionIndex]);
+			mGrid.SetCellValue(2, mPos, mInvoiceTransactionTypeStringList.Strings[InvoiceOrCreditNoteTransactionController.GetTransactionTypeIndex(transaction1)]);
 
 			mGrid.SetCellValue(3, mPos, transaction1.GetReferenceNumber().ToString());
 			mGrid.SetCellValue(4, mPos, transaction1.GetSequenceNumber().ToString());
@@ -110,9 +109,7 @@ public partial class InvoiceOrCreditNoteTransactionListState : VNLAccountOpenIte
 		
 			try
 			{
-				decimal d = transaction1.GetTotal().ToDecimal();
-				decimal formatedValue = currency.Format(d);
-				mGrid.SetCellValue(9, mPos, formatedValue);
+				mGrid.SetCellValue(9, mPos, currency.Format(transaction1.GetTotal().ToDecimal()));
 			}
 			catch (VException ex)
 			{
@@ -367,10 +364,7 @@ public partial class InvoiceOrCreditNoteTransactionListState : VNLAccountOpenIte
 				// && binds tighter than ||, so this is (Transaction 326) or (OpenItem 107).
 				if (ex.Domain() == "Transaction" && ex.ErrorNumber() == 326 || ex.Domain() == "OpenItem" && ex.ErrorNumber() == 107)
 				{
-					DialogResult decision;
-					decision = VarCom10.TVMessageDialog.MessageDlg(mStringList.Strings[0] + "\n" + mStringList.Strings[1], MessageBoxIcon.Question, MessageBoxButtons.OKCancel, 0);
-
-					if (decision == DialogResult.OK)
+					if (VarCom10.TVMessageDialog.MessageDlg(mStringList.Strings[0] + "\n" + mStringList.Strings[1], MessageBoxIcon.Question, MessageBoxButtons.OKCancel, 0) == DialogResult.OK)
 					{
 						RetrieveData();
 	
@@ -511,8 +505,7 @@ public partial class InvoiceOrCreditNoteTransactionListState : VNLAccountOpenIte
 
 	private VCurrency GetCurrency(int pos)
 	{
-		InvoiceOrCreditNoteTransaction transaction1 = null;
-		transaction1 = GetPos(pos);
+		InvoiceOrCreditNoteTransaction transaction1 = GetPos(pos);
 
 		VCurrency currency; 
 		if (transaction1.HasForeignCurrencyRate())
