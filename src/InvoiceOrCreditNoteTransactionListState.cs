@@ -30,7 +30,7 @@ public partial class InvoiceOrCreditNoteTransactionListState : VNLAccountOpenIte
 	public override void  FillData()
 	{
 		Guard guard = null;
-		InvoiceOrCreditNoteTransaction transaction1 = null;
+		InvoiceOrCreditNoteTransaction transaction = null;
 		PersonalAccountEntry pae = null;
 		PersonalAccountEntryOpenItem paeoi = null;
 		PersonalAccountEntryOpenItem paeoi2 = null;
@@ -46,9 +46,9 @@ public partial class InvoiceOrCreditNoteTransactionListState : VNLAccountOpenIte
 
 		try
 		{
-			transaction1 = GetSelected();
+			transaction = GetSelected();
 
-			pae = new PersonalAccountEntry(transaction1.GetPersonalAccountEntry());
+			pae = new PersonalAccountEntry(transaction.GetPersonalAccountEntry());
 
 			mGrid.SetCellValue(0, mPos, pae.GetPersonalAccountShort().GetCode().ToString());
 
@@ -64,13 +64,13 @@ public partial class InvoiceOrCreditNoteTransactionListState : VNLAccountOpenIte
 					mGrid.SetCellValue(1, mPos, paeoi.GetOneOffAddress().PostalAddress.Name, true);
 			}
 
-			mGrid.SetCellValue(2, mPos, mInvoiceTransactionTypeStringList.Strings[InvoiceOrCreditNoteTransactionController.GetTransactionTypeIndex(transaction1)]);
+			mGrid.SetCellValue(2, mPos, mInvoiceTransactionTypeStringList.Strings[InvoiceOrCreditNoteTransactionController.GetTransactionTypeIndex(transaction)]);
 
-			mGrid.SetCellValue(3, mPos, transaction1.GetReferenceNumber().ToString());
-			mGrid.SetCellValue(4, mPos, transaction1.GetSequenceNumber().ToString());
+			mGrid.SetCellValue(3, mPos, transaction.GetReferenceNumber().ToString());
+			mGrid.SetCellValue(4, mPos, transaction.GetSequenceNumber().ToString());
 
-			mGrid.SetCellValue(5, mPos, transaction1.GetDocumentDate());
-			mGrid.SetCellValue(6, mPos, transaction1.GetTransactionDate());
+			mGrid.SetCellValue(5, mPos, transaction.GetDocumentDate());
+			mGrid.SetCellValue(6, mPos, transaction.GetTransactionDate());
 
 			if (pae.HasPersonalAccountEntryOpenItem())
 			{
@@ -79,53 +79,53 @@ public partial class InvoiceOrCreditNoteTransactionListState : VNLAccountOpenIte
 				mGrid.SetCellValue(7, mPos, paeoi2.GetDueDate());
 			}
 
-			string oidFinancialYear = transaction1.GetOidFinancialYear();
+			string oidFinancialYear = transaction.GetOidFinancialYear();
 			fy = new FinancialYear(GetFinancialYearByOid(ref oidFinancialYear));
 
 			mGrid.SetCellValue(8, mPos, fy.GetCode().ToString());
 
 			// The helper date and financial year are set per row here, so later format calls see
 			// the values of the last filled row.
-			mAccountingStateHelper.SetDate(transaction1.GetTransactionDate());
+			mAccountingStateHelper.SetDate(transaction.GetTransactionDate());
 			mAccountingStateHelper.SetFinancialYear(fy);
 
 			// Column 9 amounts use the row currency: the foreign-rate currency when present, else
 			// the base currency. Column 11 always shows the base-currency total.
 			currency = GetCurrency(mPos);
-			if (transaction1.HasForeignCurrencyRate())
+			if (transaction.HasForeignCurrencyRate())
 			{
-				currency = new VCurrency(transaction1.GetForeignCurrencyRate().GetCurrency());
+				currency = new VCurrency(transaction.GetForeignCurrencyRate().GetCurrency());
 		
 				try
 				{
-					mGrid.SetCellValue(11, mPos, transaction1.GetForeignCurrencyRate().GetBaseTotal());
+					mGrid.SetCellValue(11, mPos, transaction.GetForeignCurrencyRate().GetBaseTotal());
 				}
 				catch (VException ex)
 				{
 				}
 			}
 			else
-				mGrid.SetCellValue(11, mPos, transaction1.GetTotal());
+				mGrid.SetCellValue(11, mPos, transaction.GetTotal());
 		
 			try
 			{
-				mGrid.SetCellValue(9, mPos, currency.Format(transaction1.GetTotal().ToDecimal()));
+				mGrid.SetCellValue(9, mPos, currency.Format(transaction.GetTotal().ToDecimal()));
 			}
 			catch (VException ex)
 			{
 			}
 	
 			mGrid.SetCellValue(10, mPos, currency.Code);
-			mGrid.SetCellValue(13, mPos, !transaction1.IsUnfinished());
-			mGrid.SetCellValue(14, mPos, transaction1.IsJournalized());
-			mGrid.SetCellValue(15, mPos, transaction1.IsCancelled());
+			mGrid.SetCellValue(13, mPos, !transaction.IsUnfinished());
+			mGrid.SetCellValue(14, mPos, transaction.IsJournalized());
+			mGrid.SetCellValue(15, mPos, transaction.IsCancelled());
 
-			mGrid.SetCellValue(16, mPos, transaction1.GetJournalNumber().ToString());
-			mGrid.SetCellValue(17, mPos, transaction1.GetCreatorId());
+			mGrid.SetCellValue(16, mPos, transaction.GetJournalNumber().ToString());
+			mGrid.SetCellValue(17, mPos, transaction.GetCreatorId());
 
-			mGrid.SetCellValue(12, mPos, transaction1.GetNote().ToString());
+			mGrid.SetCellValue(12, mPos, transaction.GetNote().ToString());
 
-			contraAccountCode = new VString(transaction1.GetContraAccountCode());
+			contraAccountCode = new VString(transaction.GetContraAccountCode());
 			// The contra account code "DIVERSE" is shown as a localized text instead of the raw
 			// code.
 			diverse = new VString("DIVERSE");
@@ -505,11 +505,11 @@ public partial class InvoiceOrCreditNoteTransactionListState : VNLAccountOpenIte
 
 	private VCurrency GetCurrency(int pos)
 	{
-		InvoiceOrCreditNoteTransaction transaction1 = GetPos(pos);
+		InvoiceOrCreditNoteTransaction transaction = GetPos(pos);
 
 		VCurrency currency; 
-		if (transaction1.HasForeignCurrencyRate())
-			currency = new VCurrency(transaction1.GetForeignCurrencyRate().GetCurrency());
+		if (transaction.HasForeignCurrencyRate())
+			currency = new VCurrency(transaction.GetForeignCurrencyRate().GetCurrency());
 		else
 			currency = new VCurrency(mAccountingStateHelper.GetBaseCurrency());
 		return currency;
