@@ -19,40 +19,39 @@ namespace VInvoiceOrCreditNoteTransaction
 			mFrame.SetState(null);
 			if (mOidInvoice != null)
 			{
-				((IDisposable)mOidInvoice).Dispose();
+				mOidInvoice.Dispose();
 			}
 			if (mSemiramisJumpDialog != null)
 			{
-				((IDisposable)mSemiramisJumpDialog).Dispose();
+				mSemiramisJumpDialog.Dispose();
 			}
 			if (mTransactionCostcenterEnumStringList != null)
 			{
-				((IDisposable)mTransactionCostcenterEnumStringList).Dispose();
+				mTransactionCostcenterEnumStringList.Dispose();
 			}
 			if (mSearchPuraIva != null)
 			{
-				((IDisposable)mSearchPuraIva).Dispose();
+				mSearchPuraIva.Dispose();
 			}
 			if (mPersonalAccountShort != null)
 			{
-				((IDisposable)mPersonalAccountShort).Dispose();
+				mPersonalAccountShort.Dispose();
 			}
-			var invoiceTransactionTypeStringList = (object)mInvoiceTransactionTypeStringList as IDisposable;
-			if (invoiceTransactionTypeStringList != null)
+			if (mInvoiceTransactionTypeStringList != null)
 			{
-				invoiceTransactionTypeStringList.Dispose();
+				mInvoiceTransactionTypeStringList.Dispose();
 			}
 			if (mPATypeStringList != null)
 			{
-				((IDisposable)mPATypeStringList).Dispose();
+				mPATypeStringList.Dispose();
 			}
 			if (mFinancialYearStringList != null)
 			{
-				((IDisposable)mFinancialYearStringList).Dispose();
+				mFinancialYearStringList.Dispose();
 			}
 			if (mPersonalAccountSelectionDialog != null)
 			{
-				((IDisposable)mPersonalAccountSelectionDialog).Dispose();
+				mPersonalAccountSelectionDialog.Dispose();
 			}
 		}
 
@@ -73,7 +72,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			}
 			finally
 			{
-				((IDisposable)filter).Dispose();
+				filter.Dispose();
 			}
 			return callback;
 		}
@@ -121,7 +120,7 @@ namespace VInvoiceOrCreditNoteTransaction
 					}
 					finally
 					{
-						((IDisposable)personalAccountEntryOpenItem).Dispose();
+						personalAccountEntryOpenItem.Dispose();
 					}
 				}
 				string oidFinancialYear = contextVariable.GetOidFinancialYear();
@@ -182,7 +181,7 @@ namespace VInvoiceOrCreditNoteTransaction
 						}
 						finally
 						{
-							((IDisposable)diverse).Dispose();
+							diverse.Dispose();
 						}
 						if (isDiverse)
 						{
@@ -195,12 +194,12 @@ namespace VInvoiceOrCreditNoteTransaction
 					}
 					finally
 					{
-						((IDisposable)contraAccountCode).Dispose();
+						contraAccountCode.Dispose();
 					}
 				}
 				finally
 				{
-					((IDisposable)financialYear).Dispose();
+					financialYear.Dispose();
 				}
 			}
 			catch (BaseWrapper.VException)
@@ -208,7 +207,7 @@ namespace VInvoiceOrCreditNoteTransaction
 			}
 			finally
 			{
-				((IDisposable)guard).Dispose();
+				guard.Dispose();
 			}
 		}
 
@@ -413,7 +412,7 @@ namespace VInvoiceOrCreditNoteTransaction
 							}
 							mDocumentController.ShowException(ex);
 							base.GetSelectCancelDate().SetCompanyShort(mStateHelper.GetCompanyShort());
-							((VarCom10.TVForm)base.GetSelectCancelDate()).ShowDialog();
+							base.GetSelectCancelDate().ShowDialog();
 							base.GetSelectCancelDate().GetDate(ref selectDate);
 							try
 							{
@@ -429,12 +428,12 @@ namespace VInvoiceOrCreditNoteTransaction
 								}
 								finally
 								{
-									((IDisposable)selectFinancialYear).Dispose();
+									selectFinancialYear.Dispose();
 								}
 							}
 							finally
 							{
-								((IDisposable)selectDate).Dispose();
+								selectDate.Dispose();
 							}
 						}
 					}
@@ -465,7 +464,7 @@ namespace VInvoiceOrCreditNoteTransaction
 					var financialYearStringList = mFinancialYearStringList;
 					if (financialYearStringList != null)
 					{
-						((IDisposable)financialYearStringList).Dispose();
+						financialYearStringList.Dispose();
 					}
 					mFinancialYearStringList = null;
 					mFinancialYearStringList = new NomledgerStringLists.FinancialYearStringList(mDocumentController.GetCurrentCompany(), true);
@@ -530,7 +529,7 @@ namespace VInvoiceOrCreditNoteTransaction
 				}
 				finally
 				{
-					((IDisposable)emptyAccount).Dispose();
+					emptyAccount.Dispose();
 				}
 				if (IsInvoiceReceivable())
 				{
@@ -553,7 +552,7 @@ namespace VInvoiceOrCreditNoteTransaction
 					}
 					finally
 					{
-						((IDisposable)code).Dispose();
+						code.Dispose();
 					}
 					if (IsInvoiceReceivable())
 					{
@@ -588,12 +587,12 @@ namespace VInvoiceOrCreditNoteTransaction
 					}
 					finally
 					{
-						((IDisposable)guard).Dispose();
+						guard.Dispose();
 					}
 				}
 				finally
 				{
-					((IDisposable)personalAccountFilter).Dispose();
+					personalAccountFilter.Dispose();
 				}
 			}
 		}
@@ -638,7 +637,7 @@ namespace VInvoiceOrCreditNoteTransaction
 				}
 				finally
 				{
-					((IDisposable)guard).Dispose();
+					guard.Dispose();
 				}
 			}
 		}
@@ -686,7 +685,7 @@ namespace VInvoiceOrCreditNoteTransaction
 				}
 				finally
 				{
-					((IDisposable)contextVariable).Dispose();
+					contextVariable.Dispose();
 				}
 			}
 			catch (BaseWrapper.VException ex)
@@ -885,12 +884,12 @@ namespace VInvoiceOrCreditNoteTransaction
 				}
 				finally
 				{
-					((IDisposable)createFilter2).Dispose();
+					createFilter2.Dispose();
 				}
 			}
 			finally
 			{
-				((IDisposable)createFilter).Dispose();
+				createFilter.Dispose();
 			}
 		}
 
