@@ -79,11 +79,11 @@ namespace VInvoiceOrCreditNoteTransaction
 
 		public override void FillData()
 		{
-			PersonalAccWrapper.InvoiceOrCreditNoteTransaction contextVariable = null;
+			PersonalAccWrapper.InvoiceOrCreditNoteTransaction transaction = null;
 			PersonalAccWrapper.PersonalAccountEntry personalAccountEntry = null;
 			PersonalAccWrapper.PersonalAccountEntryOpenItem personalAccountEntryOpenItem = null;
 			NomledgerWrapper.FinancialYear financialYear = null;
-			FrameworkWrapper.VCurrency baseCurrency = null;
+			FrameworkWrapper.VCurrency currency = null;
 			VarCom10.Guard guard = null;
 
 			if (!(IsValid()))
@@ -96,20 +96,20 @@ namespace VInvoiceOrCreditNoteTransaction
 				// All cells are written for row mPos from the selected record. If a wrapper call
 				// throws VException, the rest of the row is skipped and the cell values already
 				// written stay as they are.
-				contextVariable = GetSelected();
-				personalAccountEntry = contextVariable.GetPersonalAccountEntry();
+				transaction = GetSelected();
+				personalAccountEntry = transaction.GetPersonalAccountEntry();
 				mGrid.SetCellValue(0, mPos, personalAccountEntry.GetPersonalAccountShort().GetCode().op_Implicit());
 				// One-off accounts get no name in column 1.
 				if (!personalAccountEntry.GetPersonalAccountShort().IsOneOffAccount())
 				{
 					mGrid.SetCellValue(1, mPos, personalAccountEntry.GetPersonalAccountShort().GetPersonalAccountAddress().PostalAddress.Name);
 				}
-				mGrid.SetCellValue(2, mPos, mInvoiceTransactionTypeStringList.Strings[InvoiceOrCreditNoteTransactionController.GetTransactionTypeIndex(contextVariable)]);
-				mGrid.SetCellValue(3, mPos, contextVariable.GetReferenceNumber().op_Implicit());
-				mGrid.SetCellValue(4, mPos, contextVariable.GetSequenceNumber().op_Implicit());
-				mGrid.SetCellValue(5, mPos, contextVariable.GetProcessId().op_Implicit());
-				mGrid.SetCellValue(6, mPos, contextVariable.GetDocumentDate());
-				mGrid.SetCellValue(7, mPos, contextVariable.GetTransactionDate());
+				mGrid.SetCellValue(2, mPos, mInvoiceTransactionTypeStringList.Strings[InvoiceOrCreditNoteTransactionController.GetTransactionTypeIndex(transaction)]);
+				mGrid.SetCellValue(3, mPos, transaction.GetReferenceNumber().op_Implicit());
+				mGrid.SetCellValue(4, mPos, transaction.GetSequenceNumber().op_Implicit());
+				mGrid.SetCellValue(5, mPos, transaction.GetProcessId().op_Implicit());
+				mGrid.SetCellValue(6, mPos, transaction.GetDocumentDate());
+				mGrid.SetCellValue(7, mPos, transaction.GetTransactionDate());
 				// Column 8 (due date) is written only when the entry has an open item.
 				if (personalAccountEntry.HasPersonalAccountEntryOpenItem())
 				{
@@ -123,7 +123,7 @@ namespace VInvoiceOrCreditNoteTransaction
 						personalAccountEntryOpenItem.Dispose();
 					}
 				}
-				string oidFinancialYear = contextVariable.GetOidFinancialYear();
+				string oidFinancialYear = transaction.GetOidFinancialYear();
 				financialYear = new NomledgerWrapper.FinancialYear(GetFinancialYearByOid(ref oidFinancialYear));
 				try
 				{
@@ -131,16 +131,16 @@ namespace VInvoiceOrCreditNoteTransaction
 					// The date and financial year are set on mAccountingStateHelper before
 					// GetCurrency and the amount cells are filled, because the base-currency
 					// lookups use that helper.
-					mAccountingStateHelper.SetDate(contextVariable.GetTransactionDate());
+					mAccountingStateHelper.SetDate(transaction.GetTransactionDate());
 					mAccountingStateHelper.SetFinancialYear(financialYear);
-					baseCurrency = GetCurrency(mPos);
-					if (contextVariable.HasForeignCurrencyRate())
+					currency = GetCurrency(mPos);
+					if (transaction.HasForeignCurrencyRate())
 					{
 						// If the base total cannot be read from the foreign currency rate, column
 						// 12 is left unchanged.
 						try
 						{
-							mGrid.SetCellValue(12, mPos, contextVariable.GetForeignCurrencyRate().GetBaseTotal());
+							mGrid.SetCellValue(12, mPos, transaction.GetForeignCurrencyRate().GetBaseTotal());
 						}
 						catch (BaseWrapper.VException)
 						{
@@ -150,25 +150,25 @@ namespace VInvoiceOrCreditNoteTransaction
 					{
 						// Without a foreign currency rate, the total is already in the base
 						// currency.
-						mGrid.SetCellValue(12, mPos, contextVariable.GetTotal());
+						mGrid.SetCellValue(12, mPos, transaction.GetTotal());
 					}
 					try
 					{
-						mGrid.SetCellValue(10, mPos, baseCurrency.Format(contextVariable.GetTotal().ToDecimal()));
+						mGrid.SetCellValue(10, mPos, currency.Format(transaction.GetTotal().ToDecimal()));
 					}
 					catch (BaseWrapper.VException)
 					{
 					}
-					mGrid.SetCellValue(11, mPos, baseCurrency.Code);
+					mGrid.SetCellValue(11, mPos, currency.Code);
 					// Column 14 holds "finished", which is the negation of IsUnfinished.
-					mGrid.SetCellValue(14, mPos, !(contextVariable.IsUnfinished()));
-					mGrid.SetCellValue(15, mPos, contextVariable.IsJournalized());
-					mGrid.SetCellValue(16, mPos, contextVariable.IsCancelled());
-					mGrid.SetCellValue(17, mPos, contextVariable.GetJournalNumber().op_Implicit());
-					mGrid.SetCellValue(18, mPos, contextVariable.GetCreatorId());
-					mGrid.SetCellValue(19, mPos, contextVariable.GetOidBatch());
-					mGrid.SetCellValue(13, mPos, contextVariable.GetNote().op_Implicit());
-					var contraAccountCode = new BaseWrapper.VString(contextVariable.GetContraAccountCode());
+					mGrid.SetCellValue(14, mPos, !(transaction.IsUnfinished()));
+					mGrid.SetCellValue(15, mPos, transaction.IsJournalized());
+					mGrid.SetCellValue(16, mPos, transaction.IsCancelled());
+					mGrid.SetCellValue(17, mPos, transaction.GetJournalNumber().op_Implicit());
+					mGrid.SetCellValue(18, mPos, transaction.GetCreatorId());
+					mGrid.SetCellValue(19, mPos, transaction.GetOidBatch());
+					mGrid.SetCellValue(13, mPos, transaction.GetNote().op_Implicit());
+					var contraAccountCode = new BaseWrapper.VString(transaction.GetContraAccountCode());
 					try
 					{
 						bool isDiverse;
@@ -377,7 +377,7 @@ namespace VInvoiceOrCreditNoteTransaction
 		/// </summary>
 		public override void DeleteImpl()
 		{
-			PersonalAccWrapper.InvoiceOrCreditNoteTransaction contextVariable = null;
+			PersonalAccWrapper.InvoiceOrCreditNoteTransaction transaction = null;
 			BaseWrapper.VDate selectDate = null;
 			NomledgerWrapper.FinancialYear selectFinancialYear = null;
 			try
@@ -391,10 +391,10 @@ namespace VInvoiceOrCreditNoteTransaction
 					if (VarCom10.TVMessageDialog.MessageDlg(mStringList.Strings[0] + "\n" + mStringList.Strings[1], System.Windows.Forms.MessageBoxIcon.Question,
 							System.Windows.Forms.MessageBoxButtons.OKCancel, 0) == System.Windows.Forms.DialogResult.OK)
 					{
-						// The data is reloaded before the retry. contextVariable keeps the
+						// The data is reloaded before the retry. transaction keeps the
 						// selected record so it can be put back in place if the retry fails.
 						RetrieveData();
-						contextVariable = GetSelected();
+						transaction = GetSelected();
 						try
 						{
 							// The first retry passes an empty cancellation date and no financial
@@ -423,7 +423,7 @@ namespace VInvoiceOrCreditNoteTransaction
 									// the failed attempt. The second delete then runs on the same
 									// record with the chosen date and the object ID of the chosen
 									// financial year.
-									GetSelected().Assign(contextVariable);
+									GetSelected().Assign(transaction);
 									GetSelected().DeleteWithResetAllocation(selectDate, selectFinancialYear.GetObjectID());
 								}
 								finally
@@ -645,7 +645,7 @@ namespace VInvoiceOrCreditNoteTransaction
 		public override void Initialize()
         {
 			string parameterValue = null;
-			PersonalAccWrapper.InvoiceOrCreditNoteTransaction contextVariable;
+			PersonalAccWrapper.InvoiceOrCreditNoteTransaction transaction;
 			// With no invoice OID, the screen opens as a normal search. The "ReferenceNumber"
 			// parameter is read once, cleared, and if present triggers an immediate search.
 			if (mOidInvoice.IsEmpty())
@@ -675,17 +675,17 @@ namespace VInvoiceOrCreditNoteTransaction
 			{
 				// The loaded invoice is copied into mBos as the only entry. Position 0 is filled
 				// in, and the controller moves on to the next page.
-				contextVariable = new PersonalAccWrapper.InvoiceOrCreditNoteTransaction(PersonalAccWrapper.InvoiceOrCreditNoteTransaction.GetInvoiceOrCreditNoteTransaction(mOidInvoice.ToString()));
+				transaction = new PersonalAccWrapper.InvoiceOrCreditNoteTransaction(PersonalAccWrapper.InvoiceOrCreditNoteTransaction.GetInvoiceOrCreditNoteTransaction(mOidInvoice.ToString()));
 				try
 				{
-					mBos.Add(new PersonalAccWrapper.InvoiceOrCreditNoteTransaction(contextVariable));
+					mBos.Add(new PersonalAccWrapper.InvoiceOrCreditNoteTransaction(transaction));
 					mPos = 0;
 					FillData();
 					mDocumentController.NextPage();
 				}
 				finally
 				{
-					contextVariable.Dispose();
+					transaction.Dispose();
 				}
 			}
 			catch (BaseWrapper.VException ex)
@@ -737,18 +737,18 @@ namespace VInvoiceOrCreditNoteTransaction
 
 		private void GetFilter(ref PersonalAccWrapper.InvoiceOrCreditNoteTransactionFilter filter)
 		{
-			var createFilter = new NomledgerWrapper.TransactionFilter();
+			var transactionFilter = new NomledgerWrapper.TransactionFilter();
 			try
 			{
 				// Index 0 in the user combo box means no user filter.
 				if (mFrame.UserComboBox.SelectedIndex > 0)
 				{
 					int userIndex = mFrame.UserComboBox.SelectedIndex;
-					createFilter.SetUser(mUserStringList.GetObject(ref userIndex));
+					transactionFilter.SetUser(mUserStringList.GetObject(ref userIndex));
 				}
 				else
 				{
-					createFilter.ClearUser();
+					transactionFilter.ClearUser();
 				}
 
 				var fromTransactionDate = mFrame.FromTransactionDateDateField;
@@ -758,25 +758,25 @@ namespace VInvoiceOrCreditNoteTransaction
 				// filled, the range is MINDATE..to.
 				if (string.IsNullOrEmpty(fromTransactionDate.Text) && string.IsNullOrEmpty(toTransactionDate.Text))
 				{
-					createFilter.ClearTransactionDate();
+					transactionFilter.ClearTransactionDate();
 				}
 				else
 				{
 					if (!string.IsNullOrEmpty(fromTransactionDate.Text))
 					{
-						createFilter.SetTransactionFromDate(fromTransactionDate.GetVDate());
+						transactionFilter.SetTransactionFromDate(fromTransactionDate.GetVDate());
 					}
 					else
 					{
-						createFilter.SetTransactionFromDate(BaseWrapper.VDate.MINDATE);
+						transactionFilter.SetTransactionFromDate(BaseWrapper.VDate.MINDATE);
 					}
 					if (!string.IsNullOrEmpty(toTransactionDate.Text))
 					{
-						createFilter.SetTransactionUntilDate(toTransactionDate.GetVDate());
+						transactionFilter.SetTransactionUntilDate(toTransactionDate.GetVDate());
 					}
 					else
 					{
-						createFilter.SetTransactionUntilDate(BaseWrapper.VDate.MAXDATE);
+						transactionFilter.SetTransactionUntilDate(BaseWrapper.VDate.MAXDATE);
 					}
 				}
 
@@ -784,25 +784,25 @@ namespace VInvoiceOrCreditNoteTransaction
 				var toDocumentDate = mFrame.ToDocumentDateDateField;
 				if (string.IsNullOrEmpty(fromDocumentDate.Text) && string.IsNullOrEmpty(toDocumentDate.Text))
 				{
-					createFilter.ClearDocumentDate();
+					transactionFilter.ClearDocumentDate();
 				}
 				else
 				{
 					if (!string.IsNullOrEmpty(fromDocumentDate.Text))
 					{
-						createFilter.SetDocumentFromDate(fromDocumentDate.GetVDate());
+						transactionFilter.SetDocumentFromDate(fromDocumentDate.GetVDate());
 					}
 					else
 					{
-						createFilter.SetDocumentFromDate(BaseWrapper.VDate.MINDATE);
+						transactionFilter.SetDocumentFromDate(BaseWrapper.VDate.MINDATE);
 					}
 					if (!string.IsNullOrEmpty(toDocumentDate.Text))
 					{
-						createFilter.SetDocumentUntilDate(toDocumentDate.GetVDate());
+						transactionFilter.SetDocumentUntilDate(toDocumentDate.GetVDate());
 					}
 					else
 					{
-						createFilter.SetDocumentUntilDate(BaseWrapper.VDate.MAXDATE);
+						transactionFilter.SetDocumentUntilDate(BaseWrapper.VDate.MAXDATE);
 					}
 				}
 
@@ -811,85 +811,85 @@ namespace VInvoiceOrCreditNoteTransaction
 				if (financialYearComboBox.SelectedIndex > 0)
 				{
 					int financialYearIndex = financialYearComboBox.SelectedIndex;
-					createFilter.SetFinancialYear(mFinancialYearStringList.GetObject(ref financialYearIndex));
+					transactionFilter.SetFinancialYear(mFinancialYearStringList.GetObject(ref financialYearIndex));
 				}
 				else
 				{
-					createFilter.ClearFinancialYear();
+					transactionFilter.ClearFinancialYear();
 				}
 
 				using (var referenceNumber = new BaseWrapper.VString(mFrame.ReferenceNumberEdit.Text))
 				{
-					createFilter.SetReferenceNumber(referenceNumber);
+					transactionFilter.SetReferenceNumber(referenceNumber);
 				}
 				using (var sequenceNumber = new BaseWrapper.VString(mFrame.SequenceNumberEdit.Text))
 				{
-					createFilter.SetSequenceNumber(sequenceNumber);
+					transactionFilter.SetSequenceNumber(sequenceNumber);
 				}
 				using (var processId = new BaseWrapper.VString(mFrame.OrderNumberEdit.Text))
 				{
-					createFilter.SetProcessId(processId);
+					transactionFilter.SetProcessId(processId);
 				}
-				createFilter.SetTransactionState(mStatusStringList.GetEnum(mFrame.StatusComboBox.SelectedIndex));
+				transactionFilter.SetTransactionState(mStatusStringList.GetEnum(mFrame.StatusComboBox.SelectedIndex));
 				using (var note = new BaseWrapper.VString(mFrame.NoteMemo.Text))
 				{
-					createFilter.SetNote(note);
+					transactionFilter.SetNote(note);
 				}
 				using (var journalNumber = new BaseWrapper.VString(mFrame.JournalNumberEdit.Text))
 				{
-					createFilter.SetJournalNumber(journalNumber);
+					transactionFilter.SetJournalNumber(journalNumber);
 				}
 				// An empty amount field clears that side of the amount range.
 				if (!string.IsNullOrEmpty(mFrame.FromAmountNumberField.Text))
 				{
-					createFilter.SetFromAmount(mFrame.FromAmountNumberField.GetFixed());
+					transactionFilter.SetFromAmount(mFrame.FromAmountNumberField.GetFixed());
 				}
 				else
 				{
-					createFilter.ClearFromAmount();
+					transactionFilter.ClearFromAmount();
 				}
 				if (!string.IsNullOrEmpty(mFrame.ToAmountNumberField.Text))
 				{
-					createFilter.SetToAmount(mFrame.ToAmountNumberField.GetFixed());
+					transactionFilter.SetToAmount(mFrame.ToAmountNumberField.GetFixed());
 				}
 				else
 				{
-					createFilter.ClearToAmount();
+					transactionFilter.ClearToAmount();
 				}
-				createFilter.SetTransactionCostcenter(mTransactionCostcenterEnumStringList.GetEnum(mFrame.CostcenterComboBox.SelectedIndex));
+				transactionFilter.SetTransactionCostcenter(mTransactionCostcenterEnumStringList.GetEnum(mFrame.CostcenterComboBox.SelectedIndex));
 				using (var description = new BaseWrapper.VString(mFrame.DescriptionEdit.Text))
 				{
-					createFilter.SetDescription(description);
+					transactionFilter.SetDescription(description);
 				}
 
-				var createFilter2 = new PersonalAccWrapper.InvoiceOrCreditNoteTransactionFilter();
+				var invoiceOrCreditNoteFilter = new PersonalAccWrapper.InvoiceOrCreditNoteTransactionFilter();
 				try
 				{
-					createFilter2.SetTransactionFilter(createFilter);
+					invoiceOrCreditNoteFilter.SetTransactionFilter(transactionFilter);
 					// A filter on a specific account is applied only for a saved account.
 					if ((mPersonalAccountShort != null) && !(mPersonalAccountShort.IsNew()))
 					{
-						createFilter2.SetPersonalAccountShort(mPersonalAccountShort);
+						invoiceOrCreditNoteFilter.SetPersonalAccountShort(mPersonalAccountShort);
 					}
 					else
 					{
-						createFilter2.ClearPersonalAccountShort();
+						invoiceOrCreditNoteFilter.ClearPersonalAccountShort();
 					}
-					createFilter2.SetIsCustomer(IsInvoiceReceivable());
+					invoiceOrCreditNoteFilter.SetIsCustomer(IsInvoiceReceivable());
 					PersonalAccWrapper.VoucherTypeEnum voucherType = mVoucherTypeStringList.GetEnum(mFrame.TransactionTypeComboBox.SelectedIndex);
-					createFilter2.SetVoucherType(ref voucherType);
-					// The result is a copy made before createFilter2 is disposed. The caller owns
-					// it and must dispose it, as GetCallback does.
-					filter = new PersonalAccWrapper.InvoiceOrCreditNoteTransactionFilter(createFilter2);
+					invoiceOrCreditNoteFilter.SetVoucherType(ref voucherType);
+					// The result is a copy made before invoiceOrCreditNoteFilter is disposed. The caller
+					// owns it and must dispose it, as GetCallback does.
+					filter = new PersonalAccWrapper.InvoiceOrCreditNoteTransactionFilter(invoiceOrCreditNoteFilter);
 				}
 				finally
 				{
-					createFilter2.Dispose();
+					invoiceOrCreditNoteFilter.Dispose();
 				}
 			}
 			finally
 			{
-				createFilter.Dispose();
+				transactionFilter.Dispose();
 			}
 		}
 
