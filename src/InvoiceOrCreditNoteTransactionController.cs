@@ -43,9 +43,7 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
  }
  override public bool IsCompanySelectionEnabled ()  
  {
-  bool ret_stp_1_ ;
-  ret_stp_1_ = true;
-  return ret_stp_1_;
+  return true;
  }
  override public bool IsCompanySelectable()
  {
