@@ -25,7 +25,7 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
   mOnlyShow = false ;
   // If adding a string list throws, the flag stays false and the controller disposes itself before
   // the exception propagates.
-  bool acquireLockAndDispose = false ;
+  bool success = false ;
   try
   {
    String name ;
@@ -33,10 +33,10 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
    AddStringList ( ref name , new LanguageStringList()) ;
    name = "CurrencyStringList";
    AddStringList ( ref name , new CurrencyStringList()) ;
-   acquireLockAndDispose = true ;
+   success = true ;
   }
   finally{
-   if ( !acquireLockAndDispose ) Dispose(true) ;
+   if ( !success ) Dispose(true) ;
 
   }
 
@@ -53,9 +53,9 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
  {
   return base . IsDeleteable() && !mOnlyShow;	
  }
- public void SetOnlyShow ( bool  param0 )  
+ public void SetOnlyShow ( bool  onlyShow )  
  {
-  mOnlyShow = param0;
+  mOnlyShow = onlyShow;
  }
  /// <summary>
  /// mState is tested against each list-state type in turn. Only a matching type is told to stop,
@@ -63,25 +63,25 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
  /// </summary>
  public  void StopCallback ()
  {
-  InvoiceOrCreditNoteBatchListState invorcredbatchstate = null ;
-  InvoiceOrCreditNoteTransactionListState invorcredstate = null ;
-  InvoiceOrCreditNoteTransactionSearchListState invorcredsearchstate = null ;
-  invorcredsearchstate = mState as InvoiceOrCreditNoteTransactionSearchListState;
-  if ( invorcredsearchstate != null )
+  InvoiceOrCreditNoteBatchListState batchListState = null ;
+  InvoiceOrCreditNoteTransactionListState transactionListState = null ;
+  InvoiceOrCreditNoteTransactionSearchListState searchListState = null ;
+  searchListState = mState as InvoiceOrCreditNoteTransactionSearchListState;
+  if ( searchListState != null )
   {
-   invorcredsearchstate.StopCallback() ;
+   searchListState.StopCallback() ;
 
   }
-  invorcredstate = mState as InvoiceOrCreditNoteTransactionListState;
-  if ( invorcredstate != null )
+  transactionListState = mState as InvoiceOrCreditNoteTransactionListState;
+  if ( transactionListState != null )
   {
-   invorcredstate.StopCallback() ;
+   transactionListState.StopCallback() ;
 
   }
-  invorcredbatchstate = mState as InvoiceOrCreditNoteBatchListState;
-  if ( invorcredbatchstate != null )
+  batchListState = mState as InvoiceOrCreditNoteBatchListState;
+  if ( batchListState != null )
   {
-   invorcredbatchstate.StopCallback() ;
+   batchListState.StopCallback() ;
 
   }
 
@@ -92,29 +92,29 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
  public bool IsStopActionEnabled ()  
  {
   bool ret = false;
-  InvoiceOrCreditNoteBatchListState invorcredbatchstate = null ;
-  InvoiceOrCreditNoteTransactionListState invorcredstate = null ;
-  InvoiceOrCreditNoteTransactionSearchListState invorcredsearchstate = null ;
-  invorcredsearchstate = mState as InvoiceOrCreditNoteTransactionSearchListState;
-  if ( invorcredsearchstate != null )
+  InvoiceOrCreditNoteBatchListState batchListState = null ;
+  InvoiceOrCreditNoteTransactionListState transactionListState = null ;
+  InvoiceOrCreditNoteTransactionSearchListState searchListState = null ;
+  searchListState = mState as InvoiceOrCreditNoteTransactionSearchListState;
+  if ( searchListState != null )
   {
-   ret = invorcredsearchstate . IsStopActionEnabled();
+   ret = searchListState . IsStopActionEnabled();
 
   }
   else
   {
-   invorcredstate = mState as InvoiceOrCreditNoteTransactionListState;
-   if ( invorcredstate != null )
+   transactionListState = mState as InvoiceOrCreditNoteTransactionListState;
+   if ( transactionListState != null )
    {
-    ret = invorcredstate . IsStopActionEnabled();
+    ret = transactionListState . IsStopActionEnabled();
 
    }
    else
    {
-    invorcredbatchstate = mState as InvoiceOrCreditNoteBatchListState;
-    if ( invorcredbatchstate != null )
+    batchListState = mState as InvoiceOrCreditNoteBatchListState;
+    if ( batchListState != null )
     {
-     ret = invorcredbatchstate . IsStopActionEnabled();
+     ret = batchListState . IsStopActionEnabled();
 
     }
     else
@@ -260,16 +260,16 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
  }
  public virtual void LoopInitialize ()  
  {
-  List<Setting> listsetting = null ;
+  List<Setting> settings = null ;
   VFixed  loop = default;
   try
   {
    // Settings are read per user ID under the section name that LoopSave writes to. Exactly one
    // stored setting is expected.
-   listsetting = Setting . GetSettings(Priravio . Instance() . GetUserID() . ToString() , "INVOICE_OR_CREDITNOTE_TRANSACTION") ;
-   if ( listsetting. Count == 1 )
+   settings = Setting . GetSettings(Priravio . Instance() . GetUserID() . ToString() , "INVOICE_OR_CREDITNOTE_TRANSACTION") ;
+   if ( settings. Count == 1 )
    {
-    loop = new VFixed(listsetting[0] . GetValue());
+    loop = new VFixed(settings[0] . GetValue());
     try
     {
      // The stored value is parsed as a fixed-point number and only its whole part is cast to the
@@ -288,7 +288,7 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
    {
     // More than one stored setting is treated as an internal error rather than picking one. Zero
     // settings fall back to document-type looping.
-    if ( listsetting. Count > 1 )
+    if ( settings. Count > 1 )
     {
      throw new InternalException("InvoiceOrCreditNoteTransactionController::LoopInitialize: more than one setting for (INVOICE_OR_CREDITNOTE_TRANSACTION, LOOP)");
 
@@ -322,39 +322,39 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
  public virtual void LoopSave ( TransactionBaseControllerInterface.Loop loop )  
  {
   Setting  setting = default;
-  VString  s = default;
-  VFixed  loopa = default;
-  List<Setting> listsetting = null ;
+  VString  loopText = default;
+  VFixed  loopValue = default;
+  List<Setting> settings = null ;
   try
   {
    setting = new Setting();
    try
    {
-    listsetting = new List<Setting>();
+    settings = new List<Setting>();
     setting . SetSection("Loop");
     setting . SetKey("Loop");
-    loopa = new VFixed((int)loop);
+    loopValue = new VFixed((int)loop);
     try
     {
-     s = new VString(loopa . ToString());
+     loopText = new VString(loopValue . ToString());
      try
      {
-      setting . SetValue(s);
+      setting . SetValue(loopText);
 
      }
      finally{
-      s . Dispose() ;
+      loopText . Dispose() ;
 
      }
 
     }
     finally{
-     loopa . Dispose() ;
+     loopValue . Dispose() ;
 
     }
 
-    listsetting . Add(setting);
-    Setting . Save(listsetting , Priravio . Instance() . GetUserID() . ToString() , "INVOICE_OR_CREDITNOTE_TRANSACTION");
+    settings . Add(setting);
+    Setting . Save(settings , Priravio . Instance() . GetUserID() . ToString() , "INVOICE_OR_CREDITNOTE_TRANSACTION");
 
    }
    finally{
@@ -375,24 +375,24 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
  /// invoice. The odd values (1, 3) go with the invoice flag being true, the even values (0, 2) with
  /// false.
  /// </summary>
- public static int GetTransactionTypeIndex ( InvoiceOrCreditNoteTransaction invorcred )  
+ public static int GetTransactionTypeIndex ( InvoiceOrCreditNoteTransaction transaction )  
  {
   int ret;
   PersonalAccountEntry entry = default;
-  entry = new PersonalAccountEntry(invorcred . GetPersonalAccountEntry());
+  entry = new PersonalAccountEntry(transaction . GetPersonalAccountEntry());
   try
   {
-   PersonalAccountEntryOpenItem paentryoi = default;
-   paentryoi = new PersonalAccountEntryOpenItem();
+   PersonalAccountEntryOpenItem openItem = default;
+   openItem = new PersonalAccountEntryOpenItem();
    try
    {
     bool invoice;
     if ( entry . HasPersonalAccountEntryOpenItem() )
     {
-     paentryoi . Assign(entry . GetPersonalAccountEntryOpenItem());
+     openItem . Assign(entry . GetPersonalAccountEntryOpenItem());
      // The flag is inverted relative to IsInvoice here: an open item that reports IsInvoice yields
      // index 0 with invoice false, and any other open item yields 1 with invoice true.
-     if ( paentryoi . IsInvoice() )
+     if ( openItem . IsInvoice() )
      {
       ret = 0;
       invoice = false;
@@ -408,12 +408,12 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
     }
     else
     {
-     NominalLedgerEntry nominalentry = default;
-     nominalentry = new NominalLedgerEntry(entry . GetNominalLedgerEntry());
+     NominalLedgerEntry nominalEntry = default;
+     nominalEntry = new NominalLedgerEntry(entry . GetNominalLedgerEntry());
      try
      {
       bool debit;
-      debit = nominalentry . IsDebit();
+      debit = nominalEntry . IsDebit();
       // Without an open item, the debit side decides: for a customer a debit is an invoice, for a
       // supplier a credit is.
       invoice = entry . GetPersonalAccountShort() . IsCustomer()?!debit:debit;
@@ -430,7 +430,7 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
 
      }
      finally{
-      nominalentry . Dispose() ;
+      nominalEntry . Dispose() ;
 
      }
 
@@ -438,7 +438,7 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
 
     // This check runs after both branches and only lifts the index by two, so 0 becomes 2 and 1
     // becomes 3.
-    if ( invorcred . HasFinalDownPaymentInvoice() )
+    if ( transaction . HasFinalDownPaymentInvoice() )
     {
      if ( invoice )
      {
@@ -455,7 +455,7 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
 
    }
    finally{
-    paentryoi . Dispose() ;
+    openItem . Dispose() ;
 
    }
 
