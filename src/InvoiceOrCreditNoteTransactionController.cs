@@ -372,8 +372,8 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
  }
  /// <summary>
  /// Returns 0 or 1 for a plain entry and 2 or 3 when the transaction has a final down payment
- /// invoice. The odd values (1, 3) go with the invoice flag being true, the even values (0, 2) with
- /// false.
+ /// invoice. The odd values (1, 3) go with the creditNote flag being true, the even values (0, 2)
+ /// with false.
  /// </summary>
  public static int GetTransactionTypeIndex ( InvoiceOrCreditNoteTransaction transaction )  
  {
@@ -386,22 +386,22 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
    openItem = new PersonalAccountEntryOpenItem();
    try
    {
-    bool invoice;
+    bool creditNote;
     if ( entry . HasPersonalAccountEntryOpenItem() )
     {
      openItem . Assign(entry . GetPersonalAccountEntryOpenItem());
-     // The flag is inverted relative to IsInvoice here: an open item that reports IsInvoice yields
-     // index 0 with invoice false, and any other open item yields 1 with invoice true.
+     // An open item that reports IsInvoice yields index 0 with creditNote false, and any other
+     // open item yields 1 with creditNote true.
      if ( openItem . IsInvoice() )
      {
       ret = 0;
-      invoice = false;
+      creditNote = false;
 
      }
      else
      {
       ret = 1;
-      invoice = true;
+      creditNote = true;
 
      }
 
@@ -416,8 +416,8 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
       debit = nominalEntry . IsDebit();
       // Without an open item, the debit side decides: for a customer a debit is an invoice, for a
       // supplier a credit is.
-      invoice = entry . GetPersonalAccountShort() . IsCustomer()?!debit:debit;
-      if ( invoice )
+      creditNote = entry . GetPersonalAccountShort() . IsCustomer()?!debit:debit;
+      if ( creditNote )
       {
        ret = 1;
 
@@ -440,7 +440,7 @@ public class InvoiceOrCreditNoteTransactionController : TransactionBaseControlle
     // becomes 3.
     if ( transaction . HasFinalDownPaymentInvoice() )
     {
-     if ( invoice )
+     if ( creditNote )
      {
       ret = 3;
 
