@@ -29,17 +29,17 @@ namespace VInvoiceOrCreditNoteTransaction
                 }
                 // Works on a copy of the record's account entry; the copy is written back near the
                 // end and disposed in the outer finally.
-                PersonalAccountEntry VlocalPersonalAccountEntry = new PersonalAccountEntry(this.mBo.GetPersonalAccountEntry());
+                PersonalAccountEntry personalAccountEntry = new PersonalAccountEntry(this.mBo.GetPersonalAccountEntry());
                 try
                 {
                     // Starts from an empty open item and copies the existing one into it only when
                     // the entry has one, so a new entry still gets a full open item.
-                    PersonalAccountEntryOpenItem VlocalPersonalAccountEntryOpenItem = new PersonalAccountEntryOpenItem(new PersonalAccountEntryOpenItem());
+                    PersonalAccountEntryOpenItem personalAccountEntryOpenItem = new PersonalAccountEntryOpenItem(new PersonalAccountEntryOpenItem());
                     try
                     {
-                        if (VlocalPersonalAccountEntry.HasPersonalAccountEntryOpenItem())
+                        if (personalAccountEntry.HasPersonalAccountEntryOpenItem())
                         {
-                            VlocalPersonalAccountEntryOpenItem.Assign(VlocalPersonalAccountEntry.GetPersonalAccountEntryOpenItem());
+                            personalAccountEntryOpenItem.Assign(personalAccountEntry.GetPersonalAccountEntryOpenItem());
                         }
                         // Indexes 0 and 2 of the transaction type list are marked as invoices and
                         // every other index as not an invoice. Index 2 is also treated as a final
@@ -48,27 +48,27 @@ namespace VInvoiceOrCreditNoteTransaction
                         {
                             case 0:
                             case 2:
-                                VlocalPersonalAccountEntryOpenItem.SetInvoice(true);
+                                personalAccountEntryOpenItem.SetInvoice(true);
                                 break;
                             default:
-                                VlocalPersonalAccountEntryOpenItem.SetInvoice(false);
+                                personalAccountEntryOpenItem.SetInvoice(false);
                                 break;
                         }
-                        VlocalPersonalAccountEntryOpenItem.SetAnalysisCodes(this.mFrame.AnalysisFilterPanel1.GetAnalysisCodesStringList());
+                        personalAccountEntryOpenItem.SetAnalysisCodes(this.mFrame.AnalysisFilterPanel1.GetAnalysisCodesStringList());
                         this.mBo.SetPayment(!this.IsInvoiceReceivable());
                         this.mBo.SetTransactionDate(this.mFrame.VTransactionDateFinancialYearPanel1.GetDate());
                         // The panel fills this value through the ref parameter; it is disposed in
                         // the finally once the record has been given it.
-                        FinancialYear tempOut_VfinYear = default(FinancialYear);
-                        this.mFrame.VTransactionDateFinancialYearPanel1.GetFinancialYear(ref tempOut_VfinYear);
+                        FinancialYear financialYear = default(FinancialYear);
+                        this.mFrame.VTransactionDateFinancialYearPanel1.GetFinancialYear(ref financialYear);
                         try
                         {
-                            this.mBo.SetFinancialYear(tempOut_VfinYear);
+                            this.mBo.SetFinancialYear(financialYear);
                         }
                         finally
                         {
-                            if (tempOut_VfinYear != null)
-                                tempOut_VfinYear.Dispose();
+                            if (financialYear != null)
+                                financialYear.Dispose();
                         }
                         this.mBo.SetDocumentDate(this.mFrame.DocumentDateDateField.GetVDate());
                         this.mBo.SetValueDate(this.mFrame.DocumentDateDateField.GetVDate());
@@ -77,64 +77,64 @@ namespace VInvoiceOrCreditNoteTransaction
                         this.mBo.SetDateOfReceipt(this.mFrame.DateOfReceiptDateField.GetVDate());
                         // Each text field is wrapped in a temporary VString that is disposed as
                         // soon as the setter returns.
-                        VString tempRefVar_VReferenceNumber = new VString(this.mFrame.ReferenceEdit.Text);
+                        VString referenceNumber = new VString(this.mFrame.ReferenceEdit.Text);
                         try
                         {
-                            this.mBo.SetReferenceNumber(tempRefVar_VReferenceNumber);
+                            this.mBo.SetReferenceNumber(referenceNumber);
                         }
                         finally
                         {
-                            tempRefVar_VReferenceNumber.Dispose();
+                            referenceNumber.Dispose();
                         }
-                        VString tempRefVar_VSequenceNumber = new VString(this.mFrame.SequenceNumberEdit.Text);
+                        VString sequenceNumber = new VString(this.mFrame.SequenceNumberEdit.Text);
                         try
                         {
-                            this.mBo.SetSequenceNumber(tempRefVar_VSequenceNumber);
+                            this.mBo.SetSequenceNumber(sequenceNumber);
                         }
                         finally
                         {
-                            tempRefVar_VSequenceNumber.Dispose();
+                            sequenceNumber.Dispose();
                         }
-                        VString tempRefVar_VProcessId = new VString(this.mFrame.ProcessIdEdit.Text);
+                        VString processId = new VString(this.mFrame.ProcessIdEdit.Text);
                         try
                         {
-                            this.mBo.SetProcessId(tempRefVar_VProcessId);
+                            this.mBo.SetProcessId(processId);
                         }
                         finally
                         {
-                            tempRefVar_VProcessId.Dispose();
+                            processId.Dispose();
                         }
                         // The note text is sent twice: once to the record here and again to the
                         // open item further down.
-                        VString tempRefVar_VNote = new VString(this.mFrame.NoteMemo.Text);
+                        VString note = new VString(this.mFrame.NoteMemo.Text);
                         try
                         {
-                            this.mBo.SetNote(tempRefVar_VNote);
+                            this.mBo.SetNote(note);
                         }
                         finally
                         {
-                            tempRefVar_VNote.Dispose();
+                            note.Dispose();
                         }
-                        VString tempRefVar_KsefNumber = new VString(this.mFrame.KsefNumberEdit.Text);
+                        VString ksefNumber = new VString(this.mFrame.KsefNumberEdit.Text);
                         try
                         {
-                            this.mBo.SetKsefNumber(tempRefVar_KsefNumber);
+                            this.mBo.SetKsefNumber(ksefNumber);
                         }
                         finally
                         {
-                            tempRefVar_KsefNumber.Dispose();
+                            ksefNumber.Dispose();
                         }
                         this.mBo.SetKsefNumberType(this.mKsefNumberTypeStringList.GetEnum(this.mFrame.KsefNumberTypeComboBox.SelectedIndex));
-                        VString tempRefVar_OpenItemNote = new VString(this.mFrame.NoteMemo.Text);
+                        VString openItemNote = new VString(this.mFrame.NoteMemo.Text);
                         try
                         {
-                            VlocalPersonalAccountEntryOpenItem.SetOpenItemNote(tempRefVar_OpenItemNote);
+                            personalAccountEntryOpenItem.SetOpenItemNote(openItemNote);
                         }
                         finally
                         {
-                            tempRefVar_OpenItemNote.Dispose();
+                            openItemNote.Dispose();
                         }
-                        VlocalPersonalAccountEntryOpenItem.SetDiscountType(this.mDiscountTypeStringList.GetEnum(this.mFrame.DiscountTypeComboBox.SelectedIndex));
+                        personalAccountEntryOpenItem.SetDiscountType(this.mDiscountTypeStringList.GetEnum(this.mFrame.DiscountTypeComboBox.SelectedIndex));
                         this.mBo.SetNoNetBalance(this.mFrame.NoNetBalanceVCheckBox.Checked);
                         ForeignCurrencyRate foreignCurrencyRate = this.GetForeignCurrencyRate();
                         if (foreignCurrencyRate == null)
@@ -152,12 +152,12 @@ namespace VInvoiceOrCreditNoteTransaction
                         // list holding that code's id.
                         if (taxCodeIndex > 0)
                         {
-                            TaxCode tempOut_Vcode = null;
-                            this.mTaxCodeStringList.GetTaxCode(ref tempOut_Vcode, taxCodeIndex);
+                            TaxCode taxCode = null;
+                            this.mTaxCodeStringList.GetTaxCode(ref taxCode, taxCodeIndex);
                             try
                             {
                                 List<ObjectID> listFixTaxCodes = new List<ObjectID>();
-                                listFixTaxCodes.Add(new ObjectID(tempOut_Vcode.GetObjectID()));
+                                listFixTaxCodes.Add(new ObjectID(taxCode.GetObjectID()));
                                 this.mBo.SetOidFixTaxCodes(listFixTaxCodes);
                                 // The temporary list is released once the record has been given
                                 // it.
@@ -165,8 +165,8 @@ namespace VInvoiceOrCreditNoteTransaction
                             }
                             finally
                             {
-                                if (tempOut_Vcode != null)
-                                    tempOut_Vcode.Dispose();
+                                if (taxCode != null)
+                                    taxCode.Dispose();
                             }
                         }
                         else
@@ -174,30 +174,30 @@ namespace VInvoiceOrCreditNoteTransaction
                             this.mBo.SetOidFixTaxCodes(null);
                         }
 
-                        VFixed tempOut_VTotal = default(VFixed);
-                        this.mFrame.VForeignAmountRateBaseAmountPanel1.GetAmount(ref tempOut_VTotal);
+                        VFixed total = default(VFixed);
+                        this.mFrame.VForeignAmountRateBaseAmountPanel1.GetAmount(ref total);
                         try
                         {
-                            this.mBo.SetTotal(tempOut_VTotal);
+                            this.mBo.SetTotal(total);
                         }
                         finally
                         {
-                            if (tempOut_VTotal != null)
-                                tempOut_VTotal.Dispose();
+                            if (total != null)
+                                total.Dispose();
                         }
                         // The tax conversion rate is created once with a rate of 1 and then kept
                         // and reused on later calls.
                         if (this.mTaxConversionRate == null)
                         {
-                            VFixed tempRefVar_TaxConvRate = new VFixed(1);
+                            VFixed rateOfOne = new VFixed(1);
                             try
                             {
-                                this.mTaxConversionRate = new ConversionRate(tempRefVar_TaxConvRate, true);
+                                this.mTaxConversionRate = new ConversionRate(rateOfOne, true);
                             }
                             finally
                             {
-                                if (tempRefVar_TaxConvRate != null)
-                                    tempRefVar_TaxConvRate.Dispose();
+                                if (rateOfOne != null)
+                                    rateOfOne.Dispose();
                             }
                         }
                         // Without a foreign currency rate the inverse flag is switched off first;
@@ -216,9 +216,9 @@ namespace VInvoiceOrCreditNoteTransaction
                         }
                         this.mBo.SetTaxConversionRate(this.mTaxConversionRate);
 
-                        VlocalPersonalAccountEntry.SetPersonalAccountShort(this.mPersonalAccountShort);
-                        VlocalPersonalAccountEntryOpenItem.SetInvoiceValueDate(this.mFrame.ValueDateDateField.GetVDate());
-                        VlocalPersonalAccountEntryOpenItem.SetDueDate(this.mFrame.DueDateDateField.GetVDate());
+                        personalAccountEntry.SetPersonalAccountShort(this.mPersonalAccountShort);
+                        personalAccountEntryOpenItem.SetInvoiceValueDate(this.mFrame.ValueDateDateField.GetVDate());
+                        personalAccountEntryOpenItem.SetDueDate(this.mFrame.DueDateDateField.GetVDate());
                         // An instalment-by-amount term sets only the instalment term and leaves
                         // the ordinary term as it was. Any other term sets the ordinary term and
                         // clears the instalment term.
@@ -226,57 +226,57 @@ namespace VInvoiceOrCreditNoteTransaction
                         {
                             if (this.GetSelectedTermOfPayment().IsInstalmentByAmountPaymentCondition())
                             {
-                                VlocalPersonalAccountEntryOpenItem.SetOidInstalmentTermOfPayment(this.GetSelectedTermOfPayment().GetObjectID());
+                                personalAccountEntryOpenItem.SetOidInstalmentTermOfPayment(this.GetSelectedTermOfPayment().GetObjectID());
                             }
                             else
                             {
-                                VlocalPersonalAccountEntryOpenItem.SetOidTermOfPayment(this.GetSelectedTermOfPayment().GetObjectID());
-                                VlocalPersonalAccountEntryOpenItem.ClearOidInstalmentTermOfPayment();
+                                personalAccountEntryOpenItem.SetOidTermOfPayment(this.GetSelectedTermOfPayment().GetObjectID());
+                                personalAccountEntryOpenItem.ClearOidInstalmentTermOfPayment();
                             }
                         }
                         else
                         {
                             // With no term of payment both term ids are cleared and the discounts
                             // on the first open item are removed.
-                            VlocalPersonalAccountEntryOpenItem.ClearOidTermOfPayment();
-                            VlocalPersonalAccountEntryOpenItem.ClearOidInstalmentTermOfPayment();
+                            personalAccountEntryOpenItem.ClearOidTermOfPayment();
+                            personalAccountEntryOpenItem.ClearOidInstalmentTermOfPayment();
                             // Czyszczenie Discounts w 'zwykłych' transakcjach
-                            OpenItemData openItemData = new OpenItemData(VlocalPersonalAccountEntryOpenItem.GetFirstOpenItem());
+                            OpenItemData openItemData = new OpenItemData(personalAccountEntryOpenItem.GetFirstOpenItem());
                             openItemData.Discounts = null;
-                            VlocalPersonalAccountEntryOpenItem.SetFirstOpenItem(openItemData);
+                            personalAccountEntryOpenItem.SetFirstOpenItem(openItemData);
                         }
-                        VlocalPersonalAccountEntryOpenItem.SetPaymentType(this.mImpl.GetPaymentType());
+                        personalAccountEntryOpenItem.SetPaymentType(this.mImpl.GetPaymentType());
 
                         // Only a one-off account keeps an address on the open item; for other
                         // accounts any stored address is cleared.
                         if (this.mPersonalAccountShort.IsOneOffAccount())
                         {
-                            VlocalPersonalAccountEntryOpenItem.SetOneOffAddress(this.mFrame.VCustSuppAddressPanel1.GetPersonalAccountAddress());
+                            personalAccountEntryOpenItem.SetOneOffAddress(this.mFrame.VCustSuppAddressPanel1.GetPersonalAccountAddress());
                         }
                         else
                         {
-                            VlocalPersonalAccountEntryOpenItem.ClearOneOffAddress();
+                            personalAccountEntryOpenItem.ClearOneOffAddress();
                         }
 
-                        ObjectID VoidServiceTypeAWV = new ObjectID(this.mFrame.ServiceTypeAWVField1.GetOidServiceTypeAWV());
+                        ObjectID oidServiceTypeAWV = new ObjectID(this.mFrame.ServiceTypeAWVField1.GetOidServiceTypeAWV());
                         try
                         {
-                            VlocalPersonalAccountEntryOpenItem.SetOidServiceTypeAWV(VoidServiceTypeAWV);
+                            personalAccountEntryOpenItem.SetOidServiceTypeAWV(oidServiceTypeAWV);
                         }
                         finally
                         {
-                            if (VoidServiceTypeAWV != null)
-                                VoidServiceTypeAWV.Dispose();
+                            if (oidServiceTypeAWV != null)
+                                oidServiceTypeAWV.Dispose();
                         }
 
                         //---- zapis transaction detail bo & open item bo
-                        VlocalPersonalAccountEntry.SetPersonalAccountEntryOpenItem(VlocalPersonalAccountEntryOpenItem);
-                        this.mBo.SetPersonalAccountEntry(VlocalPersonalAccountEntry);
+                        personalAccountEntry.SetPersonalAccountEntryOpenItem(personalAccountEntryOpenItem);
+                        this.mBo.SetPersonalAccountEntry(personalAccountEntry);
 
                         // Customer or supplier specific data is read in every case except one: an
                         // open item that is new while the record itself already exists and is not
                         // recurring.
-                        if (!(VlocalPersonalAccountEntryOpenItem.IsNew() && !this.mBo.IsNew() && !this.mIsRecurring))
+                        if (!(personalAccountEntryOpenItem.IsNew() && !this.mBo.IsNew() && !this.mIsRecurring))
                         {
                             if (this.IsInvoiceReceivable())
                             {
@@ -322,31 +322,31 @@ namespace VInvoiceOrCreditNoteTransaction
                         }
 
                         this.mBo.SetNominalLedgerTaxEntries(Ventries);
-                        NominalTransactionBase tempRefVar_VNominalTransactionBase = new NominalTransactionBase(this.mBo.GetNominalTransactionBase());
+                        NominalTransactionBase nominalTransactionBase = new NominalTransactionBase(this.mBo.GetNominalTransactionBase());
                         try
                         {
                             // Tax type index 1 means output tax; every other index means input
                             // tax.
-                            tempRefVar_VNominalTransactionBase.SetInputTax(this.mFrame.TaxTypeComboBox.SelectedIndex != 1);
-                            tempRefVar_VNominalTransactionBase.SetOidTaxRegister(this.mFrame.VTaxRegisterAndDocumentTypePanel1.GetOidTaxRegister());
+                            nominalTransactionBase.SetInputTax(this.mFrame.TaxTypeComboBox.SelectedIndex != 1);
+                            nominalTransactionBase.SetOidTaxRegister(this.mFrame.VTaxRegisterAndDocumentTypePanel1.GetOidTaxRegister());
 
-                            DocumentType tempOut_VdocType = default(DocumentType);
-                            this.mFrame.VTaxRegisterAndDocumentTypePanel1.GetDocumentType(ref tempOut_VdocType);
+                            DocumentType documentType = default(DocumentType);
+                            this.mFrame.VTaxRegisterAndDocumentTypePanel1.GetDocumentType(ref documentType);
                             try
                             {
                                 // A document type that is still new counts as not chosen, so the
                                 // type is cleared rather than stored.
-                                if (!tempOut_VdocType.IsNew())
+                                if (!documentType.IsNew())
                                 {
-                                    tempRefVar_VNominalTransactionBase.SetDocumentType(tempOut_VdocType);
+                                    nominalTransactionBase.SetDocumentType(documentType);
                                 }
                                 else
                                 {
-                                    tempRefVar_VNominalTransactionBase.ClearDocumentType();
+                                    nominalTransactionBase.ClearDocumentType();
                                 }
-                                tempRefVar_VNominalTransactionBase.SetCostingAlreadyPosted(this.mFrame.CostingAlreadyPostedCheckBox.Checked);
+                                nominalTransactionBase.SetCostingAlreadyPosted(this.mFrame.CostingAlreadyPostedCheckBox.Checked);
 
-                                this.mBo.SetNominalTransactionBase(tempRefVar_VNominalTransactionBase);
+                                this.mBo.SetNominalTransactionBase(nominalTransactionBase);
 
                                 // A correction document is linked only when the jurisdiction uses
                                 // correction documents and a corrected transaction id has been
@@ -411,37 +411,37 @@ namespace VInvoiceOrCreditNoteTransaction
                                 }
 
                                 this.mBo.SetIsEinvoice(this.mFrame.IsEInvoiceCheckBox.Checked);
-                                VString tempRefVar_EInvoiceFileName = new VString(this.mFrame.EInvoiceFileNameEdit.Text);
+                                VString eInvoiceFileName = new VString(this.mFrame.EInvoiceFileNameEdit.Text);
                                 try
                                 {
-                                    this.mBo.SetEInvoiceFileName(tempRefVar_EInvoiceFileName);
+                                    this.mBo.SetEInvoiceFileName(eInvoiceFileName);
                                 }
                                 finally
                                 {
-                                    tempRefVar_EInvoiceFileName.Dispose();
+                                    eInvoiceFileName.Dispose();
                                 }
                             }
                             finally
                             {
-                                if (tempOut_VdocType != null)
-                                    tempOut_VdocType.Dispose();
+                                if (documentType != null)
+                                    documentType.Dispose();
                             }
                         }
                         finally
                         {
-                            tempRefVar_VNominalTransactionBase.Dispose();
+                            nominalTransactionBase.Dispose();
                         }
                     }
                     finally
                     {
-                        if (VlocalPersonalAccountEntryOpenItem != null)
-                            VlocalPersonalAccountEntryOpenItem.Dispose();
+                        if (personalAccountEntryOpenItem != null)
+                            personalAccountEntryOpenItem.Dispose();
                     }
                 }
                 finally
                 {
-                    if (VlocalPersonalAccountEntry != null)
-                        VlocalPersonalAccountEntry.Dispose();
+                    if (personalAccountEntry != null)
+                        personalAccountEntry.Dispose();
                 }
             }
         }

@@ -277,22 +277,22 @@ namespace VInvoiceOrCreditNoteTransaction
         public bool IsCreditNote()
         {
             bool
-                ret_val = false;
+                creditNote = false;
             switch (mFrame.TransactionTypeComboBox.SelectedIndex)
             {
                 case 1:
                 case 3:
                     {
-                        ret_val = true;
+                        creditNote = true;
                         break;
                     }
                 default:
                     {
-                        ret_val = false;
+                        creditNote = false;
                         break;
                     }
             }
-            return ret_val;
+            return creditNote;
         }
 
         #endregion
