@@ -233,7 +233,7 @@ namespace VInvoiceOrCreditNoteTransaction.Tests
 			{
 				// Up in the term box leaves K1003's instalments ("3R") for "30": its due date replaces the instalment page.
 				s.Press(Keys.Up, null, p.TermOfPaymentField1.TermOfPaymentComboBox);
-				Assert.Equal(new[] { "30 - 30 days net", "False", "13.01.2027" }, s.Get(() => new[] { p.TermOfPaymentField1.TermOfPaymentComboBox.Text,
+				Assert.Equal(new[] { "30 - 30 days net", "False", DateTime.Today.AddDays(30).ToString("dd.MM.yyyy") }, s.Get(() => new[] { p.TermOfPaymentField1.TermOfPaymentComboBox.Text,
 					p.PageControl1.TabPages.Contains(p.InstalmentTabSheet).ToString(), p.DueDateDateField.Text }));
 				// A typed first letter chooses the base currency and its rate, and a bank with its data.
 				s.Press(Keys.C, 'c', p.VForeignAmountRateBaseAmountPanel1.CurrencyComboBox);
